@@ -1,5 +1,4 @@
 using CoreLib.Drawing;
-using CoreLib.Drawing.Imaging;
 using CoreLib.Recognition;
 using CoreLib.VCA;
 using System;
