@@ -583,39 +583,6 @@ namespace RalroNo
         }
     }
 
-    /// <summary>
-    /// The base shape of a server reply. IsOK and Message report the outcome, and MeasureID is set
-    /// by the server.
-    /// </summary>
-    public class Response
-    {
-        public bool IsOK { get; set; }
-        public string Message { get; set; }
-        public int MeasureID { get; set; }
-    }
-
-    public class ResponseClient : Response
-    {
-        public System.ComponentModel.BindingList<Client> List { get; set; }
-    }
-
-    public class ResponseShares : Response
-    {
-        public System.ComponentModel.BindingList<string> List { get; set; }
-    }
-
-    public class ResponseMeasurements : Response
-    {
-        public System.ComponentModel.BindingList<MeasureItem> List { get; set; }
-    }
-
-    public class Connection
-    {
-        public string Name { get; set; }
-        public string Token { get; set; }
-        public bool IsDefault { get; set; }
-    }
-
     public class User
     {
         public int ServerID { get; set; }
