@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using CoreLib;
 using CoreLib.Controls;
 using CoreLib.Metrics;
-using DCR.Metrics;
 
 namespace RalroNo
 {

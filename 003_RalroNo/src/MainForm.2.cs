@@ -1,7 +1,4 @@
 using DCR.Properties;
-using RalroNo.Serializable;
-using RalroNo.Utilities;
-using RalroNo.XmlClasses.RalroNo;
 using System;
 using System.IO;
 using System.Linq;

@@ -6,10 +6,7 @@ using System.Xml.Serialization;
 using System.Net.Http;
 using System.Drawing;
 
-using DCR.Utils.WkHtmlToPdf;
-using DCR.Utils;
 
-using CoreLib.Licensing;
 using CoreLib.Dialogs;
 using CoreLib;
 using CoreLib.Controls;

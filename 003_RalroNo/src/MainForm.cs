@@ -61,7 +61,7 @@ namespace RalroNo
         private Core.RadioButton paleLifeButton;
         private Core.RadioButton palEvolutionButton;
         private Core.RadioButton palFirButton;
-        private Core.RadioButton palNovarVsOthersButton;
+        private Core.RadioButton palBramelinVsOthersButton;
         private Core.RadioButton palPrecisaButton;
         private Core.RadioButton svGeoButton;
         private Core.RadioButton svSingleVisionButton;
@@ -564,7 +564,7 @@ namespace RalroNo
                     var args = string.Format("{0}={1} {2}={3} {4}=\"{5} {6}\" {7}={8}", "mode", "review", "custguid", form.Client.Guid, "custname", form.Client.LastName, form.Client.FirstName, "measureid", form.Measure.MeasureID);
                     // A null App counts as 0 here through GetValueOrDefault, so it matches Measure
                     // only if Measure is 0.
-                    if (form.App.GetValueOrDefault() == (int)AppEnum.Measure)
+                    if (form.App.GetValueOrDefault() == (int)AppEnum.Measurement)
                     {
                         // Reviewing a measurement goes through the same licence, trial and
                         // internet checks as a new measurement, because it opens the same tool.
@@ -636,7 +636,7 @@ namespace RalroNo
                     var args = string.Format("{0}={1} {2}={3} {4}=\"{5}\" {6}={7}", "mode", "review", "custguid", form.ClientGUID, "custname", form.ClientName, "measureid", form.Measure.MeasureID);
                     // The app type of the chosen record decides which tool opens. Measure records
                     // get the licence checks; others go straight to the lens calculator.
-                    if (form.App.GetValueOrDefault() == (int)AppEnum.Measure)
+                    if (form.App.GetValueOrDefault() == (int)AppEnum.Measurement)
                     {
                         if (this.CheckLicense())
                         {

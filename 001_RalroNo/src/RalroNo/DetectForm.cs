@@ -6,6 +6,7 @@ namespace RalroNo
 	using DirectShowLib;
 	using CoreLib;
 	using CoreLib.Controls;
+	using CoreLib.Dialogs;
 	using CoreLib.Drawing;
 	using CoreLib.Recognition;
 

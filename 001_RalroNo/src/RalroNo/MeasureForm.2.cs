@@ -2,21 +2,15 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Text;
-using System.Text.Json;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using CoreLib;
-using CoreLib.Data;
-using CoreLib.DataSource;
 using CoreLib.Drawing;
 using CoreLib.Dialogs;
 using CoreLib.Measurement;
 using CoreLib.VCA;
 using RalroNo.Properties;
-using RalroNo.Constants;
-using ModelType = RalroNo.Constants.Constants.ModelType;
 #if RELEASE
-using Spire.Pdf;
 using System.Drawing.Printing;
 #endif
 namespace RalroNo
@@ -270,9 +264,9 @@ namespace RalroNo
 					if (_ltframe != null)
 					{
 						if (_ltframe.Value.Right != null)
-							rightLTFRAMELabel.Text = string.Format("{0}", Utils.GetSwitchText((int) _ltframe.Value.Right));
+							rightLTFRAMELabel.Text = string.Format("{0}", Utils.GetSwitchText((bool) _ltframe.Value.Right));
 						if (_ltframe.Value.Left != null)
-							leftLTFRAMELabel.Text = string.Format("{0}", Utils.GetSwitchText((int) _ltframe.Value.Left));
+							leftLTFRAMELabel.Text = string.Format("{0}", Utils.GetSwitchText((bool) _ltframe.Value.Left));
 					}
 
 					if (_ltwidth != null)

@@ -7,9 +7,7 @@ using RalroNo.Properties;
 
 using Core;
 using CoreLib.Dialogs;
-using CoreLib.IO;
 using CoreLib.Measurement;
-using CoreLib.Printing;
 using CoreLib.Types;
 using CoreLib.Video;
 

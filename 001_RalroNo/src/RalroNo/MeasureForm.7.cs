@@ -6,11 +6,7 @@ using System.Windows.Forms;
 using CoreLib;
 using CoreLib.Types;
 using CoreLib.VCA;
-using CoreLib.CrystalReport;
 using CoreLib.Measurement;
-using CoreLib.Forms;
-using CoreLib.Data;
-using CoreLib.Printing.Operations;
 using System.Xml;
 
 using System.Xml.Serialization;

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.Web.WebView2.Core;
-using Microsoft.Web.WebView2.WinForms;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using Zen.Barcode;
@@ -10,17 +8,10 @@ using Zen.Barcode;
 using CoreLib;
 using CoreLib.Controls;
 using CoreLib.Measurement;
-using CoreLib.Printing;
 using CoreLib.VCA;
 using CoreLib.Types;
 
-using RalroNo.Reports;
-using PTLib;
-using DCEngine;
-using DCEngine.Controls.Core;
-using CoreLib.Utililies;
 using System.Collections.Concurrent;
-using DCEngine.Controls;
 using System.Media;
 
 namespace RalroNo
