@@ -1,26 +1,9 @@
-// Compile skeletons of the launcher's missing forms; each is finished by its issue.
 using System;
 using System.ComponentModel;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace RalroNo
 {
-    public partial class AccountForm : Form { }
-
-    public partial class LicenseForm : Form { }
-
-    public partial class UpdateForm : Form
-    {
-        public UpdateForm(CoreLib.Updates.UpdateManager updateManager) { }
-    }
-
-    public partial class ImageForm : Form
-    {
-        public string FileName { get; set; }
-        public Image SelectedImage { get; private set; }
-    }
-
     public partial class EditCustForm : Form
     {
         public BindingList<Client> Clients { get; set; }
@@ -41,17 +24,4 @@ namespace RalroNo
         public string Mobile { get; set; }
         public string Email { get; set; }
     }
-
-    public partial class SuppliersForm : Form
-    {
-        public SuppliersForm(bool editable) { }
-    }
-
-    public partial class ResetForm : Form { }
-
-    public partial class MirrorForm : Form { }
-
-    public partial class BrandingForm : Form { }
-
-    public partial class AboutForm : Form { }
 }

@@ -1,0 +1,9 @@
+using System;
+using System.Windows.Forms;
+
+namespace RalroNo
+{
+    public partial class MainForm : Form
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using System.Windows.Forms;
+
+namespace RalroNo
+{
+    public partial class MeasureForm
+    {
+        private void InitializeComponent() { }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace RalroNo
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main(string[] args) { }
+    }
+}

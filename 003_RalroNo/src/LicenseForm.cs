@@ -1,0 +1,7 @@
+using System;
+using System.Windows.Forms;
+
+namespace RalroNo
+{
+    public partial class LicenseForm : Form { }
+}
