@@ -93,6 +93,11 @@ namespace RalroNo
         // Services
         public static string CloudDBServer { get; set; }
         public static string LicenseServer { get; set; }
+        public static string UpdateServer { get; set; }
+        /// <summary>
+        /// Blob storage of the phone photos; null keeps the connection CloudStorage ships with.
+        /// </summary>
+        public static string CloudStorageConnection { get; set; }
 
         #endregion
 
@@ -194,6 +199,8 @@ namespace RalroNo
 
             CloudDBServer = "http://127.0.0.1:5080/";
             LicenseServer = "http://127.0.0.1:5081/";
+            UpdateServer = "https://updates.example/downloads/updates.json";
+            CloudStorageConnection = null;
 
             string fileName = FileName();
             if (File.Exists(fileName))

@@ -588,7 +588,7 @@ namespace RalroNo
 
         private void CheckForUpdates()
         {
-            CoreLib.Updates.UpdateManager uManager = new CoreLib.Updates.UpdateManager(new Uri("https://updates.example/downloads/updates.json"));
+            CoreLib.Updates.UpdateManager uManager = new CoreLib.Updates.UpdateManager(new Uri(Config.UpdateServer));
             // The update dialog opens only if updates exist and app info for this product name is
             // present. The language is set before the dialog is created so its text is localised.
             if (uManager.UpdatesAvailable(Application.ProductName, CoreLib.Updates.UpdateType.UpdateMajorMinorBuildAndRevision))
