@@ -727,6 +727,7 @@ namespace RalroNo
                 {
                     r = this.cds.AddMeasure(this.client, item, data, pantoiamgeData, ztiltimageData, measureData);
                     this.jobNum = r.MeasureID;
+                    this.uniqueMeasureID = this.cds.UniqueMeasureID;
                 }
                 if (!r.IsOK)
                 {
