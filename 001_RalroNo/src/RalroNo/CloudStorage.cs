@@ -33,7 +33,7 @@ namespace RalroNo
 				string CLOUD_FOLDER = Config.CloudFolder;
 
 				//Create connection to Images Container
-				CloudStorageAccount storageAccount = CloudStorageAccount.Parse(CLOUD_CONNECTION);
+				CloudStorageAccount storageAccount = CloudStorageAccount.Parse(string.IsNullOrEmpty(Config.CloudStorageConnection) ? CLOUD_CONNECTION : Config.CloudStorageConnection);
 				CloudBlobClient blobClient = storageAccount.CreateCloudBlobClient();
 				imagesContainer = blobClient.GetContainerReference(CLOUD_IMAGES_FOLDER);
 				imagesDirectory = imagesContainer.GetDirectoryReference(CLOUD_FOLDER);

@@ -280,9 +280,9 @@ namespace RalroNo
                         // descargar el archivo
                         newItems = true;
 
-                        // Strips "imagenes" and the leading '/' from the URI path so the name is
-                        // relative to ImagesContainer.
-                        string cloudFileName = item.Uri.AbsolutePath.Replace("imagenes", string.Empty).TrimStart(Path.AltDirectorySeparatorChar);
+                        // The blob's name is relative to ImagesContainer (the URI path also holds
+                        // the account on path-style endpoints such as the storage emulator).
+                        string cloudFileName = (item as CloudBlob).Name;
                         (CloudStorage.ImagesContainer.GetBlockBlobReference(cloudFileName) as CloudBlob).DownloadToFile(localFileName, FileMode.Create);
                     }
 
@@ -320,11 +320,15 @@ namespace RalroNo
 
                 try
                 {
-                    // CancelAsync does not wait. If the loader is still running, RunWorkerAsync
-                    // throws and the catch ignores it.
+                    // CancelAsync does not wait, so a loader still running is waited for, as in
+                    // RetrieveImages; else RunWorkerAsync would throw and the new photos stay unlisted.
                     if (loadImagesBackgroundWorker.IsBusy)
                     {
                         loadImagesBackgroundWorker.CancelAsync();
+                        while (loadImagesBackgroundWorker.IsBusy)
+                        {
+                            Application.DoEvents();
+                        }
                     }
                     loadImagesBackgroundWorker.RunWorkerAsync();
                 }
