@@ -1212,7 +1212,7 @@ namespace RalroNo
             // matTableLayoutPanel
             // 
             resources.ApplyResources(this.matTableLayoutPanel, "matTableLayoutPanel");
-            this.matTableLayoutPanel.Controls.Add(this.matLabel, 1, 1);
+            this.matTableLayoutPanel.Controls.Add(this.matLabel, 2, 1);
             this.matTableLayoutPanel.Controls.Add(this.learningMatLabel, 1, 1);
             this.matTableLayoutPanel.Controls.Add(this.matPictureBox, 2, 2);
             this.matTableLayoutPanel.Controls.Add(this.matLeftBarTableLayoutPanel, 1, 2);
@@ -1488,7 +1488,7 @@ namespace RalroNo
             // palTableLayoutPanel
             // 
             resources.ApplyResources(this.palTableLayoutPanel, "palTableLayoutPanel");
-            this.palTableLayoutPanel.Controls.Add(this.palLabel, 1, 1);
+            this.palTableLayoutPanel.Controls.Add(this.palLabel, 2, 1);
             this.palTableLayoutPanel.Controls.Add(this.learningPALLabel, 1, 1);
             this.palTableLayoutPanel.Controls.Add(this.palPictureBox, 2, 2);
             this.palTableLayoutPanel.Controls.Add(this.palLeftBarTableLayoutPanel, 1, 2);
@@ -1638,7 +1638,7 @@ namespace RalroNo
             // palBottomBarTableLayoutPanel
             // 
             resources.ApplyResources(this.palBottomBarTableLayoutPanel, "palBottomBarTableLayoutPanel");
-            this.palBottomBarTableLayoutPanel.Controls.Add(this.pal2Button, 0, 0);
+            this.palBottomBarTableLayoutPanel.Controls.Add(this.pal2Button, 1, 0);
             this.palBottomBarTableLayoutPanel.Controls.Add(this.pal1Button, 0, 0);
             this.palBottomBarTableLayoutPanel.Name = "palBottomBarTableLayoutPanel";
             // 
@@ -2034,7 +2034,7 @@ namespace RalroNo
             // evTableLayoutPanel
             // 
             resources.ApplyResources(this.evTableLayoutPanel, "evTableLayoutPanel");
-            this.evTableLayoutPanel.Controls.Add(this.evLabel, 1, 1);
+            this.evTableLayoutPanel.Controls.Add(this.evLabel, 2, 1);
             this.evTableLayoutPanel.Controls.Add(this.learningEVLabel, 1, 1);
             this.evTableLayoutPanel.Controls.Add(this.evLeftBarTableLayoutPanel, 1, 2);
             this.evTableLayoutPanel.Controls.Add(this.evPictureBox, 2, 2);
@@ -2151,7 +2151,7 @@ namespace RalroNo
             // evBottomBarTableLayoutPanel
             // 
             resources.ApplyResources(this.evBottomBarTableLayoutPanel, "evBottomBarTableLayoutPanel");
-            this.evBottomBarTableLayoutPanel.Controls.Add(this.ev2Button, 0, 0);
+            this.evBottomBarTableLayoutPanel.Controls.Add(this.ev2Button, 1, 0);
             this.evBottomBarTableLayoutPanel.Controls.Add(this.ev1Button, 0, 0);
             this.evBottomBarTableLayoutPanel.Name = "evBottomBarTableLayoutPanel";
             // 
@@ -2314,7 +2314,7 @@ namespace RalroNo
             // techTableLayoutPanel
             // 
             resources.ApplyResources(this.techTableLayoutPanel, "techTableLayoutPanel");
-            this.techTableLayoutPanel.Controls.Add(this.techLabel, 1, 1);
+            this.techTableLayoutPanel.Controls.Add(this.techLabel, 2, 1);
             this.techTableLayoutPanel.Controls.Add(this.learningTechLabel, 1, 1);
             this.techTableLayoutPanel.Controls.Add(this.techLeftBarTableLayoutPanel, 1, 2);
             this.techTableLayoutPanel.Controls.Add(this.techPictureBox, 2, 2);

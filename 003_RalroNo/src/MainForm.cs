@@ -740,9 +740,9 @@ namespace RalroNo
             this.Cursor = Cursors.WaitCursor;
             this.menuTableLayoutPanel.Visible = false;
             this.ShowInTaskbar = false;
-            this.lensCalcButton.Enabled = false;
+            this.thicknessButton.Enabled = false;
             this.LaunchExecutable(Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "dclt.exe"));
-            this.lensCalcButton.Enabled = true;
+            this.thicknessButton.Enabled = true;
             this.ShowInTaskbar = true;
             this.menuTableLayoutPanel.Visible = true;
             this.Cursor = Cursors.Default;

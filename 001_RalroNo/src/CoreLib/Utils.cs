@@ -27,7 +27,12 @@ namespace CoreLib
         {
             try
             {
-                Process.Start(new ProcessStartInfo(fileName) { UseShellExecute = true })?.Dispose();
+                // Mono 6's own shell execute no longer reaches xdg-open ("Cannot find the specified
+                // file"), so on Unix the opener is started directly.
+                var info = Environment.OSVersion.Platform == PlatformID.Unix
+                    ? new ProcessStartInfo("xdg-open", "\"" + fileName + "\"") { UseShellExecute = false }
+                    : new ProcessStartInfo(fileName) { UseShellExecute = true };
+                Process.Start(info)?.Dispose();
             }
             catch (Win32Exception)
             {
