@@ -93,11 +93,16 @@ namespace RalroNo.Tests.Launcher
         }
 
         [Fact]
-        public void CheckLicense_PassesDuringTheTrial_AfterItTheLicenceDialogIsRefused()
+        public void Measure_WithTheLicenceRefused_StopsAtTheFreeLicenceNotice_AfterTheTrialAtTheLicenceDialog()
         {
-            SaveAccount(DateTime.Today);
+            Config.WorkingMode = WorkingModeEnum.Mobile;
             MainForm main = BareMainForm();
-            Assert.True((bool)Call(main, "CheckLicense"));
+            SaveAccount(DateTime.Today);
+            using (var dialogs = new ModalDialogs())
+            {
+                Call(main, "MeasureButton_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { Properties.Resources.MsgInformation + " | " + Properties.Resources.MsgLicenseFree }, dialogs.Messages);
+            }
 
             SaveAccount(DateTime.Today.AddDays(-40));
             bool tried = false;
@@ -113,7 +118,7 @@ namespace RalroNo.Tests.Launcher
                 return true;
             }))
             {
-                Assert.False((bool)Call(main, "CheckLicense"));
+                Call(main, "MeasureButton_Click", null, EventArgs.Empty);
                 Assert.True(tried);
                 Assert.Equal(new[] { "Information | The licence server refused this serial number." }, dialogs.Messages);
             }
