@@ -60,7 +60,7 @@ namespace RalroNo.Tests.Launcher
         }
     }
 
-    public static class Launcher
+    public static class LauncherHelpers
     {
         /// <summary>
         /// A MainForm without its designer layout, enough for the members that use no control of

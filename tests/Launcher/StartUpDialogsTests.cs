@@ -4,7 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using RalroNo.Tests.Shared;
 using Xunit;
-using static RalroNo.Tests.Launcher.Launcher;
+using static RalroNo.Tests.Launcher.LauncherHelpers;
 
 namespace RalroNo.Tests.Launcher
 {
