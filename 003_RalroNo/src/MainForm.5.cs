@@ -595,11 +595,15 @@ namespace RalroNo
             {
                 if (uManager.AppInfo(Application.ProductName) != null)
                 {
-                    MyApp.SetLanguage();
-                    using (var frm = new UpdateForm(uManager))
+                    // This runs on a worker thread: the dialog is shown on the UI thread.
+                    BeginInvoke((MethodInvoker)delegate
                     {
-                        frm.ShowDialog();
-                    }
+                        MyApp.SetLanguage();
+                        using (var frm = new UpdateForm(uManager))
+                        {
+                            frm.ShowDialog(this);
+                        }
+                    });
                 }
             }
         }
