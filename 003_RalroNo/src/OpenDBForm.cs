@@ -342,8 +342,8 @@ namespace RalroNo
 						// This writes the raw bound value, so the N2/N1 formats and the alignment
 						// and app names are not applied.
 						stringBuilder.Append(cell.Value);
-						stringBuilder.Append(listSeparator);
 					}
+					stringBuilder.Append(listSeparator);
 				}
 				stringBuilder.AppendLine();
 			}
@@ -491,7 +491,7 @@ namespace RalroNo
 			jobColumn.Name = "jobColumn";
 			jobColumn.ReadOnly = true;
 			alignmentColumn.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
-			alignmentColumn.DataPropertyName = "Alingment";
+			alignmentColumn.DataPropertyName = "Alignment";
 			componentResourceManager.ApplyResources(alignmentColumn, "alignmentColumn");
 			alignmentColumn.Name = "alignmentColumn";
 			alignmentColumn.ReadOnly = true;

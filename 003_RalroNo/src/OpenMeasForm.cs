@@ -417,7 +417,7 @@ namespace RalroNo
 							// number matches the one given to the dialog is selected.
 							if (String.Compare((string)row.Cells[0].Value, dlg.ID) == 0)
 							{
-								row.Selected = true;
+								custDataGridView.CurrentCell = row.Cells[0];
                 LoadMeasure(newClnt);
                 Client = newClnt;
                 return;
@@ -513,8 +513,8 @@ namespace RalroNo
               try
               {
                 // The server delete has already succeeded, so an error from removing the grid row
-                // is ignored.
-                custDataGridView.Rows.RemoveAt(i);
+                // is ignored. The list is reloaded: Mono's Rows.RemoveAt leaves the bound list as it was.
+                LoadCustomers();
               }
               catch { }
             }
@@ -544,7 +544,7 @@ namespace RalroNo
         {
           if (measDataGridView.CurrentRow.DataBoundItem is MeasureItem m)
           {
-            if (MessageDlg.Show(String.Format(Resources.MsgMeasureDelete, DateTime.Now, m.UniqueMeasureID, Text),
+            if (MessageDlg.Show(String.Format(Resources.MsgMeasureDelete, m.MeasureDate, m.UniqueMeasureID, Text),
               Resources.MsgQuestion, MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
               Response r = cds.DeleteMeasure(c, m);
@@ -552,7 +552,7 @@ namespace RalroNo
               {
                 try
                 {
-                  measDataGridView.Rows.RemoveAt(j);
+                  LoadMeasure(c);
                 }
                 catch { }
               }

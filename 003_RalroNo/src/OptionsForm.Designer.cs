@@ -111,6 +111,9 @@ namespace RalroNo
         void ApplyControlResources(ComponentResourceManager resources, Control control, string name)
         {
             resources.ApplyResources(control, name);
+            // Mono's ErrorProvider puts its icon window in the control's parent, which a TabControl refuses.
+            if (control is TabPage)
+                return;
             errorProvider.SetError(control, resources.GetString(name + ".Error"));
             errorProvider.SetIconAlignment(control, (ErrorIconAlignment)resources.GetObject(name + ".IconAlignment"));
             errorProvider.SetIconPadding(control, (int)resources.GetObject(name + ".IconPadding"));

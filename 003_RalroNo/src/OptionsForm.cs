@@ -59,8 +59,7 @@ namespace RalroNo
                     }
                 }
                 // Cameras are stored by DevicePath but listed by DeviceName. An unknown or empty
-                // stored path falls back to the first device. The front camera is written to
-                // Config only here, because SaveChanges updates only the rear camera.
+                // stored path falls back to the first device.
                 if (frontCameraComboBox.Items.Count > 0)
                 {
                     frontCameraComboBox.SelectedIndex = frontIndex;
@@ -322,7 +321,7 @@ namespace RalroNo
 
         void SharesListBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            unshareButton.Enabled = shareButton.Enabled && (sharesListBox.Items.Count > 1);
+            unshareButton.Enabled = shareButton.Enabled && (sharesListBox.Items.Count > 0);
         }
 
         void ShareButton_Click(object sender, EventArgs e)
@@ -339,6 +338,10 @@ namespace RalroNo
         #region METHODS
         void SaveChanges()
         {
+            if (devices != null && frontCameraComboBox.SelectedIndex > -1)
+            {
+                Config.FrontCamera = devices[frontCameraComboBox.SelectedIndex].DevicePath;
+            }
             if (devices != null && rearCameraComboBox.SelectedItem != null)
             {
                 // The rear camera is looked up by display name. If two devices share a name, the
@@ -361,6 +364,8 @@ namespace RalroNo
             Config.VBox = vboxSpinner.Position;
             Config.Dbl = dblSpinner.Position;
             Config.BoxVertPos = blpSpinner.Position;
+            Config.Ipd = ipdSpinner.Position;
+            Config.VertEyePos = vepSpinner.Position;
             Config.MarkerDistHorz = markerDistHorzSpinner.Position;
             Config.ColorBox = boxColorSpinner.SelectedColorRGB;
             Config.ColorEye = eyeColorSpinner.SelectedColorRGB;
