@@ -9,7 +9,7 @@ namespace RalroNo
     public partial class CalculatorForm : Form
     {
         /// <summary>
-        /// Combined results are truncated to multiples of this step.
+        /// Combined results are rounded to multiples of this step.
         /// </summary>
         private const double ROUND_VALUE1 = 0.125;
         private const double ROUND_VALUE2 = 0.25;
@@ -206,14 +206,13 @@ namespace RalroNo
             if (Utils.DoubleTryParseIntl((sender as TextBox).Text, out result))
             {
                 (sender as TextBox).Text = Utils.FormatWithSign(Utils.RoundToD(result));
-                // A zero in any cylinder box clears the first three axis boxes together, but not
-                // ax4TextBox.
+                // A zero cylinder clears its own axis box (ax4TextBox is never read).
                 if (result == 0)
                 {
                     string str = string.Format("{0}", 0);
-                    ax0TextBox.Text = str;
-                    ax1TextBox.Text = str;
-                    ax2TextBox.Text = str;
+                    if (sender == cyl0TextBox) ax0TextBox.Text = str;
+                    if (sender == cyl1TextBox) ax1TextBox.Text = str;
+                    if (sender == cyl2TextBox) ax2TextBox.Text = str;
                 }
                 CalcOccupationalLensDegression();
             }
@@ -390,11 +389,11 @@ namespace RalroNo
             ax0TextBox.Text = string.Format("{0}", ax[0]);
             ax1TextBox.Text = string.Format("{0}", ax[1]);
 
-            // Casting to int truncates toward zero rather than rounding to the nearest 0.125. For
-            // example, -1.30 / 0.125 = -10.4, which becomes -10, giving -1.25.
-            sph0Label.Text = Utils.FormatWithSign((int)(s_sph / ROUND_VALUE1) * ROUND_VALUE1);
-            cyl0Label.Text = Utils.FormatWithSign((int)(s_cyl / ROUND_VALUE1) * ROUND_VALUE1);
-            ax0Label.Text = string.Format("{0}", (int)s_ax);
+            // Rounded to the nearest 0.125 and whole degree: a cast would truncate rounding noise
+            // such as -0.49999999 to -0.375.
+            sph0Label.Text = Utils.FormatWithSign(Math.Round(s_sph / ROUND_VALUE1) * ROUND_VALUE1);
+            cyl0Label.Text = Utils.FormatWithSign(Math.Round(s_cyl / ROUND_VALUE1) * ROUND_VALUE1);
+            ax0Label.Text = string.Format("{0}", (int)Math.Round(s_ax));
         }
         private void CalcInv()
         {
