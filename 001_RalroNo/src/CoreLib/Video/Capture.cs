@@ -215,6 +215,13 @@ namespace CoreLib.Video
                 SetFrameSize(frame);
                 BuildOverlay();
             }
+            if (this.mirrorPreview || this.flipPreview)
+            {
+                // libgdiplus leaves a bitmap drawn from an image unflipped; a copy flips.
+                Bitmap copy = frame.Clone(new Rectangle(0, 0, frame.Width, frame.Height), frame.PixelFormat);
+                frame.Dispose();
+                frame = copy;
+            }
             if (this.mirrorPreview)
             {
                 frame.RotateFlip(RotateFlipType.RotateNoneFlipX);
