@@ -124,11 +124,12 @@ namespace RalroNo
             row.CYLMax = 0;
             row.ADDMin = 0;
             row.ADDMax = 0;
+            row.SubModels = new System.ComponentModel.BindingList<SubModel>();
             ds.Models.Categories[idx].Models.Add(row);
         }
 
         /// <summary>
-        /// Assumes the design's SubModels list is not null. AddModelRow does not create one.
+        /// Assumes the design's SubModels list is not null; AddModelRow creates an empty one.
         /// </summary>
         public void AddSubModelRow(int categoryIdx, int modelIdx)
         {
