@@ -316,12 +316,22 @@ namespace RalroNo
                     {
                         // The copy is stored as the current Z tilt image; the previous bitmap is
                         // not disposed here.
-                        ztiltImage = new Bitmap(menu.ZTiltImage);
+                        if (menu.ZTiltImage != ztiltImage)
+                        {
+                            ztiltImage = new Bitmap(menu.ZTiltImage);
+                            measure.ZTilt = menu.ZTilt;
+                            ztiltLabel.Text = string.Format("{0}°", menu.ZTilt);
+                        }
                         break;
                     }
                 case AngleTypeEnum.Panto:
                     {
-                        pantoImage = new Bitmap(menu.PantoImage);
+                        if (menu.PantoImage != pantoImage)
+                        {
+                            pantoImage = new Bitmap(menu.PantoImage);
+                            measure.Panto = menu.Panto;
+                            pantoLabel.Text = string.Format("{0}°", menu.Panto);
+                        }
                         break;
                     }
             }

@@ -52,6 +52,12 @@ namespace RalroNo
             var continueMeasuring = true;
             if (ManualShoot)
                 continueMeasuring = AlignCenter();
+            if (!continueMeasuring)
+            {
+                // No screen is left open once the alignment is cancelled.
+                Application.Exit();
+                return;
+            }
             if (Config.WorkingMode != WorkingModeEnum.Mobile)
             {
                 if (continueMeasuring)
@@ -60,12 +66,14 @@ namespace RalroNo
                         // CapturePanto returns false when there is no video device or its dialog
                         // ends with neither OK nor Ignore.
                         Application.Exit();
+                        return;
                     }
 
                 if (continueMeasuring)
                     if(!CaptureZTilt())
                     {
                         Application.Exit();
+                        return;
                     }
             }
 

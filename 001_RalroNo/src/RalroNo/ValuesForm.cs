@@ -384,10 +384,20 @@ namespace RalroNo
             switch (e.AngleType)
             {
                 case AngleTypeEnum.Panto:
-                    PantoImage = new Bitmap(menu.PantoImage);
+                    if (menu.PantoImage != PantoImage)
+                    {
+                        PantoImage = new Bitmap(menu.PantoImage);
+                        eventArgs.PantoImage = PantoImage;
+                        pantoSpinner.Position = menu.Panto;
+                    }
                     break;
                 case AngleTypeEnum.ZTilt:
-                    ZTiltImage = new Bitmap(menu.ZTiltImage);
+                    if (menu.ZTiltImage != ZTiltImage)
+                    {
+                        ZTiltImage = new Bitmap(menu.ZTiltImage);
+                        eventArgs.ZTiltImage = ZTiltImage;
+                        ztiltSpinner.Position = menu.ZTilt;
+                    }
                     break;
             }
         }
@@ -455,7 +465,6 @@ namespace RalroNo
             // measurePantoAngleButton
             // 
             resources.ApplyResources(measurePantoAngleButton, "measurePantoAngleButton");
-            measurePantoAngleButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             measurePantoAngleButton.Name = "measurePantoAngleButton";
             measurePantoAngleButton.UseVisualStyleBackColor = true;
             measurePantoAngleButton.Click += MeasurePantoButton_Click;
@@ -463,7 +472,6 @@ namespace RalroNo
             // measureZTiltAngleButton
             // 
             resources.ApplyResources(measureZTiltAngleButton, "measureZTiltAngleButton");
-            measureZTiltAngleButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             measureZTiltAngleButton.Name = "measureZTiltAngleButton";
             measureZTiltAngleButton.UseVisualStyleBackColor = true;
             measureZTiltAngleButton.Click += MeasureZTiltButton_Click;

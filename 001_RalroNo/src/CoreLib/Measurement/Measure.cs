@@ -1859,7 +1859,7 @@ namespace CoreLib.Measurement {
                     areaBlockNew = new System.Drawing.Rectangle((this.pictureBox.Width - width) / 2, 0, width, this.pictureBox.Height);
                 }
 
-                using (var bitmap = new System.Drawing.Bitmap(this.pictureBox.Width, this.pictureBox.Height, PixelFormat.Format24bppRgb)) {
+                using (var bitmap = new System.Drawing.Bitmap(this.pictureBox.Width, this.pictureBox.Height, PixelFormat.Format32bppRgb)) {
                     using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap)) {
                         graphics.Clear(this.pictureBox.BackColor);
                         graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
@@ -1887,7 +1887,7 @@ namespace CoreLib.Measurement {
                     areaBlockNew = new System.Drawing.Rectangle((this.pictureBox.Width - width) / 2, 0, width, this.pictureBox.Height);
                 }
 
-                using (var bitmap = new System.Drawing.Bitmap(this.pictureBox.Width, this.pictureBox.Height, PixelFormat.Format24bppRgb)) {
+                using (var bitmap = new System.Drawing.Bitmap(this.pictureBox.Width, this.pictureBox.Height, PixelFormat.Format32bppRgb)) {
                     using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap)) {
                         graphics.Clear(this.pictureBox.BackColor);
                         graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
@@ -1919,7 +1919,7 @@ namespace CoreLib.Measurement {
                     areaBlockNew = new System.Drawing.Rectangle((this.pictureBox.Width - width) / 2, 0, width, this.pictureBox.Height);
                 }
 
-                using (var bitmap = new System.Drawing.Bitmap(this.pictureBox.Width, this.pictureBox.Height, PixelFormat.Format24bppRgb)) {
+                using (var bitmap = new System.Drawing.Bitmap(this.pictureBox.Width, this.pictureBox.Height, PixelFormat.Format32bppRgb)) {
                     using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromImage(bitmap)) {
                         graphics.Clear(this.pictureBox.BackColor);
                         graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;

@@ -396,7 +396,7 @@ namespace CoreLib.Recognition
                 using (Bitmap bitmap = new Bitmap(
                     pictureBox.Width,
                     pictureBox.Height,
-                    PixelFormat.Format24bppRgb))
+                    PixelFormat.Format32bppRgb))
                 {
                     // Centraliza a imagem no PictureBox
                     imageCenter = new Point(

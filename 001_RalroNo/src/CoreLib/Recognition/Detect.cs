@@ -374,7 +374,7 @@ namespace CoreLib.Recognition
         {
             try
             {
-                using (Bitmap bmp = new Bitmap(pictureBox.Width, pictureBox.Height, PixelFormat.Format24bppRgb))
+                using (Bitmap bmp = new Bitmap(pictureBox.Width, pictureBox.Height, PixelFormat.Format32bppRgb))
                 {
                     imageCenter = new Point(
                         (pictureBox.Width - image.Width) / 2,
