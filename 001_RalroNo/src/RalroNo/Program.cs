@@ -27,7 +27,13 @@ namespace RalroNo
             }
             else if (Config.WorkingMode == WorkingModeEnum.Mobile)
             {
-                new MobileForm().Show();
+                // The phone photos' form is a dialog (its Close button answers Cancel); opening a
+                // photo leaves the measuring screen open, quitting leaves nothing to run.
+                new MobileForm().ShowDialog();
+                if (Application.OpenForms.Count == 0)
+                {
+                    return;
+                }
             }
             else
             {
