@@ -1866,7 +1866,8 @@ namespace CoreLib.Measurement {
                         graphics.SmoothingMode = SmoothingMode.HighQuality;
                         graphics.DrawImage(this.image, areaBlockNew, areaBlockOriginal, GraphicsUnit.Pixel);
                     }
-                    this.pictureBox.Image = bitmap.Clone() as System.Drawing.Bitmap;
+                    // A 32 bpp copy: Mono's PictureBox does not show a 24 bpp image on screen.
+                    this.pictureBox.Image = new System.Drawing.Bitmap(bitmap);
                 }
             } catch { }
         }
@@ -1895,7 +1896,8 @@ namespace CoreLib.Measurement {
                         graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
                         graphics.DrawImage(this.image, areaBlockNew, areaBlockOriginal, GraphicsUnit.Pixel);
                     }
-                    this.pictureBox.Image = bitmap.Clone() as System.Drawing.Bitmap;
+                    // A 32 bpp copy: Mono's PictureBox does not show a 24 bpp image on screen.
+                    this.pictureBox.Image = new System.Drawing.Bitmap(bitmap);
                 }
             } catch { }
         }
@@ -1961,7 +1963,8 @@ namespace CoreLib.Measurement {
                         }
                     }
 
-                    this.pictureBox.Image = bitmap.Clone() as System.Drawing.Bitmap;
+                    // A 32 bpp copy: Mono's PictureBox does not show a 24 bpp image on screen.
+                    this.pictureBox.Image = new System.Drawing.Bitmap(bitmap);
                 }
             } catch { }
         }
