@@ -274,8 +274,8 @@ namespace RalroNo
                 image?.Dispose();
             }
 
-            // The measure buttons carry DialogResult.Cancel, which WinForms assigns to the form
-            // before Click runs. Resetting it to None keeps the dialog open after a measurement.
+            // The measure buttons carry no DialogResult (Mono closes a modal form as soon as one is
+            // set); None keeps the dialog open after a measurement.
             DialogResult = DialogResult.None;
         }
 
