@@ -111,6 +111,33 @@ namespace RalroNo.Tests.Dcm
         }
 
         [Fact]
+        public void WarningsFollowTheirLimits()
+        {
+            // The texts come from Data/warnings.xml, which the launcher's start creates.
+            Directory.CreateDirectory(Path.Combine(folder, "Data"));
+            typeof(Warnings).GetField("warningList", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            MeasureForm form = ShowMeasureForm();
+            Config.ClearanceMin = 8;
+            Config.DeltaIPD = Config.DeltaSEGHT = Config.DeltaFrameCenter = 2;
+            var changed = typeof(MeasureForm).GetMethod("OnChanged", Private);
+            var warnings = Field<List<GenericData<WarningEnum>>>(form, "warningList");
+
+            // The clearance limit is inclusive, the IPD, height and centre tolerances exclusive.
+            changed.Invoke(form, new object[] { null, new MeasureEventArgs { RightCLEARANCE = 8, LeftCLEARANCE = 12, RightIPD = 32, LeftIPD = 34, RightSEGHT = 20, LeftSEGHT = 22.5, DeltaCenter = 2 } });
+            Assert.Equal(new[] { WarningEnum.Clearance, WarningEnum.SEGHT }, warnings.Select(w => w.ID).ToArray());
+            Assert.Contains("8", warnings[0].Text);
+            Assert.True(Field<ToolStripButton>(form, "warningsButton").Enabled);
+
+            changed.Invoke(form, new object[] { null, new MeasureEventArgs { RightCLEARANCE = 9, LeftCLEARANCE = 9, DeltaCenter = 2.5 } });
+            Assert.Equal(new[] { WarningEnum.FrameCenter }, warnings.Select(w => w.ID).ToArray());
+
+            changed.Invoke(form, new object[] { null, new MeasureEventArgs { RightCLEARANCE = 9, LeftCLEARANCE = 9 } });
+            Assert.Empty(warnings);
+            Assert.False(Field<ToolStripButton>(form, "warningsButton").Enabled);
+            form.Close();
+        }
+
+        [Fact]
         public void ShapeListComesFromTheOmaFilesAndTheChosenOneIsDrawn()
         {
             string oma = Path.Combine(folder, "designer", "oma");
