@@ -131,7 +131,6 @@ namespace RalroNo
 
     private void SearchTextBox_Leave(object sender, EventArgs e)
     {
-      okButton.Enabled = false;
       // A search text of only spaces counts as empty and restores the full list.
       var find = searchTextBox.Text.Trim();
       if (String.IsNullOrEmpty(find))
@@ -144,6 +143,7 @@ namespace RalroNo
       }
       else
       {
+        okButton.Enabled = false;
         Cursor = Cursors.WaitCursor;
         // Case-insensitive substring match under the current culture against "LastName FirstName"
         // or DocNum; "smith j" matches last name "Smith", first name "John".

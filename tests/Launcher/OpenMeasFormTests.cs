@@ -103,6 +103,8 @@ namespace RalroNo.Tests.Launcher
                 Assert.Equal(1, grid.Rows.Count);
 
                 grid.Pick(0);
+                // Leaving an empty search box keeps the chosen measurement.
+                form.Call("SearchTextBox_Leave");
                 Assert.True(form.Get<Button>("okButton").Enabled);
                 form.Press("okButton");
                 Assert.Equal(DialogResult.OK, form.DialogResult);
