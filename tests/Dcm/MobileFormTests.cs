@@ -24,40 +24,17 @@ namespace RalroNo.Tests.Dcm
     {
         public const string Folder = "shop-test";
         private readonly Process azurite;
-        private readonly string root;
         public string Connection { get; }
 
         public AzuriteFixture()
         {
-            root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(root, "stubs", "azurite", "package.json")))
-            {
-                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-            }
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            string main = Path.Combine(root, "stubs", "azurite", "node_modules", "azurite", "dist", "src", "blob", "main.js");
-            azurite = Process.Start(new ProcessStartInfo("node",
-                $"\"{main}\" --blobHost 127.0.0.1 --blobPort {port} --inMemoryPersistence --disableTelemetry --silent") { UseShellExecute = false, RedirectStandardOutput = true });
+            int port = StandIns.FreePort();
+            azurite = StandIns.Start("node", Path.Combine("azurite", "node_modules", "azurite", "dist", "src", "blob", "main.js"),
+                $"--blobHost 127.0.0.1 --blobPort {port} --inMemoryPersistence --disableTelemetry --silent");
             azurite.BeginOutputReadLine();
             Connection = "DefaultEndpointsProtocol=http;AccountName=devstoreaccount1;AccountKey=Eby8vdM02xNOcqFlqUwJPLlmEtlCDXJ1OUzFT50uSRZ6IFsuFq2UVErCz4I6tq/K1SZFPTOtr/KBHBeksoGMGw==;"
                 + $"BlobEndpoint=http://127.0.0.1:{port}/devstoreaccount1;";
-            for (int i = 0; i < 150; i++)
-            {
-                try
-                {
-                    using (new TcpClient("127.0.0.1", port))
-                    {
-                        break;
-                    }
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(100);
-                }
-            }
+            StandIns.WaitForPort(port, 150);
             Container.CreateIfNotExists();
             // CloudStorage keeps one connection per process: the next use builds it with this fixture's settings.
             typeof(CloudStorage).GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
@@ -81,9 +58,8 @@ namespace RalroNo.Tests.Dcm
                 }
                 bmp.Save(photo, ImageFormat.Png);
             }
-            var phone = Process.Start(new ProcessStartInfo("python3", $"\"{Path.Combine(root, "stubs", "phone", "phone.py")}\" --connection \"{Connection}\" "
-                + $"--folder {Folder} --type {type} --operator {op} --device Phone1 --name {name} --markers 550,330,1370,330 --detection {detection} \"{photo}\"")
-                { UseShellExecute = false, RedirectStandardOutput = true });
+            var phone = StandIns.Start("python3", "phone/phone.py", $"--connection \"{Connection}\" "
+                + $"--folder {Folder} --type {type} --operator {op} --device Phone1 --name {name} --markers 550,330,1370,330 --detection {detection} \"{photo}\"");
             phone.StandardOutput.ReadToEnd();
             phone.WaitForExit();
             File.Delete(photo);

@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static RalroNo.Tests.Launcher.LauncherHelpers;
 
 namespace RalroNo.Tests.Launcher
 {
@@ -26,13 +27,13 @@ namespace RalroNo.Tests.Launcher
 
         private DataGridViewCell Cell(string grid, int row, string property)
         {
-            DataGridView view = Get<DataGridView>(form, grid);
+            DataGridView view = Field<DataGridView>(form, grid);
             return view.Rows[row].Cells[view.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == property).Index];
         }
 
         private void Select(string bindingSource, int position)
         {
-            Get<BindingSource>(form, bindingSource).Position = position;
+            Field<BindingSource>(form, bindingSource).Position = position;
         }
 
         /// <summary>
@@ -46,13 +47,13 @@ namespace RalroNo.Tests.Launcher
             Cell("mktItemsDataGridView", 1, "Name").Value = "AI Smart";
             Cell("mktItemsDataGridView", 5, "Active").Value = false;        // ECO
             Select("categoriesBindingSource", 3);                           // PROGRESSIVE
-            Click(form, "addModelButton");
-            Cell("modelsDataGridView", Get<BindingSource>(form, "modelsBindingSource").Position, "ID").Value = "MYPAL";
-            Click(form, "addSubModelButton");
+            form.Press("addModelButton");
+            Cell("modelsDataGridView", Field<BindingSource>(form, "modelsBindingSource").Position, "ID").Value = "MYPAL";
+            form.Press("addSubModelButton");
             Cell("subModelsDataGridView", 0, "ID").Value = "MYPAL15";
             Cell("socialDataGridView", 4, "Active").Value = false;          // Twitter
-            ((Customization)Get<DataGridView>(form, "customDataGridView").Rows[0].DataBoundItem).Background.G = 128;
-            Click(form, "saveButton");
+            ((Customization)Field<DataGridView>(form, "customDataGridView").Rows[0].DataBoundItem).Background.G = 128;
+            form.Press("saveButton");
 
             BrandingDataSource saved = new BrandingDataSource(file);
             MKTType pal = saved.MarketingTypesList.Single(t => t.ID == "CATPAL");
@@ -71,15 +72,15 @@ namespace RalroNo.Tests.Launcher
         [Fact]
         public void BuiltInRowsOnlyChangeTheirTextAndFlag()
         {
-            DataGridView models = Get<DataGridView>(form, "modelsDataGridView");
+            DataGridView models = Field<DataGridView>(form, "modelsDataGridView");
             models.CurrentCell = Cell("modelsDataGridView", 0, "ID");
             Assert.False(models.BeginEdit(false));
             models.CurrentCell = Cell("modelsDataGridView", 0, "DisplayName");
             Assert.True(models.BeginEdit(false));
             models.CancelEdit();
-            Assert.False(Get<Button>(form, "addSubModelButton").Enabled);
+            Assert.False(Field<Button>(form, "addSubModelButton").Enabled);
 
-            DataGridView items = Get<DataGridView>(form, "mktItemsDataGridView");
+            DataGridView items = Field<DataGridView>(form, "mktItemsDataGridView");
             items.CurrentCell = Cell("mktItemsDataGridView", 0, "ID");
             Assert.False(items.BeginEdit(false));
         }

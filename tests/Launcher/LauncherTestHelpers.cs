@@ -88,22 +88,5 @@ namespace RalroNo.Tests.Launcher
         {
             return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
         }
-
-        /// <summary>
-        /// Starts a stand-in server script from stubs/ with these arguments.
-        /// </summary>
-        public static Process StartStub(string script, string arguments)
-        {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs", script)))
-            {
-                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            }
-            return Process.Start(new ProcessStartInfo("python3", "\"" + Path.Combine(dir, "stubs", script) + "\" " + arguments)
-            {
-                UseShellExecute = false,
-                RedirectStandardOutput = true
-            });
-        }
     }
 }

@@ -2,6 +2,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
+using static RalroNo.Tests.Launcher.LauncherHelpers;
 
 namespace RalroNo.Tests.Launcher
 {
@@ -17,23 +18,23 @@ namespace RalroNo.Tests.Launcher
             using (SuppliersForm form = new SuppliersForm(false))
             {
                 form.Show();
-                DataGridView grid = Get<DataGridView>(form, "suppliersDataGridView");
-                Click(form, "addButton");
-                Click(form, "addButton");
+                DataGridView grid = Field<DataGridView>(form, "suppliersDataGridView");
+                form.Press("addButton");
+                form.Press("addButton");
                 grid.Rows[0].Cells[0].Value = "Lens Lab North";
                 grid.Rows[0].Cells[1].Value = "+34 900 111 222";
                 grid.Rows[1].Cells[0].Value = "Wrong one";
                 grid.CurrentCell = grid.Rows[1].Cells[0];
-                Click(form, "deleteButton");
-                Click(form, "saveButton");
+                form.Press("deleteButton");
+                form.Press("saveButton");
             }
             using (SuppliersForm form = new SuppliersForm(true))
             {
                 form.Show();
-                DataGridView grid = Get<DataGridView>(form, "suppliersDataGridView");
+                DataGridView grid = Field<DataGridView>(form, "suppliersDataGridView");
                 Assert.Equal("+34 900 111 222", grid.Rows.Cast<DataGridViewRow>().Single().Cells[1].Value);
                 Assert.True(grid.ReadOnly);
-                Assert.False(Get<Button>(form, "saveButton").Visible);
+                Assert.False(Field<Button>(form, "saveButton").Visible);
             }
         }
 
@@ -42,8 +43,8 @@ namespace RalroNo.Tests.Launcher
         {
             using (AboutForm form = new AboutForm())
             {
-                Assert.Equal("RalroNo", Get<Label>(form, "productLabel").Text);
-                Assert.Equal("Version 2.1.0.0", Get<Label>(form, "versionLabel").Text);
+                Assert.Equal("RalroNo", Field<Label>(form, "productLabel").Text);
+                Assert.Equal("Version 2.1.0.0", Field<Label>(form, "versionLabel").Text);
             }
         }
 
@@ -65,8 +66,8 @@ namespace RalroNo.Tests.Launcher
             using (ResetForm form = new ResetForm())
             {
                 form.Show();
-                Click(form, "resetButton");
-                Assert.True(Get<Label>(form, "doneLabel").Visible);
+                form.Press("resetButton");
+                Assert.True(Field<Label>(form, "doneLabel").Visible);
             }
             Assert.Equal(13.5, Config.Bvd);
             Assert.Equal("Single Vision", new BrandingDataSource(branding).MarketingTypesList[0].Items[1].Name);

@@ -4,6 +4,7 @@ using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
+using static RalroNo.Tests.Launcher.LauncherHelpers;
 
 namespace RalroNo.Tests.Launcher
 {
@@ -40,7 +41,7 @@ namespace RalroNo.Tests.Launcher
                 using (MirrorForm form = new MirrorForm())
                 {
                     form.Show();
-                    Bitmap picture = (Bitmap)Get<PictureBox>(form, "livePictureBox").Image;
+                    Bitmap picture = (Bitmap)Field<PictureBox>(form, "livePictureBox").Image;
                     Assert.Equal(Color.Blue.ToArgb(), picture.GetPixel(0, 0).ToArgb());
                     Assert.Equal(Color.Red.ToArgb(), picture.GetPixel(3, 1).ToArgb());
                     form.Close();

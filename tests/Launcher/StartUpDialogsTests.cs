@@ -28,8 +28,8 @@ namespace RalroNo.Tests.Launcher
             public Servers()
             {
                 CloudDB = Config.CloudDBServer;
-                int port = FreePort();
-                license = StartStub("license-server/license_server.py", port.ToString());
+                int port = StandIns.FreePort();
+                license = StandIns.Start("python3", "license-server/license_server.py", port.ToString());
                 license.StandardOutput.ReadLine();
                 License = "http://127.0.0.1:" + port + "/";
             }

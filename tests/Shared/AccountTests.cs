@@ -27,15 +27,6 @@ namespace RalroNo.Tests.Shared
             return data;
         }
 
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
         [Fact]
         public void AccountStore_RoundTrips()
         {
@@ -63,14 +54,8 @@ namespace RalroNo.Tests.Shared
             Assert.True(account.IsLicenseOK());
             Assert.False(account.IsActivated());
 
-            int port = FreePort();
-            var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "stubs", "license-server", "license_server.py")))
-            {
-                dir = dir.Parent;
-            }
-            string script = Path.Combine(dir.FullName, "stubs", "license-server", "license_server.py");
-            var server = Process.Start(new ProcessStartInfo("python3", "\"" + script + "\" " + port) { UseShellExecute = false, RedirectStandardOutput = true });
+            int port = StandIns.FreePort();
+            var server = StandIns.Start("python3", "license-server/license_server.py", port.ToString());
             try
             {
                 Assert.StartsWith("listening", server.StandardOutput.ReadLine());

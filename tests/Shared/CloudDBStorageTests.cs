@@ -22,38 +22,10 @@ namespace RalroNo.Tests.Shared
 
         public CloudDBServerFixture()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "stubs", "clouddb-server", "server.py")))
-            {
-                dir = Path.GetDirectoryName(dir.TrimEnd(Path.DirectorySeparatorChar));
-            }
-            int port = FreePort();
-            server = Process.Start(new ProcessStartInfo("python3",
-                $"\"{Path.Combine(dir, "stubs", "clouddb-server", "server.py")}\" --port {port} --data \"{dataFolder}\"") { UseShellExecute = false });
+            int port = StandIns.FreePort();
+            server = StandIns.Start("python3", "clouddb-server/server.py", $"--port {port} --data \"{dataFolder}\"", false);
             Config.CloudDBServer = $"http://127.0.0.1:{port}/";
-            for (int i = 0; i < 100; i++)
-            {
-                try
-                {
-                    using (new TcpClient("127.0.0.1", port))
-                    {
-                        break;
-                    }
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(100);
-                }
-            }
-        }
-
-        public static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
+            StandIns.WaitForPort(port, 100);
         }
 
         public void Dispose()
@@ -84,7 +56,7 @@ namespace RalroNo.Tests.Shared
             Assert.Contains("password", r.Message);
 
             string address = Config.CloudDBServer;
-            Config.CloudDBServer = "http://127.0.0.1:" + CloudDBServerFixture.FreePort() + "/";
+            Config.CloudDBServer = "http://127.0.0.1:" + StandIns.FreePort() + "/";
             try
             {
                 r = cds.Login();
