@@ -116,6 +116,8 @@ namespace RalroNo
             if (sender != null)
             {
                 (sender as TextBox).SelectAll();
+                // The text before this entry, put back when the entry can't be read (Mono's Undo leaves it empty).
+                (sender as TextBox).Tag = (sender as TextBox).Text;
             }
         }
         private void TextBox_MouseClick(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -185,8 +187,8 @@ namespace RalroNo
         private void SPHTextBox_Validated(object sender, EventArgs e)
         {
             double result;
-            // On a failed parse, Undo restores the previous text, so the boxes keep a value the
-            // calculations can parse.
+            // On a failed parse, the text from before the entry comes back, so the boxes keep a
+            // value the calculations can parse.
             if (Utils.DoubleTryParseIntl((sender as TextBox).Text, out result))
             {
                 //Rounding..
@@ -197,7 +199,7 @@ namespace RalroNo
             }
             else
             {
-                (sender as TextBox).Undo();
+                (sender as TextBox).Text = (string)(sender as TextBox).Tag;
             }
         }
         private void CYLTextBox_Validated(object sender, EventArgs e)
@@ -218,7 +220,7 @@ namespace RalroNo
             }
             else
             {
-                (sender as TextBox).Undo();
+                (sender as TextBox).Text = (string)(sender as TextBox).Tag;
                 cyl4Label.Text = string.Empty;
                 cyl5Label.Text = string.Empty;
             }
@@ -232,7 +234,7 @@ namespace RalroNo
             }
             else
             {
-                (sender as TextBox).Undo();
+                (sender as TextBox).Text = (string)(sender as TextBox).Tag;
             }
         }
         private void VDTextBox_Validated(object sender, EventArgs e)
@@ -244,7 +246,7 @@ namespace RalroNo
             }
             else
             {
-                (sender as TextBox).Undo();
+                (sender as TextBox).Text = (string)(sender as TextBox).Tag;
             }
         }
         private void ADDTextBox_Validated(object sender, EventArgs e)
@@ -260,7 +262,7 @@ namespace RalroNo
             }
             else
             {
-                (sender as TextBox).Undo();
+                (sender as TextBox).Text = (string)(sender as TextBox).Tag;
                 drpLabel.Text = string.Empty;
             }
         }

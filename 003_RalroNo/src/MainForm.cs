@@ -237,6 +237,10 @@ namespace RalroNo
 
         private void Form_Load(object sender, EventArgs e)
         {
+            // Load runs once and the window stays where it is, as on .NET: Mono raises Load again
+            // and places the window anew each time ShowInTaskbar re-creates the handle.
+            this.Load -= this.Form_Load;
+            this.StartPosition = FormStartPosition.Manual;
             this.contextMenuStrip.Renderer = new CustomRenderer();
             // Version and file checks run before anything reads the account, so the account logic
             // below runs only after them.
@@ -345,7 +349,9 @@ namespace RalroNo
                                 MessageDlg.Show(Properties.Resources.MsgSoftwareRegistration, Properties.Resources.MsgInformation, MessageBoxButtons.OK);
 
                                 // Close does not leave this handler. The footer and customisation
-                                // calls at the end still run before the form goes away.
+                                // calls at the end still run before the form goes away. Mono shows a
+                                // maximized form's handle after Load even when Load closed it.
+                                this.WindowState = FormWindowState.Normal;
                                 this.Close();
                             }
                         }
@@ -356,6 +362,7 @@ namespace RalroNo
                         // required also ends the program.
                         MessageDlg.Show(Properties.Resources.MsgSoftwareRegistration, Properties.Resources.MsgInformation, MessageBoxButtons.OK);
 
+                        this.WindowState = FormWindowState.Normal;
                         this.Close();
                     }
                 }

@@ -110,6 +110,25 @@ namespace RalroNo.Tests.Launcher
             Assert.Equal(new[] { top, near, cyl, cyl }, new[] { Text("irpLabel"), Text("drpLabel"), Text("cyl4Label"), Text("cyl5Label") });
         }
 
+        [Fact]
+        public void AnEntryThatCannotBeRead_GivesBackThePreviousValue()
+        {
+            Get<RadioButton>("ofcRadioButton").Checked = true;
+            Calculate(3, "sph4TextBox", "-1.00", "cyl4TextBox", "-0.50", "addTextBox", "2.50");
+            // The user enters the box (its text is selected), types over it and leaves it.
+            TextBox sph = Get<TextBox>("sph4TextBox");
+            sph.Focus();
+            MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (char key in "1..5")
+            {
+                wndProc.Invoke(sph, new object[] { Message.Create(sph.Handle, 0x0102 /* WM_CHAR */, (IntPtr)key, IntPtr.Zero) });
+            }
+            Assert.Equal("1..5", sph.Text);
+            Get<Button>("calculateButton").Focus();
+            Calculate(3);
+            Assert.Equal(new[] { "-1.00", "+0.33", "1.50" }, new[] { sph.Text, Text("irpLabel"), Text("drpLabel") });
+        }
+
         [Theory]
         [InlineData("3", 1, "4", 0, "2", 1, "2", 1, "5.00", "53", "2.75", "225")]
         [InlineData("2", 0, "0", 0, "1.5", 0, "1", 0, "2.00", "180", "1.75", "34")]

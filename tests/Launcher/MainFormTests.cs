@@ -195,6 +195,21 @@ namespace RalroNo.Tests.Launcher
         }
 
         [Fact]
+        public void ToolLaunch_LeavesTheStartUpDone_AndTheWindowInItsPlace()
+        {
+            using (var form = Open())
+            using (new ModalDialogs())
+            {
+                Label trial = Get<Label>(form, "trialDaysLabel");
+                trial.Visible = false;
+                Point place = form.Location;
+                Call(form, "ThicknessButton_Click");
+                Assert.False(trial.Visible);
+                Assert.Equal(place, form.Location);
+            }
+        }
+
+        [Fact]
         public void Thickness_WithItsProgramMissing_ShowsTheInstallError_WithItsOwnButtonDisabled()
         {
             using (var form = Open())

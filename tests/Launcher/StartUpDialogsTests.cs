@@ -96,6 +96,18 @@ namespace RalroNo.Tests.Launcher
         }
 
         [Fact]
+        public void StartUp_CancelledRegistration_ShowsTheNotice_AndEndsTheProgram()
+        {
+            using (var dialogs = new ModalDialogs())
+            {
+                var main = new MainForm();
+                Application.Run(main);
+                Assert.True(main.IsDisposed);
+                Assert.Equal(new[] { Properties.Resources.MsgInformation + " | " + Properties.Resources.MsgSoftwareRegistration }, dialogs.Messages);
+            }
+        }
+
+        [Fact]
         public void Measure_WithTheLicenceRefused_StopsAtTheFreeLicenceNotice_AfterTheTrialAtTheLicenceDialog()
         {
             Config.WorkingMode = WorkingModeEnum.Mobile;
