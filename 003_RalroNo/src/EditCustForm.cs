@@ -111,6 +111,14 @@ namespace RalroNo
             set { countryComboBox.SelectedItem = countryComboBox.Items.Cast<Country>().FirstOrDefault(c => c.ID == value) ?? countryComboBox.Items[0]; }
         }
 
+        /// <summary>
+        /// The chosen country's name as the list shows it (Client.Country); empty when none is chosen.
+        /// </summary>
+        public string CountryName
+        {
+            get { return ((Country)countryComboBox.SelectedItem).Name; }
+        }
+
         public string Phone
         {
             get { return phoneTextBox.Text; }

@@ -569,8 +569,8 @@ namespace RalroNo
                     // mode=review custguid=abc custname="Smith Ann" measureid=7. The quotes keep a
                     // name with a space together as one argument.
                     var args = string.Format("{0}={1} {2}={3} {4}=\"{5} {6}\" {7}={8}", "mode", "review", "custguid", form.Client.Guid, "custname", form.Client.LastName, form.Client.FirstName, "measureid", form.Measure.MeasureID);
-                    // A null App counts as 0 here through GetValueOrDefault, so it matches Measure
-                    // only if Measure is 0.
+                    // A null App counts as 0 here through GetValueOrDefault, so it matches
+                    // Measurement only if Measurement is 0.
                     if (form.App.GetValueOrDefault() == (int)AppEnum.Measurement)
                     {
                         // Reviewing a measurement goes through the same licence, trial and

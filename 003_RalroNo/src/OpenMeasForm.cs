@@ -393,6 +393,7 @@ namespace RalroNo
 						Zip = dlg.Zip,
 						State = dlg.State,
 						CountryID = dlg.CountryID,
+						Country = dlg.CountryName,
 						Phone = dlg.Phone,
 						Mobile = dlg.Mobile,
 						Email = dlg.Email
@@ -478,6 +479,7 @@ namespace RalroNo
             client.Zip = dlg.Zip;
             client.State = dlg.State;
             client.CountryID = dlg.CountryID;
+            client.Country = dlg.CountryName;
             client.Phone = dlg.Phone;
             client.Mobile = dlg.Mobile;
             client.Email = dlg.Email;

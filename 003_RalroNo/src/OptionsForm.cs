@@ -227,6 +227,7 @@ namespace RalroNo
                         // A failed save is swallowed without any message.
                         try
                         {
+                            Directory.CreateDirectory(Path.GetDirectoryName(path));
                             image.Save(path, ImageFormat.Png);
                         }
                         catch
@@ -249,6 +250,7 @@ namespace RalroNo
                     {
                         try
                         {
+                            Directory.CreateDirectory(Path.GetDirectoryName(path));
                             image.Save(path, ImageFormat.Png);
                         }
                         catch

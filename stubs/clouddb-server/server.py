@@ -281,7 +281,7 @@ class Handler(BaseHTTPRequestHandler):
             name = measure['Files'].get(field)
             shown[field] = self.base + name if name else None
         client = next(c for c in store['Clients'] if c['Guid'] == measure['ClientGUID'])
-        shown['ClientName'] = '%s, %s' % (client.get('LastName'), client.get('FirstName'))
+        shown['ClientName'] = '%s %s' % (client.get('LastName'), client.get('FirstName'))
         shown['StoreName'] = store['Name']
         return shown
 

@@ -290,13 +290,25 @@ namespace RalroNo.Tests.Dcm
                 Set(form, "sph", (SideData<double?>?)new SideData<double?>(-1.25, -1.5));
                 Set(form, "ax", (SideData<int?>?)new SideData<int?>(90, null));
                 Set(form, "_hardCoating", "HC");
+                // The order logo picked in the launcher's options.
+                Directory.CreateDirectory(Path.Combine(MyApp.AppFolder, "Data", "Report"));
+                using (var logo = new Bitmap(20, 10))
+                {
+                    using (Graphics g = Graphics.FromImage(logo))
+                    {
+                        g.Clear(Color.Red);
+                    }
+                    logo.Save(Path.Combine(MyApp.AppFolder, "Data", "Report", "order.png"));
+                }
                 string shownReport = null, shownXml = null;
                 Size shownSize = Size.Empty;
+                Color shownLogo = Color.Empty;
                 WhenShown<OrderForm>(dlg =>
                 {
                     shownReport = dlg.Text;
                     shownXml = Find<TextBox>(dlg, "xmlFileTextBox").Text;
                     shownSize = Find<PictureBox>(dlg, "reportPictureBox").Image.Size;
+                    shownLogo = ((Bitmap)Find<PictureBox>(dlg, "reportPictureBox").Image).GetPixel(822, 65);
                     dlg.Close();
                 });
 
@@ -327,6 +339,7 @@ namespace RalroNo.Tests.Dcm
 
                 Assert.Equal("Order - Job 00000007", shownReport);
                 Assert.Equal(new Size(992, 1403), shownSize);
+                Assert.Equal(Color.Red.ToArgb(), shownLogo.ToArgb());
                 Assert.True(File.Exists(Path.Combine(MyApp.AppFolder, "Data", "Orders", "00000007.png")));
             }
         }

@@ -25,13 +25,13 @@ namespace RalroNo.Tests.Launcher
         }
 
         /// <summary>
-        /// Under a culture whose list separator is ";", the customer name "Smith, Ann" stays one field.
+        /// Under a culture whose list separator is ",", every row has the header's fields.
         /// </summary>
         [Fact]
         public void MeasurementsAreFilteredByDateExportedAsCsvAndOneIsChosen()
         {
             CultureInfo culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             try
             {
                 CloudDBStorage cds = Store();
@@ -56,16 +56,16 @@ namespace RalroNo.Tests.Launcher
                     Answering(() => form.Press("exportButton"), SaveAs(file), Reply(DialogResult.OK));
                     Assert.Equal(new[]
                     {
-                        "Date;Customer;Store;Job;Alignment;R SPH;L SPH;R CYL;L CYL;R ADD;L ADD;R IPD;L IPD;R SEGHT;L SEGHT;App;",
-                        $"{today};Smith, Ann;{Email};{job};2;-1,25;;;;;;31,5;0;0;0;0;",
-                        $"{today.AddDays(-45)};Smith, Ann;{Email};{job + 1};0;;;;;;;0;0;0;0;1;"
+                        "Date,Customer,Store,Job,Alignment,R SPH,L SPH,R CYL,L CYL,R ADD,L ADD,R IPD,L IPD,R SEGHT,L SEGHT,App,",
+                        $"{today},Smith Ann,{Email},{job},2,-1.25,,,,,,31.5,0,0,0,0,",
+                        $"{today.AddDays(-45)},Smith Ann,{Email},{job + 1},0,,,,,,,0,0,0,0,1,"
                     }, File.ReadAllLines(file));
 
                     grid.Pick(1);
                     form.Press("okButton");
                     Assert.Equal(DialogResult.OK, form.DialogResult);
                     Assert.Equal(client.Guid, form.ClientGUID);
-                    Assert.Equal("Smith, Ann", form.ClientName);
+                    Assert.Equal("Smith Ann", form.ClientName);
                     Assert.Equal(2, form.Measure.MeasureID);
                     Assert.Equal((int)AppEnum.LensCalculator, form.App);
                 }

@@ -75,6 +75,29 @@ namespace RalroNo.Tests.Launcher
         }
 
         [Fact]
+        public void TheGridShowsTheCountryChosenInTheEditor_AfterAddEditAndARestart()
+        {
+            using (var form = new OpenMeasForm())
+            {
+                form.Show();
+                Answering(() => form.Press("newCustButton"), Fill("Smith", "Ann", "Leeds"));
+                DataGridViewCell country = form.Get<DataGridView>("custDataGridView").Rows[0].Cells["countryColumn"];
+                Assert.Equal("Germany", country.FormattedValue);
+                Answering(() => form.Press("editCustButton"), dialog =>
+                {
+                    ((EditCustForm)dialog).CountryID = 244;
+                    dialog.Press("okButton");
+                });
+                Assert.Equal("United States", country.FormattedValue);
+            }
+            using (var form = new OpenMeasForm())
+            {
+                form.Show();
+                Assert.Equal("United States", form.Get<DataGridView>("custDataGridView").Rows[0].Cells["countryColumn"].FormattedValue);
+            }
+        }
+
+        [Fact]
         public void MeasurementsAreListedDeletedAndOneIsChosenForReview()
         {
             CloudDBStorage cds = Store();

@@ -40,7 +40,6 @@ namespace RalroNo.Tests.Launcher
             string autostart = Path.Combine(MyApp.AppFolder, "xdg");
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", autostart);
             Environment.SetEnvironmentVariable("RALRONO_CAMERA", Picture("cam1.png", Color.Gray) + Path.PathSeparator + Picture("cam2.png", Color.Gray));
-            Directory.CreateDirectory(Path.Combine(MyApp.AppFolder, "Data", "Report"));
             try
             {
                 OptionsForm form = Open(0);

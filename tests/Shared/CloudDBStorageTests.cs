@@ -124,7 +124,7 @@ namespace RalroNo.Tests.Shared
             CloudDBStorage review = LoggedIn("measures@shop.test");
             MeasureItem stored = review.GetMeasures(client.Guid).First(m => m.MeasureID == 1);
             Assert.Equal(unique, stored.UniqueMeasureID);
-            Assert.Equal("Doe, Jane", stored.ClientName);
+            Assert.Equal("Doe Jane", stored.ClientName);
             Assert.Equal(31.5, stored.RightIPD);
             Assert.Equal(-1.25, stored.RightSPH);
             Assert.Null(stored.LeftSPH);

@@ -336,8 +336,7 @@ namespace RalroNo
                     }
             }
 
-            // Only the angle images are replaced here. The panto and ztilt fields are left
-            // unchanged.
+            // The retaken angle's image and value replace the old ones.
             changed = true;
         }
 

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Drawing.Text;
+using System.Globalization;
 using System.IO;
 using CoreLib;
 using CoreLib.Types;
@@ -34,8 +35,9 @@ namespace RalroNo
         }
 
         /// <summary>
-        /// Writes Data/Orders/NNNNNNNN.png, the order of the job: customer, lens, prescription,
-        /// centration data, options and the frame picture (measureImage), and gives its path.
+        /// Writes Data/Orders/NNNNNNNN.png, the order of the job: the shop's order logo, customer,
+        /// lens, prescription, centration data, options and the frame picture (measureImage), and
+        /// gives its path.
         /// </summary>
         public static void CreateOrder(string lnam, string ldnam, string customLNAM, string customLCAT, int ftyp, MaterialData? material,
             SideData<double?>? sph, SideData<double?>? cyl, SideData<int?>? ax, SideData<double?>? add, SideData<double?>? prvm, SideData<int?>? prva,
@@ -47,6 +49,21 @@ namespace RalroNo
         {
             using (var page = new Page(992, 1403))
             {
+                // The order logo picked in the launcher's options heads the page: the language's
+                // file, else order.png.
+                string culture = string.IsNullOrEmpty(Config.Culture) ? CultureInfo.CurrentCulture.TwoLetterISOLanguageName : Config.Culture;
+                string logo = Path.Combine(MyApp.AppFolder, "Data", "Report", string.Format("order{0}.png", culture));
+                if (!File.Exists(logo))
+                {
+                    logo = Path.Combine(MyApp.AppFolder, "Data", "Report", "order.png");
+                }
+                if (File.Exists(logo))
+                {
+                    using (Image image = Image.FromFile(logo))
+                    {
+                        page.Picture(image, new Rectangle(712, 20, 220, 90));
+                    }
+                }
                 page.Title(string.Format("Order - Job {0:00000000}", jobNum));
                 page.Line("Customer", custName);
                 page.Line("Measure ID", uniqueMeasureID == 0 ? "-" : uniqueMeasureID.ToString());

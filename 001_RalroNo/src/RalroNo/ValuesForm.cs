@@ -379,7 +379,7 @@ namespace RalroNo
             menu.ZTiltImage = ZTiltImage;
             menu.RetakeAngle(e.AngleType);
 
-            // Only the retaken angle's image is replaced; any other type leaves both images
+            // Only the retaken angle's image and spinner are replaced; any other type leaves both
             // unchanged.
             switch (e.AngleType)
             {
