@@ -11,6 +11,7 @@ using CoreLib;
 using CoreLib.Drawing;
 using CoreLib.Measurement;
 using CoreLib.Types;
+using RalroNo.Properties;
 using RalroNo.Tests.Shared;
 using Xunit;
 
@@ -195,6 +196,45 @@ namespace RalroNo.Tests.Dcm
                 Assert.Equal(2, Get(form, "jobNum"));
                 Assert.Equal(cds.GetMeasures(guid)[1].UniqueMeasureID, Get(form, "uniqueMeasureID"));
                 Assert.Equal(2, new Job().JobNum);
+
+                // Once the customer is deleted elsewhere, a refused save as the next job keeps the
+                // job number it chose (the store has no job left, so 1) and the last stored ID.
+                long last = (long)Get(form, "uniqueMeasureID");
+                cds.DeleteClient(cds.Clients.First(c => c.Guid == guid));
+                Set(form, "changed", true);
+                WhenShown<Form>(f =>
+                {
+                    Answer(DialogResult.OK);
+                    f.Controls.OfType<Button>().First(b => b.DialogResult == DialogResult.No).PerformClick();
+                });
+                Call(form, "Save");
+                Assert.Equal(1, Get(form, "jobNum"));
+                Assert.Equal(last, Get(form, "uniqueMeasureID"));
+            }
+        }
+
+        [Fact]
+        public void SaveNew_ACustomLensIsStoredWithoutTheBrandingFile()
+        {
+            using (MeasureForm form = MeasuredForm())
+            {
+                Set(form, "newMeasurement", true);
+                Set(form, "changed", true);
+                Set(form, "bds", new BrandingDataSource(Path.Combine(MyApp.AppFolder, "Data", "branding.xml")));
+                Set(form, "customLNAM", "House lens");
+                Set(form, "customLCAT", "PROGRESSIVE");
+                WhenShown<NewMeasForm>(dlg =>
+                {
+                    Find<TextBox>(dlg, "lastNameTextBox").Text = "Doe";
+                    Find<TextBox>(dlg, "firstNameTextBox").Text = "Jane";
+                    Find<Button>(dlg, "addButton").PerformClick();
+                    Find<Button>(dlg, "okButton").PerformClick();
+                });
+
+                Call(form, "Save");
+
+                MeasureItem stored = Assert.Single(LoggedIn().GetMeasures(Assert.Single(LoggedIn().Clients).Guid));
+                Assert.Equal("House lens", stored.CustomLNAM);
             }
         }
 
@@ -341,6 +381,62 @@ namespace RalroNo.Tests.Dcm
                 Assert.Equal(new Size(992, 1403), shownSize);
                 Assert.Equal(Color.Red.ToArgb(), shownLogo.ToArgb());
                 Assert.True(File.Exists(Path.Combine(MyApp.AppFolder, "Data", "Orders", "00000007.png")));
+            }
+        }
+
+        /// <summary>
+        /// Showing a long design name does not shorten the one exported, and a name with a slash
+        /// still gives an export file in the export folder.
+        /// </summary>
+        [Fact]
+        public void Order_ExportsTheFullDesignName_ForAnyCustomerName()
+        {
+            using (MeasureForm form = MeasuredForm())
+            {
+                Set(form, "saved", true);
+                Set(form, "custName", "Doe/Jane");
+                Set(form, "lnam", "PAL-14");
+                Set(form, "ldnam", "ComfortProgressive_FHA");
+                Assert.Equal("..ortProgressive_FHA [14]", typeof(MeasureForm).GetMethod("CurrentDesignName", Fields).Invoke(form, null));
+                WhenShown<OrderForm>(dlg => dlg.Close());
+
+                Call(form, "OrderButton_Click", null, EventArgs.Empty);
+
+                string xmlFile = Assert.Single(Directory.GetFiles(Path.Combine(MyApp.AppFolder, "Data", "Export")));
+                Assert.StartsWith("DoeJane", Path.GetFileName(xmlFile));
+                using (var stream = File.OpenRead(xmlFile))
+                {
+                    Assert.Equal("ComfortProgressive_FHA", ((ExportData)new XmlSerializer(typeof(ExportData)).Deserialize(stream)).LDNAM.Value.Right);
+                }
+            }
+        }
+
+        /// <summary>
+        /// An export file that cannot be written is reported before the order is shown.
+        /// </summary>
+        [Fact]
+        public void Order_TellsWhenTheExportFileCannotBeWritten()
+        {
+            using (MeasureForm form = MeasuredForm())
+            {
+                Set(form, "saved", true);
+                Set(form, "custName", "Doe");
+                // A folder stands where this minute's and the next minute's export file would go.
+                foreach (DateTime t in new[] { DateTime.Now, DateTime.Now.AddMinutes(1) })
+                {
+                    Directory.CreateDirectory(Path.Combine(MyApp.AppFolder, "Data", "Export", "Doe" + t.ToString("yyyyMMddHHmm") + ".xml"));
+                }
+                string said = null;
+                WhenShown<Form>(f =>
+                {
+                    said = f.Controls.OfType<Label>().Select(l => l.Text).FirstOrDefault(t => t == Resources.MsgErrorAccessingFiles);
+                    WhenShown<OrderForm>(dlg => dlg.Close());
+                    f.Controls.OfType<Button>().First().PerformClick();
+                });
+
+                Call(form, "OrderButton_Click", null, EventArgs.Empty);
+
+                Assert.Equal(Resources.MsgErrorAccessingFiles, said);
             }
         }
     }

@@ -94,6 +94,60 @@ namespace RalroNo.Tests.Dcm
         }
 
         [Fact]
+        public void CaptureScreenKeepsItsCameraWhenQuittingIsDeclined()
+        {
+            string camera = Path.Combine(folder, "side.png");
+            using (Bitmap side = new Bitmap(640, 480))
+            {
+                side.Save(camera);
+            }
+            Environment.SetEnvironmentVariable("RALRONO_CAMERA", camera);
+            using (var capture = new CaptureForm(AngleTypeEnum.Panto, false, true))
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            using (var answer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                // Close, No to the quit question, then the picture, as the user does at the first angle.
+                bool declined = false;
+                answer.Tick += (s, e) =>
+                {
+                    Form ask = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == Properties.Resources.MsgQuestion);
+                    if (ask != null)
+                    {
+                        declined = true;
+                        ask.DialogResult = DialogResult.No;
+                    }
+                };
+                int step = 0;
+                bool previewAfterNo = false;
+                timer.Tick += (s, e) =>
+                {
+                    if (step == 0 && capture.Visible)
+                    {
+                        step = 1;
+                        answer.Start();
+                        Call(capture, "CloseButton_Click");
+                    }
+                    else if (step == 1 && declined && capture.Visible)
+                    {
+                        step = 2;
+                        previewAfterNo = Field<PictureBox>(capture, "livePicture").Image != null;
+                        typeof(CaptureForm).GetField("dontExitApp", Private).SetValue(capture, true);
+                        Call(capture, "CaptureButton_Click");
+                    }
+                    else if (step == 2)
+                    {
+                        capture.Close();
+                    }
+                };
+                timer.Start();
+
+                Assert.Equal(DialogResult.OK, capture.ShowDialog());
+                Assert.True(previewAfterNo);
+                Assert.Equal(new Size(640, 480), capture.Image.Size);
+            }
+        }
+
+        [Fact]
         public void DraggingABoxUpdatesTheMeasureLabels()
         {
             MeasureForm form = ShowMeasureForm();
@@ -134,7 +188,6 @@ namespace RalroNo.Tests.Dcm
             changed.Invoke(form, new object[] { null, new MeasureEventArgs { RightCLEARANCE = 9, LeftCLEARANCE = 9 } });
             Assert.Empty(warnings);
             Assert.False(Field<ToolStripButton>(form, "warningsButton").Enabled);
-            form.Close();
         }
 
         [Fact]
@@ -264,7 +317,7 @@ namespace RalroNo.Tests.Dcm
         /// Presses the left button at a point of the picture, moves it by an offset in steps and
         /// releases it, through the picture box's own mouse events.
         /// </summary>
-        private static void Drag(PictureBox picture, Point from, Point by)
+        internal static void Drag(PictureBox picture, Point from, Point by)
         {
             MethodInfo down = typeof(Control).GetMethod("OnMouseDown", Private);
             MethodInfo move = typeof(Control).GetMethod("OnMouseMove", Private);
@@ -289,7 +342,7 @@ namespace RalroNo.Tests.Dcm
             return done();
         }
 
-        private static T Field<T>(object owner, string name)
+        internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, Private).GetValue(owner);
         }

@@ -75,6 +75,27 @@ namespace RalroNo.Tests.Recognition
             }
         }
 
+        /// <summary>
+        /// The alignment overlay of a manual shot places a grip on each of the four markers and
+        /// hands all four back (as grip corners, TargetSize / 2 up and left).
+        /// </summary>
+        [Fact]
+        public void AlignCenterHoldsAllFourMarkers()
+        {
+            using (Bitmap photo = Photo(Expected))
+            using (Form form = new Form { ClientSize = new Size(1200, 800) })
+            using (PictureBox box = new PictureBox { Size = new Size(1200, 800) })
+            {
+                form.Controls.Add(box);
+                var align = new AlignCenter(box, photo, (Point[])Expected.Clone());
+                form.Show();
+                box.Refresh();
+
+                Assert.Equal(Array.ConvertAll(Expected, p => new Point(p.X - 28, p.Y - 28)), align.DetectedMarkers);
+                align.Dispose();
+            }
+        }
+
         [Fact]
         public void IgnoresBrowsRimsAndFarGlyphs()
         {

@@ -14,10 +14,9 @@ namespace CoreLib
     public static class Utils
     {
         /// <summary>
-        /// Characters that may not appear in a path. Path separators are not among them, so trimming
-        /// a full path with these never cuts its leading '/'.
+        /// Characters that may not appear in a file name, path separators among them.
         /// </summary>
-        public static readonly char[] InvalidChars = Path.GetInvalidPathChars();
+        public static readonly char[] InvalidChars = Path.GetInvalidFileNameChars();
 
         /// <summary>
         /// Opens a file or URL with the desktop's default handler (xdg-open under Mono on Linux).

@@ -164,8 +164,7 @@ namespace RalroNo
 			if (this.imgPtr != IntPtr.Zero)
 			{
 				// The bitmap reads its pixels straight from imgPtr without owning them, so the
-				// buffer stays allocated after this method and is freed only at the start of the
-				// next capture.
+				// buffer stays allocated until the bitmap has been cloned.
 				using (Bitmap image = new Bitmap(this.cam.Width, this.cam.Height, this.cam.Stride, PixelFormat.Format24bppRgb, this.imgPtr))
 				{
 					// Rotate180FlipX amounts to a vertical flip only; the left to right order of
@@ -174,6 +173,15 @@ namespace RalroNo
 					CloseDevice();
 					this.Image = image.Clone() as Bitmap;
 				}
+				// Image is a clone, so the buffer is no longer needed.
+				Marshal.FreeCoTaskMem(this.imgPtr);
+				this.imgPtr = IntPtr.Zero;
+			}
+			else
+			{
+				// Nothing was taken: the form stays open with its device for another try.
+				Cursor.Current = Cursors.Default;
+				return;
 			}
 
 			Cursor.Current = Cursors.Default;
@@ -197,8 +205,10 @@ namespace RalroNo
 
 		private void CloseButton_Click(object sender, EventArgs e)
 		{
-			// dontExitApp is left unchanged, so the quit question in FormClosing still applies.
-			this.CloseDevice();
+			// dontExitApp is left unchanged, so the quit question in FormClosing still applies;
+			// when it is asked, the device stays open until the close goes through (FormClosed).
+			if (this.dontExitApp)
+				this.CloseDevice();
 			this.DialogResult = DialogResult.Cancel;
 		}
 
@@ -286,6 +296,7 @@ namespace RalroNo
 						// square starts at x (1280-30-2)/2 = 624 and y (720-30)/2 = 345.
 						e.Graphics.DrawRectangle(marker, (e.Size.Width - SQUARE_SIZE - PEN_SIZE) / 2, leftZ, SQUARE_SIZE, SQUARE_SIZE);
 					}
+					titleFont.Dispose();
 					break;
 
 				case AngleTypeEnum.Panto:
@@ -316,7 +327,9 @@ namespace RalroNo
 							Size size = e.Graphics.MeasureString(message, messageFont).ToSize();
 							e.Graphics.DrawString(message, messageFont, brush, (e.Size.Width - size.Width) / 2, size.Height);
 						}
+						messageFont.Dispose();
 					}
+					titlePantoFont.Dispose();
 
 					//Se sitúa la imagen del rectángulo que indica por dónde hay que poner la pantomografía.
 					using (Bitmap square = new Bitmap(Properties.Resources.FaceContour))

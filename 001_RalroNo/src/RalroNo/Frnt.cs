@@ -52,6 +52,8 @@ namespace RalroNo
 				for (int i = 0; i < limitSize && !found; i++)
 				{					
 					string[] data = f.ReadString(Material, string.Format("Limits/{0}/data", i + 1), "").Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
+					// A missing range or one with fewer than three fields is skipped.
+					if (data.Length < 3) { continue; }
 					double Ini;
 					// A value that fails to parse is read as 0, so a malformed range start or end
 					// becomes 0.

@@ -49,6 +49,7 @@ namespace RalroNo
 				                                          || imageTag.Detection.PupilLeftX == 0 ||
 				                                          imageTag.Detection.PupilLeftY == 0)
 				{
+					measure.DefaultIPD = Config.Ipd;
 					measure.DefaultHBOX = Config.HBox;
 					measure.DefaultVBOX = Config.VBox;
 					measure.DefaultBoxVertPos = Config.BoxVertPos;
@@ -142,12 +143,13 @@ namespace RalroNo
 				useCategoryModel = !string.IsNullOrWhiteSpace(customLNAM);
 				if (useCategoryModel)
 				{
-					foreach (Categories category in bds.CategoriesList)
-						if (category.ID == customLCAT)
-						{
-							lensTypeLabel.Text = category.Name;
-							break;
-						}
+					if (bds.CategoriesList != null)
+						foreach (Categories category in bds.CategoriesList)
+							if (category.ID == customLCAT)
+							{
+								lensTypeLabel.Text = category.Name;
+								break;
+							}
 
 					lensBrandLabel.Text = customLNAM;
 				}
@@ -512,6 +514,7 @@ namespace RalroNo
 								valuesButton.Enabled = false;
 								pantoButton.Enabled = false;
 								ztiltButton.Enabled = false;
+								rxButton.Enabled = false;
 								saveButton.Enabled = false;
 								orderButton.Enabled = false;
 								viewReportButton.Enabled = false;
@@ -624,6 +627,7 @@ namespace RalroNo
 						double pantoValue = angleForm.Angle;
 						measure.Panto = pantoValue;
 						pantoLabel.Text = string.Format("{0}°", pantoValue);
+						pantoImage?.Dispose();
 						pantoImage = new Bitmap(image);
 					}
 				}

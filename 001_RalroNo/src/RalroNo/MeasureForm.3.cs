@@ -76,6 +76,7 @@ namespace RalroNo
                         ztiltLabel.Text = string.Format("{0}°", zTilt);
                         // The stored image is replaced only on OK. Cancelling keeps the previous
                         // image and angle unchanged.
+                        ztiltImage?.Dispose();
                         ztiltImage = new Bitmap(clonedZTiltImage);
                     }
                 }

@@ -194,6 +194,8 @@ namespace RalroNo
     Utils.DeleteIfExists(lPowerPath);
     Utils.DeleteIfExists(rLTPath);
     Utils.DeleteIfExists(lLTPath);
+    Utils.DeleteIfExists(rFramePath);
+    Utils.DeleteIfExists(lFramePath);
     Utils.DeleteIfExists(rModelPath);
     Utils.DeleteIfExists(lModelPath);
     Cursor = Cursors.WaitCursor;
@@ -239,8 +241,7 @@ namespace RalroNo
         Bitmap rFrame = null;
         Bitmap lFrame = null;
         // All six CSV maps and four images must load. If any one is missing, the handler returns
-        // immediately, which leaves the wait cursor set and skips the save and order enabling at
-        // the end.
+        // immediately with the cursor restored, and skips the save and order enabling at the end.
         try
         {
           rAberrations = File.ReadAllText(rAberrationsPath);
@@ -257,6 +258,7 @@ namespace RalroNo
         catch
         {
           MessageDlg.Show(Resources.MsgErrorAccessingFiles, Resources.MsgError, MessageBoxButtons.OK);
+          Cursor = Cursors.Default;
 				return;
         }
         var rModelSource = Path.Combine(MyApp.AppFolder, "Data", "html", "models", "LENS-R.OBJ");
@@ -322,6 +324,10 @@ namespace RalroNo
             measure.AreaModelImage = image.Clone() as Bitmap;
           }
         }
+        rLT?.Dispose();
+        lLT?.Dispose();
+        rFrame?.Dispose();
+        lFrame?.Dispose();
         Reports.CreateTicket(e.JobNum, uniqueMeasureID);
         fedSelRadioButton.Enabled = false;
         eyeRightSelRadioButton.Enabled = false;
@@ -341,9 +347,8 @@ namespace RalroNo
         eyeRightSelRadioButton.Checked = false;
         eyeLeftSelRadioButton.Checked = false;
         // If no map view was already selected, the thickness map is chosen by default. Otherwise
-        // the user's current map choice is kept and its mode is reapplied. The thickness map is
-        // shown with the transparency slider enabled on first selection but disabled when it was
-        // already selected.
+        // the user's current map choice is kept and its mode is reapplied. Every map is shown
+        // with the transparency slider enabled.
         if (!abMapRadioButton.Checked && !thickMapRadioButton.Checked && !pwrMapRadioButton.Checked && !lensThicknessRadioButton.Checked)
         {
           abMapRadioButton.Checked = false;
@@ -360,7 +365,7 @@ namespace RalroNo
         }
         else if (thickMapRadioButton.Checked)
         {
-          transpSlider.Enabled = false;
+          transpSlider.Enabled = true;
           measure.SelectionMode = Measure.SelMode.ThicknessMap;
         }
         else if (pwrMapRadioButton.Checked)
@@ -439,12 +444,15 @@ namespace RalroNo
         }
         if (gbasex != null)
         {
-          // GBASEX is displayed with its sign inverted. Unlike the other values, a null side
-          // leaves the previous text in place.
+          // GBASEX is displayed with its sign inverted.
           if (gbasex.Value.Right != null)
             rightGBASEXLabel.Text = $"{gbasex.Value.Right.Value * -1:0.00}";
+          else
+            rightGBASEXLabel.Text = string.Empty;
           if (gbasex.Value.Left != null)
             leftGBASEXLabel.Text = $"{gbasex.Value.Left.Value * -1:0.00}";
+          else
+            leftGBASEXLabel.Text = string.Empty;
         }
         if (frnt != null)
         {

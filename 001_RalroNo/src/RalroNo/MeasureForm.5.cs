@@ -48,13 +48,16 @@ namespace RalroNo
             if (customFactor)
             {
                 // Looks up the display name of the custom category by ID. If no category matches,
-                // the type label keeps its previous text.
-                foreach (Categories category in bds.CategoriesList)
+                // or no category list is loaded, the type label keeps its previous text.
+                if (bds.CategoriesList != null)
                 {
-                    if (category.ID == customLCAT)
+                    foreach (Categories category in bds.CategoriesList)
                     {
-                        lensTypeLabel.Text = category.Name;
-                        break;
+                        if (category.ID == customLCAT)
+                        {
+                            lensTypeLabel.Text = category.Name;
+                            break;
+                        }
                     }
                 }
 
@@ -501,9 +504,9 @@ namespace RalroNo
 
         /// <summary>
         /// For designs whose name ends in "_FHA", the last two characters of the lens name are
-        /// appended when they are numeric. Names over 20 characters are shortened to ".." plus
-        /// their last 18 characters, so the result is at most 20 characters. Example: a
-        /// 25-character name keeps characters 7 to 24.
+        /// appended when they are numeric. Names over 20 characters are shown shortened to ".."
+        /// plus their last 18 characters, so the result is at most 20 characters. Example: a
+        /// 25-character name keeps characters 7 to 24. ldnam itself keeps the full name.
         /// </summary>
         private string CurrentDesignName()
         {
@@ -513,13 +516,12 @@ namespace RalroNo
                 // throw.
                 if (int.TryParse(lnam.Substring(lnam.Length - 2), out int res))
                 {
+                    string name = ldnam;
                     if (ldnam.Length > 20)
                     {
-                        // This overwrites the ldnam field itself, so every later call and the
-                        // order report get the shortened name.
-                        ldnam = String.Format("..{0}", ldnam.Substring(ldnam.Length - 20 + 2));
+                        name = String.Format("..{0}", ldnam.Substring(ldnam.Length - 20 + 2));
                     }
-                    return string.Format("{0} [{1}]", ldnam, lnam.Substring(lnam.Length - 2));
+                    return string.Format("{0} [{1}]", name, lnam.Substring(lnam.Length - 2));
                 }
                 else
                 {

@@ -548,6 +548,7 @@ namespace RalroNo
             item.CustomLNAM = this.customLNAM;
             item.ClientID = custID;
             item.MeasureID = this.jobNum;
+            item.UniqueMeasureID = this.uniqueMeasureID;
             item.MeasureDate = DateTime.Now;
             item.LDID = this.ldid;
             item.MaterialName = this.material.Name;
@@ -577,18 +578,21 @@ namespace RalroNo
                 item.DeviceName = imageTag.Device;
             }
             // A custom lens name takes priority over the design ID. In that case the category is
-            // customLCAT if it appears in the category list and null otherwise, and LensCategory
-            // is never set for a custom lens.
+            // customLCAT if it appears in the category list and null otherwise (also when no list
+            // is loaded), and LensCategory is never set for a custom lens.
             bool uselens = !string.IsNullOrWhiteSpace(customLNAM);
             string category = null;
             if(uselens)
             {
-                foreach (Categories c in bds.CategoriesList)
+                if (bds.CategoriesList != null)
                 {
-                    if (c.ID == customLCAT)
+                    foreach (Categories c in bds.CategoriesList)
                     {
-                        category = c.ID;
-                        break;
+                        if (c.ID == customLCAT)
+                        {
+                            category = c.ID;
+                            break;
+                        }
                     }
                 }
                 this.lensBrandLabel.Text = customLNAM;
@@ -718,7 +722,7 @@ namespace RalroNo
             {
                 Response r;
                 // With update set, the item is sent with EditMeasure and jobNum is kept. Otherwise
-                // jobNum is taken from the AddMeasure response.
+                // jobNum is taken from a successful AddMeasure response.
                 if (update)
                 {
                     r = this.cds.EditMeasure(item, data, pantoiamgeData, ztiltimageData, measureData);
@@ -726,8 +730,11 @@ namespace RalroNo
                 else
                 {
                     r = this.cds.AddMeasure(this.client, item, data, pantoiamgeData, ztiltimageData, measureData);
-                    this.jobNum = r.MeasureID;
-                    this.uniqueMeasureID = this.cds.UniqueMeasureID;
+                    if (r.IsOK)
+                    {
+                        this.jobNum = r.MeasureID;
+                        this.uniqueMeasureID = this.cds.UniqueMeasureID;
+                    }
                 }
                 if (!r.IsOK)
                 {

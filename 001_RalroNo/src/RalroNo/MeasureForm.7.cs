@@ -19,7 +19,7 @@ namespace RalroNo
         /// <summary>
         /// Writes the measurements, prescription, lens design and photo to a new XML file in the
         /// export folder. exportFileName is set before any writing, so the caller gets the path
-        /// even when the write fails, because write errors are caught below.
+        /// even when the write fails; write errors are caught below and shown to the user.
         /// </summary>
         private void BuildExportXMLFile(out string exportFileName)
         {
@@ -30,9 +30,10 @@ namespace RalroNo
             }
 
             // The timestamp has minute resolution, so a second export for the same customer within
-            // one minute reuses the name, and StreamWriter overwrites that file.
-            exportFileName = System.IO.Path.Combine(exportDir, string.Format("{0}{1}.xml", custName, DateTime.Now.ToString("yyyyMMddHHmm"))
-                                                        .Trim(Utils.InvalidChars));
+            // one minute reuses the name, and StreamWriter overwrites that file. Characters a file
+            // name cannot hold are dropped from the customer's name.
+            exportFileName = System.IO.Path.Combine(exportDir, string.Concat(string.Format("{0}{1}.xml", custName, DateTime.Now.ToString("yyyyMMddHHmm"))
+                                                        .Split(Utils.InvalidChars)));
 
             // The job number is zero-padded to eight digits, so job 1234 reads 00001234.LMS. JOB
             // below uses the same padding so the two match.
@@ -169,6 +170,7 @@ namespace RalroNo
                 }
                 catch
                 {
+                    CoreLib.Dialogs.MessageDlg.Show(Properties.Resources.MsgErrorAccessingFiles, Properties.Resources.MsgError, MessageBoxButtons.OK);
                 }
             }
         }

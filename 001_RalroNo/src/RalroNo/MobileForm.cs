@@ -421,6 +421,7 @@ namespace RalroNo
                                             AddImageItem(imageInfo, header);
                                         }
                                     }
+                                    image.Dispose();
                                 }
                                 catch
                                 { }
@@ -447,7 +448,7 @@ namespace RalroNo
                 foreach (var item in listView.Items)
                 {
                     ImageTag tag = (item as ListViewItem).Tag as ImageTag;
-                    if (string.Compare(tag.Device, groupName, true) != 0)
+                    if (string.Compare(tag.Operator, groupName, true) != 0)
                     {
                         groupName = tag.Operator;
                         ListViewGroup group = new ListViewGroup
@@ -540,7 +541,7 @@ namespace RalroNo
                     if (MessageDlg.Show(string.Format(Resources.MsgImageDelete, tag.DisplayName), Resources.MsgQuestion, MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         listView.Items.Remove(listViewItem);
-                        imageList.Images.RemoveByKey(tag.DisplayName);
+                        imageList.Images.RemoveByKey(listViewItem.ImageKey);
                         // Only the local copies are removed. When Config.KeepFilesInCloud is set,
                         // the blobs stay in the cloud and the next refresh downloads them again
                         // because the local files no longer exist.
@@ -665,6 +666,7 @@ namespace RalroNo
                                     destRect.X = (defaultPhotoSize.Width - destRect.Width) / 2;
                                 }
                                 g.DrawImage(image, destRect, sourceRect, GraphicsUnit.Pixel);
+                                image.Dispose();
                                 image = (thumb.Clone()) as Bitmap;
                             }
                         }

@@ -110,7 +110,7 @@ namespace CoreLib.Measurement {
                 // Captures the control as it is drawn now, overlays included. The temporary bitmap
                 // is copied before disposal, so the caller owns the result.
                 using (var bitmap = new System.Drawing.Bitmap(this.pictureBox.Width, this.pictureBox.Height)) {
-                    this.pictureBox.DrawToBitmap(bitmap, this.pictureBox.Bounds);
+                    this.pictureBox.DrawToBitmap(bitmap, new System.Drawing.Rectangle(System.Drawing.Point.Empty, this.pictureBox.Size));
                     return new System.Drawing.Bitmap(bitmap);
                 }
             }
@@ -119,8 +119,8 @@ namespace CoreLib.Measurement {
             get {
                 var rect = this.boxes[0];
                 // Crops the right box enlarged by 20 mm sideways and 10 mm vertically from the
-                // displayed image. CalcPix is not multiplied by scale here.
-                var bias = (int)this.CalcPix(FRAME_BIAS);
+                // displayed image, so the margin is scaled to the display like the box.
+                var bias = (int)(this.CalcPix(FRAME_BIAS) * this.scale);
                 rect.Inflate(bias, bias / 2);
                 var newSide = new System.Drawing.Rectangle(new System.Drawing.Point(0, 0), new System.Drawing.Size(rect.Width, rect.Height));
                 using (var bitmap = new System.Drawing.Bitmap(rect.Width, rect.Height, PixelFormat.Format24bppRgb)) {
@@ -138,7 +138,7 @@ namespace CoreLib.Measurement {
             get {
                 var rect = this.boxes[0];
                 // Same crop, with 10 mm of margin on every side.
-                var bias = (int)this.CalcPix(DEFAULT_VERT_EYE_POS);
+                var bias = (int)(this.CalcPix(DEFAULT_VERT_EYE_POS) * this.scale);
                 rect.Inflate(bias, bias);
                 var newSide = new System.Drawing.Rectangle(new System.Drawing.Point(0, 0), new System.Drawing.Size(rect.Width, rect.Height));
                 using (var bitmap = new System.Drawing.Bitmap(rect.Width, rect.Height, PixelFormat.Format24bppRgb)) {
@@ -798,8 +798,8 @@ namespace CoreLib.Measurement {
             // then the whole image, and 160 mm spans the distance between markers 0 and 1.
             this.markers = new System.Drawing.Point[]{
                 new System.Drawing.Point(0, 0),
-                new System.Drawing.Point(0, image.Height),
                 new System.Drawing.Point(image.Width, 0),
+                new System.Drawing.Point(0, image.Height),
                 new System.Drawing.Point(image.Width, image.Height),
                 new System.Drawing.Point(image.Width/2, 0),
             };
@@ -1866,6 +1866,7 @@ namespace CoreLib.Measurement {
                         graphics.SmoothingMode = SmoothingMode.HighQuality;
                         graphics.DrawImage(this.image, areaBlockNew, areaBlockOriginal, GraphicsUnit.Pixel);
                     }
+                    this.pictureBox.Image?.Dispose();
                     this.pictureBox.Image = bitmap.Clone() as System.Drawing.Bitmap;
                 }
             } catch { }
@@ -1895,6 +1896,7 @@ namespace CoreLib.Measurement {
                         graphics.TextRenderingHint = System.Drawing.Text.TextRenderingHint.ClearTypeGridFit;
                         graphics.DrawImage(this.image, areaBlockNew, areaBlockOriginal, GraphicsUnit.Pixel);
                     }
+                    this.pictureBox.Image?.Dispose();
                     this.pictureBox.Image = bitmap.Clone() as System.Drawing.Bitmap;
                 }
             } catch { }
@@ -1961,6 +1963,7 @@ namespace CoreLib.Measurement {
                         }
                     }
 
+                    this.pictureBox.Image?.Dispose();
                     this.pictureBox.Image = bitmap.Clone() as System.Drawing.Bitmap;
                 }
             } catch { }
@@ -2377,10 +2380,10 @@ namespace CoreLib.Measurement {
                                         this.eventArgs.RightSEGHTc = COMP_SEGHT * this.eventArgs.RightSEGHT + (1.0 - COMP_SEGHT) * (this.eventArgs.RightSEGHT + this.eventArgs.LeftSEGHT) / 2 - COMP_SEGHT_VERT;
                                         this.eventArgs.LeftSEGHTc = COMP_SEGHT * this.eventArgs.LeftSEGHT + (1.0 - COMP_SEGHT) * (this.eventArgs.RightSEGHT + this.eventArgs.LeftSEGHT) / 2 - COMP_SEGHT_VERT;
 
-                                        // Both clearances use bY from the current loop pass. After
-                                        // the loop they hold the left box's height corrected for
-                                        // panto.
-                                        this.eventArgs.RightCLEARANCE = Math.Round(bY - this.eventArgs.RightSEGHTc, DECIMALS_INTERNAL);
+                                        // Each clearance uses its own box's height corrected for
+                                        // panto: the right one stored by the right box's pass, the
+                                        // left one bY of the current pass.
+                                        this.eventArgs.RightCLEARANCE = Math.Round(this.eventArgs.RightVBOX - this.eventArgs.RightSEGHTc, DECIMALS_INTERNAL);
                                         this.eventArgs.LeftCLEARANCE = Math.Round(bY - this.eventArgs.LeftSEGHTc, DECIMALS_INTERNAL);
 
                                         // The value is truncated toward zero, not rounded. For
@@ -2637,8 +2640,8 @@ namespace CoreLib.Measurement {
                             g.DrawString(text, this.font, System.Drawing.Brushes.White, p, new StringFormat(StringFormatFlags.DirectionVertical));
                             break;
                         case SelectedBox.LeftBox:
-                            var hBoxL = LMS.HBOX is not null && LMS.HBOX.Value.Right.HasValue ? LMS.HBOX.Value.Right.Value : this.eventArgs.RightHBOX;
-                            var vBoxL = LMS.VBOX is not null && LMS.VBOX.Value.Right.HasValue ? LMS.VBOX.Value.Right.Value : this.eventArgs.RightVBOX;
+                            var hBoxL = LMS.HBOX is not null && LMS.HBOX.Value.Left.HasValue ? LMS.HBOX.Value.Left.Value : this.eventArgs.LeftHBOX;
+                            var vBoxL = LMS.VBOX is not null && LMS.VBOX.Value.Left.HasValue ? LMS.VBOX.Value.Left.Value : this.eventArgs.LeftVBOX;
                             middle = box.Right + gripSpace - (int)(penWidth * 3);
                             var leftL = box.Left - gripSpace + (int)(penWidth * 3);
                             l = box.X;
@@ -3015,7 +3018,7 @@ namespace CoreLib.Measurement {
         }
         private void WriteMapTitle(System.Drawing.Graphics g, string text) {
             if (!string.IsNullOrEmpty(text)) {
-                // A new 22 pt font is created on every call.
+                // A new 22 pt font is created on every call and disposed at its end.
                 System.Drawing.Font font = new System.Drawing.Font(FontFamily.GenericSansSerif, 22);
                 System.Drawing.Size size = g.MeasureString(text, font).ToSize();
                 System.Drawing.Point p = new System.Drawing.Point((this.pictureBox.Width - size.Width) / 2, size.Height / 2);
@@ -3032,6 +3035,7 @@ namespace CoreLib.Measurement {
                 using (var brush = new SolidBrush(System.Drawing.Color.White)) {
                     g.DrawString(text, font, brush, p);
                 }
+                font.Dispose();
             }
         }
 
@@ -3125,7 +3129,7 @@ namespace CoreLib.Measurement {
                         var rightR = this.boxGrips[3].X + gripSize / 2;
                         var diff2 = rightR - this.boxes[0].Right;
                         boxes[0].Width = rightR - leftR;
-                        boxes[1].X -= diff2;
+                        boxes[1].X += diff2;
                         boxes[1].Width = Convert.ToInt32(boxes[0].Width);
                         BuildGrips();
                         break;
@@ -3228,17 +3232,17 @@ namespace CoreLib.Measurement {
                 else
                     x1 += fedShift;
                 if (y1 > 0)
-                    y1 += fedShift;
-                else
                     y1 -= fedShift;
+                else
+                    y1 += fedShift;
                 if (x2 > 0)
                     x2 -= fedShift;
                 else
                     x2 += fedShift;
                 if (y2 > 0)
-                    y2 += fedShift;
-                else
                     y2 -= fedShift;
+                else
+                    y2 += fedShift;
 
                 this.feds[1] = new System.Drawing.Rectangle(centerX + x1 - this.gripSize / 2, centerY - y1 - this.gripSize / 2, this.gripSize, this.gripSize);
                 this.feds[0] = new System.Drawing.Rectangle(centerX - x2 - this.gripSize / 2, centerY + y2 - this.gripSize / 2, this.gripSize, this.gripSize);

@@ -416,6 +416,7 @@ namespace CoreLib.Recognition
                     }
 
                     // A clone is assigned because the using block disposes the original bitmap.
+                    pictureBox.Image?.Dispose();
                     pictureBox.Image = bitmap.Clone() as Bitmap;
                 }
             }
@@ -573,6 +574,19 @@ namespace CoreLib.Recognition
                 imageCenter.Y + markers[1].Y - TargetSize / 2,
                 TargetSize,
                 TargetSize);
+
+            // Inicializa as formas dos marcadores inferiores
+            for (int i = 2; i < markerGrips.Length; i++)
+            {
+                markerGrips[i].Point = new Point(
+                    markers[i].X - TargetSize / 2,
+                    markers[i].Y - TargetSize / 2);
+                markerGrips[i].Grip = new Rectangle(
+                    imageCenter.X + markers[i].X - TargetSize / 2,
+                    imageCenter.Y + markers[i].Y - TargetSize / 2,
+                    TargetSize,
+                    TargetSize);
+            }
 
             // Inicializa a forma de movimentação
             centerGripHeight = ((markers[2].Y + markers[3].Y) - (markers[1].Y + markers[0].Y) - gripSize) / 2;

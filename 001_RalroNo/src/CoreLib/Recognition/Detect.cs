@@ -389,6 +389,7 @@ namespace CoreLib.Recognition
                     }
 
                     // A clone is assigned because bmp is disposed at the end of the using block.
+                    pictureBox.Image?.Dispose();
                     pictureBox.Image = (bmp.Clone() as Bitmap);
                 }
             }
