@@ -165,7 +165,7 @@ namespace RalroNo
         if (list.Count == 0)
         {
           okButton.Enabled = false;
-          measDataGridView.Rows.Clear();
+          measDataGridView.DataSource = null;
         }
         custDataGridView.Focus();
         Cursor = Cursors.Default;

@@ -134,6 +134,14 @@ namespace RalroNo.Tests.Launcher
                 Assert.Equal(client.Guid, form.Client.Guid);
                 Assert.Equal(2, form.Measure.MeasureID);
                 Assert.Equal((int)AppEnum.LensCalculator, form.App);
+
+                // Leaving a search that finds no customer leaves no measurement to choose.
+                var search = form.Get<TextBox>("searchTextBox");
+                search.Focus();
+                search.Text = "nobody";
+                form.SelectNextControl(search, true, true, true, true);
+                Application.DoEvents();
+                Assert.False(form.Get<Button>("okButton").Enabled);
             }
         }
     }
