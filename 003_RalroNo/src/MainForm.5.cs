@@ -70,24 +70,28 @@ namespace RalroNo
                 {
                     logoPictureBox.Image = (Image)Imaging.CopyImage(logoPictureBox.Size, Imaging.ConvertByteArrayToImage(ds.Customizations.Logo));
                 }
-                // Unlike the other entries, MAINSCREEN is used without a null check, so branding
-                // data that has Customizations but no MAINSCREEN entry throws here.
+                // Without a MAINSCREEN entry the form, its pages and the photo-set buttons keep
+                // their colours.
                 var customization = ds.Customizations.List.FirstOrDefault(r => string.Compare(r.ID, "MAINSCREEN") == 0);
-                var fCol = System.Drawing.Color.FromArgb(customization.Foreground.A, customization.Foreground.R, customization.Foreground.G, customization.Foreground.B);
-                var bCol = System.Drawing.Color.FromArgb(customization.Background.A, customization.Background.R, customization.Background.G, customization.Background.B);
-                ForeColor = fCol;
-                BackColor = bCol;
-                for (int i = 0; i < mainTabControl.TabPages.Count; i++)
+                System.Drawing.Color fCol, bCol;
+                if (customization != null)
                 {
-                    mainTabControl.TabPages[i].ForeColor = fCol;
-                    mainTabControl.TabPages[i].BackColor = bCol;
+                    fCol = System.Drawing.Color.FromArgb(customization.Foreground.A, customization.Foreground.R, customization.Foreground.G, customization.Foreground.B);
+                    bCol = System.Drawing.Color.FromArgb(customization.Background.A, customization.Background.R, customization.Background.G, customization.Background.B);
+                    ForeColor = fCol;
+                    BackColor = bCol;
+                    for (int i = 0; i < mainTabControl.TabPages.Count; i++)
+                    {
+                        mainTabControl.TabPages[i].ForeColor = fCol;
+                        mainTabControl.TabPages[i].BackColor = bCol;
+                    }
+                    CustomizeControl(fCol, bCol, pal1Button);
+                    CustomizeControl(fCol, bCol, pal2Button);
+                    CustomizeControl(fCol, bCol, bf1Button);
+                    CustomizeControl(fCol, bCol, bf2Button);
+                    CustomizeControl(fCol, bCol, oc1Button);
+                    CustomizeControl(fCol, bCol, oc2Button);
                 }
-                CustomizeControl(fCol, bCol, pal1Button);
-                CustomizeControl(fCol, bCol, pal2Button);
-                CustomizeControl(fCol, bCol, bf1Button);
-                CustomizeControl(fCol, bCol, bf2Button);
-                CustomizeControl(fCol, bCol, oc1Button);
-                CustomizeControl(fCol, bCol, oc2Button);
                 // Each entry below is optional. A missing ID leaves those controls with the
                 // colours they already have.
                 customization = ds.Customizations.List.FirstOrDefault(r => string.Compare(r.ID, "MENUBUTTON") == 0);
