@@ -2276,6 +2276,7 @@ namespace RalroNo
             this.guarantee4Button.FlatAppearance.MouseOverBackColor = System.Drawing.Color.Gainsboro;
             this.guarantee4Button.Name = "guarantee4Button";
             this.guarantee4Button.UseVisualStyleBackColor = false;
+            this.guarantee4Button.Click += new System.EventHandler(this.GuaranteeBottomButton_Click);
             // 
             // guarantee1Button
             // 

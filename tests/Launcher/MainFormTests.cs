@@ -128,6 +128,12 @@ namespace RalroNo.Tests.Launcher
                 Click(form, "tech4KButton");
                 Assert.False(Get<Control>(form, "techPlayButton").Visible);
 
+                // The guarantee page's bottom buttons, the fourth too, clear its picture.
+                var guarantee = Get<PictureBox>(form, "guaranteePictureBox");
+                guarantee.Image = new Bitmap(1, 1);
+                Click(form, "guarantee4Button");
+                Assert.Null(guarantee.Image);
+
                 Call(form, "HomeButton_Click");
                 Assert.Equal(0, tabs.SelectedIndex);
             }
