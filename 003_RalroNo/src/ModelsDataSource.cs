@@ -25,9 +25,10 @@ namespace RalroNo
         /// </summary>
         public ModelsDataSource(string fileName)
         {
-            // The read result is ignored here. List is still null afterwards when the file is
-            // missing or unreadable.
+            // The read result is ignored here. A file that is missing or unreadable starts an
+            // empty catalogue.
             FileName = fileName;
+            List = new BindingList<Categories>();
             ReadList(FileName);
         }
         // Métodos públicos

@@ -122,5 +122,15 @@ namespace RalroNo.Tests.Shared
             Assert.Equal(120, other.Customizations.List.Single(c => c.ID == "TITLEBAR").Background.G);
             Assert.False(other.SocialNetworksList.Single(n => n.ID == 5).Active);
         }
+
+        [Fact]
+        public void AModelsCatalogueWithNoFileYetStartsEmpty()
+        {
+            string models = Path.Combine(folder, "models.xml");
+            var ds = new ModelsDataSource(models);
+            ds.AddTypeRow();
+            Assert.True(ds.Save());
+            Assert.Single(new ModelsDataSource(models).List);
+        }
     }
 }
