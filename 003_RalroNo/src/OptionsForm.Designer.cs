@@ -376,7 +376,7 @@ namespace RalroNo
             SetupSpinner(resources, cbumpSpinner, "cbumpSpinner", 1d, 10d, 0d, 0d);
             SetupLabel(resources, cbumpLabel, "cbumpLabel");
             SetupSliderCheckBox(resources, startWithWindowsCheckBox, "startWithWindowsCheckBox");
-            SetupSpinner(resources, pupilStepSpinner, "pupilStepSpinner", 0.5, 0.5, 0.1, 0.5);
+            SetupSpinner(resources, pupilStepSpinner, "pupilStepSpinner", 0.1, 0.5, 0.1, 0.5);
             SetupLabel(resources, pupilStepLabel, "pupilStepLabel");
             SetupSliderCheckBox(resources, mirrorSmoothingCheckBox, "mirrorSmoothingCheckBox");
             SetupSpinner(resources, compConvSpinner, "compConvSpinner", 0.1, 5d, 0d, 2d);

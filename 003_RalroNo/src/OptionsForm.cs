@@ -81,14 +81,13 @@ namespace RalroNo
                 }
                 if (rearCameraComboBox.Items.Count > 0)
                 {
-                    rearCameraComboBox.SelectedIndex = rearIndex;
-                    // If the stored rear camera is not found and two or more devices exist, Config
-                    // gets the second device's path. This happens after SelectedIndex has already
-                    // been set from rearIndex.
+                    // If the stored rear camera is not found and two or more devices exist, the
+                    // combo and Config both get the second device.
                     if (!found && devices.Count > 1)
                     {
                         rearIndex = 1;
                     }
+                    rearCameraComboBox.SelectedIndex = rearIndex;
                     Config.RearCamera = devices[rearIndex].DevicePath;
                 }
             }

@@ -43,6 +43,11 @@ namespace RalroNo.Tests.Launcher
             try
             {
                 OptionsForm form = Open(0);
+                // With no rear camera stored, the second device is shown and kept.
+                Assert.Equal(1, form.Get<ComboBox>("rearCameraComboBox").SelectedIndex);
+                var pupilStep = form.Get<Core.Spinner>("pupilStepSpinner");
+                pupilStep.Controls.OfType<Button>().First(b => b.Text == "-").PerformClick();
+                Assert.Equal(0.4, pupilStep.Position);
                 Assert.False(form.Get<GroupBox>("accuracyGroupBox").Enabled);
                 form.Get<RadioButton>("tabletModeRadioButton").Checked = true;
                 Assert.True(form.Get<GroupBox>("accuracyGroupBox").Enabled);
