@@ -306,11 +306,10 @@ namespace RalroNo
         {
             if (ctl == pal1Button)
             {
-                // Here the comparison pairs the conventional photo with the eLife photo, whereas
-                // PALSideButtons pairs it with the AI lens photo, so the picture shown depends on
-                // which button was pressed last.
+                // As in PALSideButtons, the comparison pairs the conventional photo with the AI
+                // lens photo.
                 if (palBramelinVsOthersButton.Checked)
-                    palPictureBox.ShowPictures(Resources.PAL_00_A_Conv, Resources.PAL_01_A_eLF, Orientation.Vertical, RalroNo.Properties.Resources.MfgBramelin, RalroNo.Properties.Resources.MfgOthers);
+                    palPictureBox.ShowPictures(Resources.PAL_00_A_Conv, Resources.PAL_01_A_AI, Orientation.Vertical, RalroNo.Properties.Resources.MfgBramelin, RalroNo.Properties.Resources.MfgOthers);
                 else if (palAILensButton.Checked)
                     palPictureBox.ShowPictureWithTransition(Resources.PAL_01_A_AI);
                 else if (paleLifeButton.Checked)
@@ -327,7 +326,7 @@ namespace RalroNo
             else if (ctl == pal2Button)
             {
                 if (palBramelinVsOthersButton.Checked)
-                    palPictureBox.ShowPictures(Resources.PAL_00_B_Conv, Resources.PAL_01_B_eLF, Orientation.Vertical, RalroNo.Properties.Resources.MfgBramelin, RalroNo.Properties.Resources.MfgOthers);
+                    palPictureBox.ShowPictures(Resources.PAL_00_B_Conv, Resources.PAL_01_B_AI, Orientation.Vertical, RalroNo.Properties.Resources.MfgBramelin, RalroNo.Properties.Resources.MfgOthers);
                 else if (palAILensButton.Checked)
                     palPictureBox.ShowPictureWithTransition(Resources.PAL_01_B_AI);
                 else if (paleLifeButton.Checked)
