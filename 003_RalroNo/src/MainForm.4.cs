@@ -638,7 +638,7 @@ namespace RalroNo
                 if (!this.learning1TableLayoutPanel.Visible)
                 {
                     var style = this.menuTableLayoutPanel.ColumnStyles[this.menuTableLayoutPanel.GetColumn(this.learning1TableLayoutPanel)];
-                    style.SizeType = SizeType.AutoSize;
+                    style.SizeType = SizeType.Absolute;
                     this.learning1TableLayoutPanel.Visible = true;
                     style.Width = 600;
                 }

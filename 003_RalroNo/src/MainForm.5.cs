@@ -234,6 +234,14 @@ namespace RalroNo
                             (ctl as Core.RadioButton).FlatAppearance.MouseOverBackColor = bCol;
                         }
                     }
+                    foreach (var ctl in techLeftBarTableLayoutPanel.Controls)
+                    {
+                        if (ctl is Core.RadioButton)
+                        {
+                            (ctl as Core.RadioButton).FlatAppearance.CheckedBackColor = bCol;
+                            (ctl as Core.RadioButton).FlatAppearance.MouseOverBackColor = bCol;
+                        }
+                    }
                     foreach (var ctl in guaranteeLeftBarTableLayoutPanel.Controls)
                     {
                         if (ctl is Core.RadioButton)

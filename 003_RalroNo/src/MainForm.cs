@@ -548,9 +548,9 @@ namespace RalroNo
                     this.measureButton.Enabled = true;
                     this.ShowInTaskbar = true;
                     this.menuTableLayoutPanel.Visible = true;
-
-                    this.Cursor = Cursors.Default;
                 }
+
+                this.Cursor = Cursors.Default;
             }
             else
             {
@@ -596,7 +596,7 @@ namespace RalroNo
                             // The stored cloud folder is synced to the licence before the tool
                             // starts, so the tool reads the folder that belongs to this licence.
                             string oldFolder = Config.CloudFolder;
-                            if (string.IsNullOrEmpty(oldFolder) || string.Compare(oldFolder, license.WebFolderName, true) != 0)
+                            if (string.IsNullOrEmpty(oldFolder) || (!string.IsNullOrEmpty(license.WebFolderName) && string.Compare(oldFolder, license.WebFolderName, true) != 0))
                             {
                                 Config.CloudFolder = license.WebFolderName;
                                 Config.SaveChanges();
@@ -665,7 +665,7 @@ namespace RalroNo
                             }
 
                             string oldFolder = Config.CloudFolder;
-                            if (string.IsNullOrEmpty(oldFolder) || string.Compare(oldFolder, license.WebFolderName, true) != 0)
+                            if (string.IsNullOrEmpty(oldFolder) || (!string.IsNullOrEmpty(license.WebFolderName) && string.Compare(oldFolder, license.WebFolderName, true) != 0))
                             {
                                 Config.CloudFolder = license.WebFolderName;
                                 Config.SaveChanges();
