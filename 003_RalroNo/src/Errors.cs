@@ -159,13 +159,15 @@ namespace RalroNo
         }
 
         /// <summary>
-        /// The file is deleted before InitInstance, so a first load finds no file and rebuilds it
-        /// from the resource.
+        /// The file and the texts already read are dropped before InitInstance, so the load finds
+        /// no file and rebuilds it from the resource.
         /// </summary>
         public static void ForceUpdate()
         {
             var fileName = Path.Combine(MyApp.AppFolder, "Data", "errors.xml");
             Utils.DeleteIfExists(fileName);
+            instance = null;
+            errorList = new List<ErrorDet>();
             InitInstance();
         }
     }

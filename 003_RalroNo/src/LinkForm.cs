@@ -39,11 +39,13 @@ namespace RalroNo
             {
                 // The key text is cleared so the serial is not shown beside a store link code.
                 keyTextBox.Text = string.Empty;
+                qrCodePictureBox.Image?.Dispose();
                 qrCodePictureBox.Image = BarcodeDrawFactory.CodeQr.Draw("https://apps.apple.com/app/sample-app/id1000000000", 10);
             }
             else if (sender == playStorePictureBox)
             {
                 keyTextBox.Text = string.Empty;
+                qrCodePictureBox.Image?.Dispose();
                 qrCodePictureBox.Image = BarcodeDrawFactory.CodeQr.Draw("https://play.google.com/store/apps/details?id=com.example.mobile", 10);
             }
         }
@@ -65,6 +67,7 @@ namespace RalroNo
             if (!String.IsNullOrEmpty(account.AccountData.License.Serial))
             {
                 keyTextBox.Text = account.AccountData.License.Serial;
+                qrCodePictureBox.Image?.Dispose();
                 qrCodePictureBox.Image = BarcodeDrawFactory.CodeQr.Draw(account.AccountData.License.Serial, 10);
             }
         }

@@ -354,6 +354,7 @@ namespace RalroNo
 			}
 			catch
 			{
+				MessageDlg.Show(Resources.MsgErrorAccessingFiles, Resources.MsgError, MessageBoxButtons.OK);
 			}
 		}
 

@@ -223,7 +223,6 @@ namespace RalroNo
                 {
                     using (var image = imgForm.SelectedImage)
                     {
-                        // A failed save is swallowed without any message.
                         try
                         {
                             Directory.CreateDirectory(Path.GetDirectoryName(path));
@@ -231,6 +230,7 @@ namespace RalroNo
                         }
                         catch
                         {
+                            MessageDlg.Show(Properties.Resources.MsgErrorAccessingFiles, Properties.Resources.MsgError, MessageBoxButtons.OK);
                         }
                     }
                 }
@@ -254,6 +254,7 @@ namespace RalroNo
                         }
                         catch
                         {
+                            MessageDlg.Show(Properties.Resources.MsgErrorAccessingFiles, Properties.Resources.MsgError, MessageBoxButtons.OK);
                         }
                     }
                 }
