@@ -62,9 +62,9 @@ namespace RalroNo
         {
             var account = new Account();
             var data = account.AccountData;
-            // With no serial, the picture and text are left unchanged, so they stay blank when the
-            // form first opens.
-            if (!String.IsNullOrEmpty(account.AccountData.License.Serial))
+            // With no serial, or no stored account, the picture and text are left unchanged, so
+            // they stay blank when the form first opens.
+            if (!String.IsNullOrEmpty(account.AccountData?.License.Serial))
             {
                 keyTextBox.Text = account.AccountData.License.Serial;
                 qrCodePictureBox.Image?.Dispose();

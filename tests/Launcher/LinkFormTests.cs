@@ -39,6 +39,14 @@ namespace RalroNo.Tests.Launcher
                 Assert.Equal(Serial, key.Text);
                 Assert.Equal(serialCode, Png(code.Image));
             }
+
+            // dcm opens it on a data folder that may hold no account: the code stays blank.
+            File.Delete(Path.Combine(MyApp.AppFolder, "Data", "account.xml"));
+            using (var form = new LinkForm())
+            {
+                form.Show();
+                Assert.Null(form.Get<PictureBox>("qrCodePictureBox").Image);
+            }
         }
     }
 }
