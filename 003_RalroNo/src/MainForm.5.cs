@@ -370,11 +370,12 @@ namespace RalroNo
         {
             // Item IDs are upper-cased before they are compared, but id is not, so callers must
             // pass id already in upper case or nothing will match.
-            var typeMsg = type.Items.FirstOrDefault(s => s.ID.ToUpper() == id);
+            var typeMsg = type?.Items.FirstOrDefault(s => s.ID.ToUpper() == id);
             var rowStyle = panel.RowStyles[panel.GetRow(ctl)];
             rowStyle.SizeType = SizeType.Absolute;
-            // When no item matches, the row is still switched to Absolute but keeps its current
-            // height, and the control keeps its text and visibility.
+            // When no item matches, or the branding has no such category, the row is still
+            // switched to Absolute but keeps its current height, and the control keeps its text
+            // and visibility.
             if (typeMsg != null)
             {
                 if (typeMsg.Active)
@@ -395,7 +396,7 @@ namespace RalroNo
 
         private void GetCustomizedTitle(MKTType type, string id, out string s1, out string s2)
         {
-            var typeMsg = type.Items.FirstOrDefault(s => s.ID.ToUpper() == id);
+            var typeMsg = type?.Items.FirstOrDefault(s => s.ID.ToUpper() == id);
             if (typeMsg != null)
             {
                 // The search ignores case, so the separator matches in any casing. s1 keeps

@@ -149,7 +149,8 @@ namespace RalroNo.Tests.Launcher
                 .Replace("<Name>AI Optimised</Name>", "<Name>Smart AI</Name>")
                 .Replace("<URL>https://instagram.example/bramelin</URL><Active>true</Active>",
                          "<URL>https://instagram.example/bramelin</URL><Active>false</Active>")
-                .Replace("<ID>MAINSCREEN</ID>", "<ID>UNUSED</ID>"));
+                .Replace("<ID>MAINSCREEN</ID>", "<ID>UNUSED</ID>")
+                .Replace("<ID>CATBF</ID>", "<ID>UNUSED</ID>"));
             // A later start of the same version takes branding.xml as it is.
             Config.Version = typeof(MainForm).Assembly.GetName().Version;
 
@@ -163,7 +164,7 @@ namespace RalroNo.Tests.Launcher
                 Assert.Equal("Smart AI", Get<Control>(form, "palAILensButton").Text);
                 Assert.False(Get<Control>(form, "instagramButton").Visible);
                 Assert.True(Get<Control>(form, "facebookButton").Visible);
-                // Without a main screen entry the other entries still colour their parts.
+                // Without a main screen entry or a menu category the other entries still apply.
                 Assert.Equal(Color.FromArgb(0, 74, 135), Get<Control>(form, "measureButton").BackColor);
 
                 Call(form, "SvButton_Click");
