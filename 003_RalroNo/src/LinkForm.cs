@@ -39,11 +39,13 @@ namespace RalroNo
             {
                 // The key text is cleared so the serial is not shown beside a store link code.
                 keyTextBox.Text = string.Empty;
+                qrCodePictureBox.Image?.Dispose();
                 qrCodePictureBox.Image = BarcodeDrawFactory.CodeQr.Draw("https://apps.apple.com/app/sample-app/id1000000000", 10);
             }
             else if (sender == playStorePictureBox)
             {
                 keyTextBox.Text = string.Empty;
+                qrCodePictureBox.Image?.Dispose();
                 qrCodePictureBox.Image = BarcodeDrawFactory.CodeQr.Draw("https://play.google.com/store/apps/details?id=com.example.mobile", 10);
             }
         }
@@ -60,11 +62,12 @@ namespace RalroNo
         {
             var account = new Account();
             var data = account.AccountData;
-            // With no serial, the picture and text are left unchanged, so they stay blank when the
-            // form first opens.
-            if (!String.IsNullOrEmpty(account.AccountData.License.Serial))
+            // With no serial, or no stored account, the picture and text are left unchanged, so
+            // they stay blank when the form first opens.
+            if (!String.IsNullOrEmpty(account.AccountData?.License.Serial))
             {
                 keyTextBox.Text = account.AccountData.License.Serial;
+                qrCodePictureBox.Image?.Dispose();
                 qrCodePictureBox.Image = BarcodeDrawFactory.CodeQr.Draw(account.AccountData.License.Serial, 10);
             }
         }

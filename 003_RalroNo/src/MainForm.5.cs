@@ -70,24 +70,28 @@ namespace RalroNo
                 {
                     logoPictureBox.Image = (Image)Imaging.CopyImage(logoPictureBox.Size, Imaging.ConvertByteArrayToImage(ds.Customizations.Logo));
                 }
-                // Unlike the other entries, MAINSCREEN is used without a null check, so branding
-                // data that has Customizations but no MAINSCREEN entry throws here.
+                // Without a MAINSCREEN entry the form, its pages and the photo-set buttons keep
+                // their colours.
                 var customization = ds.Customizations.List.FirstOrDefault(r => string.Compare(r.ID, "MAINSCREEN") == 0);
-                var fCol = System.Drawing.Color.FromArgb(customization.Foreground.A, customization.Foreground.R, customization.Foreground.G, customization.Foreground.B);
-                var bCol = System.Drawing.Color.FromArgb(customization.Background.A, customization.Background.R, customization.Background.G, customization.Background.B);
-                ForeColor = fCol;
-                BackColor = bCol;
-                for (int i = 0; i < mainTabControl.TabPages.Count; i++)
+                System.Drawing.Color fCol, bCol;
+                if (customization != null)
                 {
-                    mainTabControl.TabPages[i].ForeColor = fCol;
-                    mainTabControl.TabPages[i].BackColor = bCol;
+                    fCol = System.Drawing.Color.FromArgb(customization.Foreground.A, customization.Foreground.R, customization.Foreground.G, customization.Foreground.B);
+                    bCol = System.Drawing.Color.FromArgb(customization.Background.A, customization.Background.R, customization.Background.G, customization.Background.B);
+                    ForeColor = fCol;
+                    BackColor = bCol;
+                    for (int i = 0; i < mainTabControl.TabPages.Count; i++)
+                    {
+                        mainTabControl.TabPages[i].ForeColor = fCol;
+                        mainTabControl.TabPages[i].BackColor = bCol;
+                    }
+                    CustomizeControl(fCol, bCol, pal1Button);
+                    CustomizeControl(fCol, bCol, pal2Button);
+                    CustomizeControl(fCol, bCol, bf1Button);
+                    CustomizeControl(fCol, bCol, bf2Button);
+                    CustomizeControl(fCol, bCol, oc1Button);
+                    CustomizeControl(fCol, bCol, oc2Button);
                 }
-                CustomizeControl(fCol, bCol, pal1Button);
-                CustomizeControl(fCol, bCol, pal2Button);
-                CustomizeControl(fCol, bCol, bf1Button);
-                CustomizeControl(fCol, bCol, bf2Button);
-                CustomizeControl(fCol, bCol, oc1Button);
-                CustomizeControl(fCol, bCol, oc2Button);
                 // Each entry below is optional. A missing ID leaves those controls with the
                 // colours they already have.
                 customization = ds.Customizations.List.FirstOrDefault(r => string.Compare(r.ID, "MENUBUTTON") == 0);
@@ -230,6 +234,14 @@ namespace RalroNo
                             (ctl as Core.RadioButton).FlatAppearance.MouseOverBackColor = bCol;
                         }
                     }
+                    foreach (var ctl in techLeftBarTableLayoutPanel.Controls)
+                    {
+                        if (ctl is Core.RadioButton)
+                        {
+                            (ctl as Core.RadioButton).FlatAppearance.CheckedBackColor = bCol;
+                            (ctl as Core.RadioButton).FlatAppearance.MouseOverBackColor = bCol;
+                        }
+                    }
                     foreach (var ctl in guaranteeLeftBarTableLayoutPanel.Controls)
                     {
                         if (ctl is Core.RadioButton)
@@ -358,11 +370,12 @@ namespace RalroNo
         {
             // Item IDs are upper-cased before they are compared, but id is not, so callers must
             // pass id already in upper case or nothing will match.
-            var typeMsg = type.Items.FirstOrDefault(s => s.ID.ToUpper() == id);
+            var typeMsg = type?.Items.FirstOrDefault(s => s.ID.ToUpper() == id);
             var rowStyle = panel.RowStyles[panel.GetRow(ctl)];
             rowStyle.SizeType = SizeType.Absolute;
-            // When no item matches, the row is still switched to Absolute but keeps its current
-            // height, and the control keeps its text and visibility.
+            // When no item matches, or the branding has no such category, the row is still
+            // switched to Absolute but keeps its current height, and the control keeps its text
+            // and visibility.
             if (typeMsg != null)
             {
                 if (typeMsg.Active)
@@ -383,7 +396,7 @@ namespace RalroNo
 
         private void GetCustomizedTitle(MKTType type, string id, out string s1, out string s2)
         {
-            var typeMsg = type.Items.FirstOrDefault(s => s.ID.ToUpper() == id);
+            var typeMsg = type?.Items.FirstOrDefault(s => s.ID.ToUpper() == id);
             if (typeMsg != null)
             {
                 // The search ignores case, so the separator matches in any casing. s1 keeps

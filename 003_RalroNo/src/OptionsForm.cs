@@ -81,14 +81,13 @@ namespace RalroNo
                 }
                 if (rearCameraComboBox.Items.Count > 0)
                 {
-                    rearCameraComboBox.SelectedIndex = rearIndex;
-                    // If the stored rear camera is not found and two or more devices exist, Config
-                    // gets the second device's path. This happens after SelectedIndex has already
-                    // been set from rearIndex.
+                    // If the stored rear camera is not found and two or more devices exist, the
+                    // combo and Config both get the second device.
                     if (!found && devices.Count > 1)
                     {
                         rearIndex = 1;
                     }
+                    rearCameraComboBox.SelectedIndex = rearIndex;
                     Config.RearCamera = devices[rearIndex].DevicePath;
                 }
             }
@@ -224,7 +223,6 @@ namespace RalroNo
                 {
                     using (var image = imgForm.SelectedImage)
                     {
-                        // A failed save is swallowed without any message.
                         try
                         {
                             Directory.CreateDirectory(Path.GetDirectoryName(path));
@@ -232,6 +230,7 @@ namespace RalroNo
                         }
                         catch
                         {
+                            MessageDlg.Show(Properties.Resources.MsgErrorAccessingFiles, Properties.Resources.MsgError, MessageBoxButtons.OK);
                         }
                     }
                 }
@@ -255,6 +254,7 @@ namespace RalroNo
                         }
                         catch
                         {
+                            MessageDlg.Show(Properties.Resources.MsgErrorAccessingFiles, Properties.Resources.MsgError, MessageBoxButtons.OK);
                         }
                     }
                 }

@@ -128,6 +128,12 @@ namespace RalroNo.Tests.Launcher
                 Click(form, "tech4KButton");
                 Assert.False(Get<Control>(form, "techPlayButton").Visible);
 
+                // The guarantee page's bottom buttons, the fourth too, clear its picture.
+                var guarantee = Get<PictureBox>(form, "guaranteePictureBox");
+                guarantee.Image = new Bitmap(1, 1);
+                Click(form, "guarantee4Button");
+                Assert.Null(guarantee.Image);
+
                 Call(form, "HomeButton_Click");
                 Assert.Equal(0, tabs.SelectedIndex);
             }
@@ -142,7 +148,11 @@ namespace RalroNo.Tests.Launcher
                          "<Name>Single Vision VS Geometric</Name><Active>false</Active>")
                 .Replace("<Name>AI Optimised</Name>", "<Name>Smart AI</Name>")
                 .Replace("<URL>https://instagram.example/bramelin</URL><Active>true</Active>",
-                         "<URL>https://instagram.example/bramelin</URL><Active>false</Active>"));
+                         "<URL>https://instagram.example/bramelin</URL><Active>false</Active>")
+                .Replace("<ID>MAINSCREEN</ID>", "<ID>UNUSED</ID>")
+                .Replace("<ID>CATBF</ID>", "<ID>UNUSED</ID>"));
+            // A later start of the same version takes branding.xml as it is.
+            Config.Version = typeof(MainForm).Assembly.GetName().Version;
 
             using (var form = Open())
             {
@@ -154,6 +164,8 @@ namespace RalroNo.Tests.Launcher
                 Assert.Equal("Smart AI", Get<Control>(form, "palAILensButton").Text);
                 Assert.False(Get<Control>(form, "instagramButton").Visible);
                 Assert.True(Get<Control>(form, "facebookButton").Visible);
+                // Without a main screen entry or a menu category the other entries still apply.
+                Assert.Equal(Color.FromArgb(0, 74, 135), Get<Control>(form, "measureButton").BackColor);
 
                 Call(form, "SvButton_Click");
                 Assert.False(comparison.Visible);
