@@ -113,6 +113,20 @@ namespace RalroNo.Tests.Dcm
 
         private static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
 
+        /// <summary>
+        /// When NewMeasForm shows, adds the customer Doe, Jane there and chooses them.
+        /// </summary>
+        private static void AddDoeJaneInNewMeasForm()
+        {
+            WhenShown<NewMeasForm>(dlg =>
+            {
+                Find<TextBox>(dlg, "lastNameTextBox").Text = "Doe";
+                Find<TextBox>(dlg, "firstNameTextBox").Text = "Jane";
+                Find<Button>(dlg, "addButton").PerformClick();
+                Find<Button>(dlg, "okButton").PerformClick();
+            });
+        }
+
         private CloudDBStorage LoggedIn()
         {
             var cds = new CloudDBStorage { LoginName = email, Password = "secret" };
@@ -131,13 +145,7 @@ namespace RalroNo.Tests.Dcm
                 Set(form, "jobNum", new Job().JobNum + 1);
                 Set(form, "pantoImage", Photo(320, 240, Color.Peru));
                 Set(form, "imageTag", new ImageTag { IndexFileName = indexFile, ImageFileName = imageFile, Operator = "Ann", Device = "Phone" });
-                WhenShown<NewMeasForm>(dlg =>
-                {
-                    Find<TextBox>(dlg, "lastNameTextBox").Text = "Doe";
-                    Find<TextBox>(dlg, "firstNameTextBox").Text = "Jane";
-                    Find<Button>(dlg, "addButton").PerformClick();
-                    Find<Button>(dlg, "okButton").PerformClick();
-                });
+                AddDoeJaneInNewMeasForm();
 
                 Call(form, "Save");
 
@@ -223,13 +231,7 @@ namespace RalroNo.Tests.Dcm
                 Set(form, "bds", new BrandingDataSource(Path.Combine(MyApp.AppFolder, "Data", "branding.xml")));
                 Set(form, "customLNAM", "House lens");
                 Set(form, "customLCAT", "PROGRESSIVE");
-                WhenShown<NewMeasForm>(dlg =>
-                {
-                    Find<TextBox>(dlg, "lastNameTextBox").Text = "Doe";
-                    Find<TextBox>(dlg, "firstNameTextBox").Text = "Jane";
-                    Find<Button>(dlg, "addButton").PerformClick();
-                    Find<Button>(dlg, "okButton").PerformClick();
-                });
+                AddDoeJaneInNewMeasForm();
 
                 Call(form, "Save");
 

@@ -57,12 +57,7 @@ namespace RalroNo.Tests.Dcm
         [Fact]
         public void CapturedPhotoGoesThroughDetectionAndAngleCapturesToTheMeasuringScreen()
         {
-            string camera = Path.Combine(folder, "side.png");
-            using (Bitmap side = new Bitmap(640, 480))
-            {
-                side.Save(camera);
-            }
-            Environment.SetEnvironmentVariable("RALRONO_CAMERA", camera);
+            UseSideCamera();
             var handled = new List<Form>();
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             {
@@ -96,12 +91,7 @@ namespace RalroNo.Tests.Dcm
         [Fact]
         public void CaptureScreenKeepsItsCameraWhenQuittingIsDeclined()
         {
-            string camera = Path.Combine(folder, "side.png");
-            using (Bitmap side = new Bitmap(640, 480))
-            {
-                side.Save(camera);
-            }
-            Environment.SetEnvironmentVariable("RALRONO_CAMERA", camera);
+            UseSideCamera();
             using (var capture = new CaptureForm(AngleTypeEnum.Panto, false, true))
             using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
             using (var answer = new System.Windows.Forms.Timer { Interval = 100 })
@@ -265,6 +255,19 @@ namespace RalroNo.Tests.Dcm
                 Assert.Equal(AngleTypeEnum.Panto, asked.AngleType);
                 Assert.Equal(Glyphs, asked.Markers);
             }
+        }
+
+        /// <summary>
+        /// The stand-in camera shows a blank 640x480 side photo.
+        /// </summary>
+        private void UseSideCamera()
+        {
+            string camera = Path.Combine(folder, "side.png");
+            using (Bitmap side = new Bitmap(640, 480))
+            {
+                side.Save(camera);
+            }
+            Environment.SetEnvironmentVariable("RALRONO_CAMERA", camera);
         }
 
         /// <summary>

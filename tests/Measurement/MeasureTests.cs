@@ -121,29 +121,31 @@ namespace RalroNo.Tests.Measurement
         [Fact]
         public void BoxDragsKeepTheBridgeAndEachBoxsOwnFigures()
         {
+            MeasureEventArgs args = AfterGripDrag(true, 3, new Point(20, 0));
+            Assert.Equal(16, args.DBL, 1);
+            Assert.Equal(56, args.RightHBOX, 1);
+            Assert.Equal(56, args.LeftHBOX, 1);
+
+            // The left box's lower edge goes 25 px (5 mm) down.
+            args = AfterGripDrag(false, 5, new Point(0, 25));
+            Assert.Equal(30, args.RightVBOX, 1);
+            Assert.Equal(35, args.LeftVBOX, 1);
+            Assert.Equal(args.RightVBOX - args.RightSEGHTc, args.RightCLEARANCE, 2);
+            Assert.Equal(args.LeftVBOX - args.LeftSEGHTc, args.LeftCLEARANCE, 2);
+        }
+
+        /// <summary>
+        /// The figures after one drag of a box grip, with the boxes locked together or not.
+        /// </summary>
+        private static MeasureEventArgs AfterGripDrag(bool lockResize, int grip, Point by)
+        {
             using (Form form = new Form())
             {
                 MeasureEventArgs args = null;
-                Measure measure = Measured(form, Point.Empty, true, e => args = e);
+                Measure measure = Measured(form, Point.Empty, lockResize, e => args = e);
                 Box(measure).Refresh();
-                MeasuringTests.Drag(Box(measure), Centre(MeasuringTests.Field<Rectangle[]>(measure, "boxGrips")[3]), new Point(20, 0));
-
-                Assert.Equal(16, args.DBL, 1);
-                Assert.Equal(56, args.RightHBOX, 1);
-                Assert.Equal(56, args.LeftHBOX, 1);
-            }
-            using (Form form = new Form())
-            {
-                MeasureEventArgs args = null;
-                Measure measure = Measured(form, Point.Empty, false, e => args = e);
-                Box(measure).Refresh();
-                // The left box's lower edge goes 25 px (5 mm) down.
-                MeasuringTests.Drag(Box(measure), Centre(MeasuringTests.Field<Rectangle[]>(measure, "boxGrips")[5]), new Point(0, 25));
-
-                Assert.Equal(30, args.RightVBOX, 1);
-                Assert.Equal(35, args.LeftVBOX, 1);
-                Assert.Equal(args.RightVBOX - args.RightSEGHTc, args.RightCLEARANCE, 2);
-                Assert.Equal(args.LeftVBOX - args.LeftSEGHTc, args.LeftCLEARANCE, 2);
+                MeasuringTests.Drag(Box(measure), Centre(MeasuringTests.Field<Rectangle[]>(measure, "boxGrips")[grip]), by);
+                return args;
             }
         }
 
