@@ -206,7 +206,8 @@ namespace RalroNo.Tests.Dcm
                 Assert.Equal(2, new Job().JobNum);
 
                 // Once the customer is deleted elsewhere, a refused save as the next job keeps the
-                // job number it chose (the store has no job left, so 1) and the last stored ID.
+                // job number it chose (the store has no job left, so 1), the last stored ID, and
+                // the changes still to be saved.
                 long last = (long)Get(form, "uniqueMeasureID");
                 cds.DeleteClient(cds.Clients.First(c => c.Guid == guid));
                 Set(form, "changed", true);
@@ -218,6 +219,7 @@ namespace RalroNo.Tests.Dcm
                 Call(form, "Save");
                 Assert.Equal(1, Get(form, "jobNum"));
                 Assert.Equal(last, Get(form, "uniqueMeasureID"));
+                Assert.True((bool)Get(form, "changed"));
             }
         }
 

@@ -304,13 +304,14 @@ namespace RalroNo
 
                         // The client fields are set before SaveMeasure(false), so the new record
                         // is stored with this client.
-                        SaveMeasure(false);
-
-                        // The flags are cleared after the save, so later clicks take the
+                        // The flags are cleared after a stored save, so later clicks take the
                         // existing-measurement branch.
-                        newMeasurement = false;
-                        saved = true;
-                        changed = false;
+                        if (SaveMeasure(false))
+                        {
+                            newMeasurement = false;
+                            saved = true;
+                            changed = false;
+                        }
 
                         Cursor = Cursors.WaitCursor;
                         SaveExportAndShowOrder();
@@ -330,10 +331,13 @@ namespace RalroNo
                     {
                         case DialogResult.Yes:
                             Cursor = Cursors.WaitCursor;
-                            SaveMeasure(true);
+                            bool stored = SaveMeasure(true);
                             SaveExportAndShowOrder();
-                            saved = true;
-                            changed = false;
+                            if (stored)
+                            {
+                                saved = true;
+                                changed = false;
+                            }
                             orderButton.Enabled = true;
                             Cursor = Cursors.Default;
                             break;
@@ -346,10 +350,13 @@ namespace RalroNo
                                 // both the save and the export use the new number.
                                 jobNum = job.JobNum + 1;
                             }
-                            SaveMeasure(false);
+                            bool storedAsNew = SaveMeasure(false);
                             SaveExportAndShowOrder();
-                            saved = true;
-                            changed = false;
+                            if (storedAsNew)
+                            {
+                                saved = true;
+                                changed = false;
+                            }
                             orderButton.Enabled = true;
                             Cursor = Cursors.Default;
                             break;

@@ -415,7 +415,8 @@ namespace RalroNo
         /// <summary>
         /// Saves in one of three ways. A new measurement asks for a client first and is then stored
         /// as a new job. An existing measurement is either overwritten (Yes) or copied to a new job
-        /// number (No). Cancel, or closing the client dialog, saves nothing.
+        /// number (No). Cancel, or closing the client dialog, saves nothing; a save the server does
+        /// not store leaves the measurement unsaved.
         /// </summary>
         private void Save()
         {
@@ -442,8 +443,13 @@ namespace RalroNo
                         custGUID = dlg.Client.Guid;
                         client = dlg.Client;
                         // The temporary capture files are deleted only once SaveMeasure has
-                        // returned, so they are still available while the save runs.
-                        SaveMeasure(false);
+                        // stored the measurement, so they are still available while the save runs
+                        // and after one that fails.
+                        if (!SaveMeasure(false))
+                        {
+                            Cursor = Cursors.Default;
+                            return;
+                        }
                         if (imageTag != null)
                         {
                             CoreLib.Utils.DeleteIfExists(imageTag.IndexFileName);
@@ -475,7 +481,11 @@ namespace RalroNo
                     case DialogResult.Yes:
                         {
                             Cursor = Cursors.WaitCursor;
-                            SaveMeasure(true);
+                            if (!SaveMeasure(true))
+                            {
+                                Cursor = Cursors.Default;
+                                break;
+                            }
                             saved = true;
                             changed = false;
                             orderButton.Enabled = true;
@@ -491,7 +501,11 @@ namespace RalroNo
                                 // the existing job stays untouched.
                                 jobNum = j.JobNum + 1;
                             }
-                            SaveMeasure(false);
+                            if (!SaveMeasure(false))
+                            {
+                                Cursor = Cursors.Default;
+                                break;
+                            }
                             saved = true;
                             changed = false;
                             orderButton.Enabled = true;

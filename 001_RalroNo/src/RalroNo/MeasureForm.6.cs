@@ -203,9 +203,9 @@ namespace RalroNo
         /// prescription comes from rxForm when that form exists and from the stored fields
         /// otherwise, and the lens category is derived from the selected design. The update flag
         /// matters only when cds already exists; with a fresh login the measurement is always
-        /// added.
+        /// added. Returns whether the server stored it.
         /// </summary>
-        private void SaveMeasure(bool update = false)
+        private bool SaveMeasure(bool update = false)
         {
             // Markers and the symmetry factor come from the form's fields, but the pupil, box,
             // FED, tilt and distance values are read from the measure control. Values loaded into
@@ -717,6 +717,7 @@ namespace RalroNo
                 {
                     MessageDlg.Show(r.Message, Resources.MsgInformation, MessageBoxButtons.OK);
                 }
+                return r.IsOK;
             }
             else
             {
@@ -747,6 +748,7 @@ namespace RalroNo
                         MessageDlg.Show(r.Message, Resources.MsgError, MessageBoxButtons.OK);
                     }
                 }
+                return r.IsOK;
             }
         }
     }
