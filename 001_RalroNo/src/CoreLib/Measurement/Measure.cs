@@ -545,20 +545,20 @@ namespace CoreLib.Measurement {
                         this.paintBkImg = false;
                         break;
                     case SelMode.ThicknessMap:
-                        // Despite the names, maxRt collects the minimum and maxRb the maximum over
-                        // both lenses. This gives both thickness maps the same colour scale.
-                        var maxRt = double.MaxValue;
-                        var maxRb = double.MinValue;
+                        // The minimum and maximum are taken over both lenses. This gives both
+                        // thickness maps the same colour scale.
+                        var minThickness = double.MaxValue;
+                        var maxThickness = double.MinValue;
                         double[,] arrayR = this.RightThicknessValues;
                         var maxRowR = arrayR.GetUpperBound(0);
                         var maxColR = arrayR.GetUpperBound(1);
                         for (var i = arrayR.GetLowerBound(0); i <= maxRowR; ++i) {
                             for (var j = arrayR.GetLowerBound(1); j <= maxColR; ++j) {
                                 var cell = arrayR[i, j];
-                                if (cell < maxRt)
-                                    maxRt = cell;
-                                if (cell > maxRb)
-                                    maxRb = cell;
+                                if (cell < minThickness)
+                                    minThickness = cell;
+                                if (cell > maxThickness)
+                                    maxThickness = cell;
                             }
                         }
 
@@ -568,10 +568,10 @@ namespace CoreLib.Measurement {
                         for (var i = arrayL.GetLowerBound(0); i <= maxRowL; ++i) {
                             for (var j = arrayL.GetLowerBound(1); j <= maxColL; ++j) {
                                 var cell = arrayL[i, j];
-                                if (cell < maxRt)
-                                    maxRt = cell;
-                                if (cell > maxRb)
-                                    maxRb = cell;
+                                if (cell < minThickness)
+                                    minThickness = cell;
+                                if (cell > maxThickness)
+                                    maxThickness = cell;
                             }
                         }
 
@@ -579,8 +579,8 @@ namespace CoreLib.Measurement {
                             colors: this.MapColors,
                             map: this.RightThicknessValues,
                             size: this.boxes[0].Size,
-                            min: maxRt,
-                            max: maxRb,
+                            min: minThickness,
+                            max: maxThickness,
                             thereshold: null,
                             step: 0,
                             adjustColors: false),
@@ -590,8 +590,8 @@ namespace CoreLib.Measurement {
                             colors: this.MapColors,
                             map: this.LeftThicknessValues,
                             size: this.boxes[1].Size,
-                            min: maxRt,
-                            max: maxRb,
+                            min: minThickness,
+                            max: maxThickness,
                             thereshold: null,
                             step: 0,
                             adjustColors: false),
@@ -1067,7 +1067,7 @@ namespace CoreLib.Measurement {
 
                         var halfRight = boxes[0].Right + (boxes[1].X - boxes[0].Right) / 2;
                         var centerRight = eyes[0].X + eyes[0].Width / 2;
-                        var hBOXR = Math.Round(ConvertToMM(boxes[0].Height / this.scale) / Cos(Math.PI * this.panto / 180), DECIMALS_INTERNAL);
+                        var vBOXR = Math.Round(ConvertToMM(boxes[0].Height / this.scale) / Cos(Math.PI * this.panto / 180), DECIMALS_INTERNAL);
 
                         this.rightIPDr = ConvertToMM(Math.Abs((centerRight - halfRight) / this.scale));
                         // SymmetryFactor blends this eye's own half distance with the mean of both
@@ -1093,7 +1093,7 @@ namespace CoreLib.Measurement {
                         this.eventArgs.RightSEGHTc = COMP_SEGHT * this.eventArgs.RightSEGHT + (1.0 - COMP_SEGHT) * (this.eventArgs.RightSEGHT + this.eventArgs.LeftSEGHT) / 2 - COMP_SEGHT_VERT;
                         // The clearance is the box height corrected for pantoscopic tilt (divided
                         // by the cosine of panto) minus the compensated fitting height.
-                        this.eventArgs.RightCLEARANCE = hBOXR - this.eventArgs.RightSEGHTc;
+                        this.eventArgs.RightCLEARANCE = vBOXR - this.eventArgs.RightSEGHTc;
                         this.eventArgs.RightIPD = Math.Round(CalcDeconvergenceFactor(rightRIPD), DECIMALS_INTERNAL);
                         this.eventArgs.RightIPDCompRaw = rightCompRaw;
                         this.eventArgs.RightIPDc = rightRIPD;
@@ -1106,7 +1106,7 @@ namespace CoreLib.Measurement {
 
                         var halfLeft = boxes[0].Right + (boxes[1].X - boxes[0].Right) / 2;
                         var centerLeft = eyes[1].X + eyes[1].Width / 2;
-                        var hBOXL = Math.Round(ConvertToMM(boxes[1].Height / this.scale) / Cos(Math.PI * this.panto / 180), DECIMALS_INTERNAL);
+                        var vBOXL = Math.Round(ConvertToMM(boxes[1].Height / this.scale) / Cos(Math.PI * this.panto / 180), DECIMALS_INTERNAL);
 
                         this.leftIPDr = ConvertToMM(Math.Abs((centerLeft - halfLeft) / this.scale));
                         var leftCF = this.SymmetryFactor * this.leftIPDr + (this.rightIPDr + this.leftIPDr) / 2 * (1 - this.SymmetryFactor);
@@ -1115,7 +1115,7 @@ namespace CoreLib.Measurement {
 
                         this.eventArgs.LeftSEGHT = Math.Round(ConvertToMM((boxes[1].Bottom - eyes[1].Bottom - gripSize / 2 + gripSize) / scale), DECIMALS_INTERNAL);
                         this.eventArgs.LeftSEGHTc = COMP_SEGHT * this.eventArgs.LeftSEGHT + (1.0 - COMP_SEGHT) * (this.eventArgs.LeftSEGHT + this.eventArgs.RightSEGHT) / 2 - COMP_SEGHT_VERT;
-                        this.eventArgs.LeftCLEARANCE = hBOXL - this.eventArgs.LeftSEGHTc;
+                        this.eventArgs.LeftCLEARANCE = vBOXL - this.eventArgs.LeftSEGHTc;
                         this.eventArgs.LeftIPD = Math.Round(CalcDeconvergenceFactor(leftRIPD), DECIMALS_INTERNAL);
                         this.eventArgs.LeftIPDCompRaw = leftCompRaw;
                         this.eventArgs.LeftIPDc = leftRIPD;
@@ -2257,10 +2257,10 @@ namespace CoreLib.Measurement {
                                     }
 
                                     b = this.boxes[0].Y + (int)(penWidth * 2) + this.boxes[0].Height / 2;
-                                    using (System.Drawing.Pen debuggerPen = new System.Drawing.Pen(System.Drawing.Color.Black)) {
+                                    using (System.Drawing.Pen blackPen = new System.Drawing.Pen(System.Drawing.Color.Black)) {
                                         // A black line is drawn under the dashed middle line so
                                         // that the dashes stay visible on light backgrounds.
-                                        g.DrawLine(debuggerPen, new System.Drawing.Point(a, shift), new System.Drawing.Point(a, b + this.gripSize));  // midle line
+                                        g.DrawLine(blackPen, new System.Drawing.Point(a, shift), new System.Drawing.Point(a, b + this.gripSize));  // midle line
                                     }
                                     g.DrawLine(dashed, new System.Drawing.Point(a, shift), new System.Drawing.Point(a, b + this.gripSize));  // midle line
 

@@ -596,7 +596,7 @@ namespace CoreLib.Recognition
                                 }
                                 else
                                 {
-                                    bool detected = false;
+                                    bool overlaps = false;
 
                                     var rect = new Rectangle(
                                         imageCenter.X + (grip.X + point.X) - markerGrips[i].Grip.Width / 2,
@@ -616,12 +616,12 @@ namespace CoreLib.Recognition
 
                                         if (markerGrips[k].Grip.IntersectsWith(rect))
                                         {
-                                            detected = true;
+                                            overlaps = true;
                                             break;
                                         }
                                     }
 
-                                    if (!detected)
+                                    if (!overlaps)
                                     {
                                         markerGrips[i].Point.X = (grip.X + point.X);
                                         markerGrips[i].Point.Y = (grip.Y + point.Y);

@@ -21,12 +21,12 @@ namespace CoreLib.Strings
             {
                 // The suffix counts toward maxLength: with maxLength 10 and "..." the result is 7
                 // characters plus the suffix.
-                int suffixLength = maxLength - suffix.Length;
+                int prefixLength = maxLength - suffix.Length;
                 // When the suffix is as long as maxLength or longer, the string is returned
                 // untouched even if it is too long.
-                if (suffixLength > 0 && s.Length > maxLength)
+                if (prefixLength > 0 && s.Length > maxLength)
                 {
-                    return s.Substring(0, suffixLength) + suffix;
+                    return s.Substring(0, prefixLength) + suffix;
                 }
             }
 
