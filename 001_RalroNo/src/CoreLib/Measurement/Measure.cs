@@ -514,7 +514,7 @@ namespace CoreLib.Measurement {
                         // Aberration maps are shown above a threshold, with min and max at zero
                         // and graded by AberrationMapStep. The masks are applied after drawing.
                         this.rightAberrationsMapImg = this.DrawMask(
-                            image: this.DrawMapBitmap2(
+                            image: this.DrawAberrationsMapBitmap(
                                 colors: this.AberrationsMapColors,
                                 map: this.rightAberrationsValues,
                                 size: this.boxes[0].Size,
@@ -527,7 +527,7 @@ namespace CoreLib.Measurement {
                         );
 
                         this.leftAberrationsMapImg = this.DrawMask(
-                            image: this.DrawMapBitmap2(
+                            image: this.DrawAberrationsMapBitmap(
                                 colors: this.AberrationsMapColors,
                                 map: this.leftAberrationsValues,
                                 size: this.boxes[1].Size,
@@ -742,7 +742,7 @@ namespace CoreLib.Measurement {
                 this.leftPowerValues = this.CompPowerMap(value, diopterChange + addition + spherical + cylindrical / 2);
             }
         }
-        public int PantoBarLenght { get; set; } = 40;      // Em milímetros
+        public int PantoBarLength { get; set; } = 40;      // Em milímetros
         public int ZTiltBarLength { get; set; } = 180;         // Em milímetros
 
         public System.Drawing.Color[] MapColors { get; set; }
@@ -882,20 +882,20 @@ namespace CoreLib.Measurement {
             }
         }
         /// <summary>
-        /// Flipping is only allowed in the angle modes, where DrawBkImage2 shows the whole photo.
+        /// Flipping is only allowed in the angle modes, where DrawWholeBkImage shows the whole photo.
         /// The stored image itself is changed.
         /// </summary>
         public void FlipImageHorizontally() {
             if (initialized && SelectionMode == SelMode.Panto) {
                 this.image.RotateFlip(RotateFlipType.RotateNoneFlipX);
-                this.DrawBkImage2();
+                this.DrawWholeBkImage();
             }
         }
         public void FlipImageVertically() {
             if (initialized && SelectionMode == SelMode.ZTilt) {
                 // Rotate180FlipX amounts to a vertical flip.
                 this.image.RotateFlip(RotateFlipType.Rotate180FlipX);
-                this.DrawBkImage2();
+                this.DrawWholeBkImage();
             }
         }
 
@@ -1154,7 +1154,7 @@ namespace CoreLib.Measurement {
                     case SelMode.AberrationsMap:
                         if (!this.paintBkImg) {
                             this.paintBkImg = true;
-                            this.DrawBkImage3();
+                            this.DrawMapsBkImage();
                         }
                         if (!this.initialized) {
                             this.initialized = true;
@@ -1170,7 +1170,7 @@ namespace CoreLib.Measurement {
                     case SelMode.ThicknessMap:
                         if (!this.paintBkImg) {
                             this.paintBkImg = true;
-                            this.DrawBkImage3();
+                            this.DrawMapsBkImage();
                         }
                         if (!this.initialized) {
                             this.initialized = true;
@@ -1188,7 +1188,7 @@ namespace CoreLib.Measurement {
                     case SelMode.PowerMap:
                         if (!this.paintBkImg) {
                             this.paintBkImg = true;
-                            this.DrawBkImage3();
+                            this.DrawMapsBkImage();
                         }
                         if (!this.initialized) {
                             this.initialized = true;
@@ -1221,7 +1221,7 @@ namespace CoreLib.Measurement {
                     case SelMode.Panto:
                         if (!this.paintBkImg) {
                             this.paintBkImg = true;
-                            this.DrawBkImage2();
+                            this.DrawWholeBkImage();
                         }
                         if (!this.initialized) {
                             this.initialized = true;
@@ -1871,7 +1871,7 @@ namespace CoreLib.Measurement {
                 }
             } catch { }
         }
-        private void DrawBkImage2() {
+        private void DrawWholeBkImage() {
             try {
                 var areaBlockOriginal = new System.Drawing.Rectangle(0, 0, this.image.Width, this.image.Height);
                 System.Drawing.Rectangle areaBlockNew;
@@ -1901,7 +1901,7 @@ namespace CoreLib.Measurement {
                 }
             } catch { }
         }
-        private void DrawBkImage3() {
+        private void DrawMapsBkImage() {
             try {
                 var xTemp = (this.markers[0].X + this.markers[2].X) / 2;
                 var yTemp = (this.markers[0].Y + this.markers[1].Y) / 2;
@@ -2865,7 +2865,7 @@ namespace CoreLib.Measurement {
         /// EYES_ALPHA, up to 1.5 get GRIPS_ALPHA, then 192, and 1.75 or more get 255. The bands run
         /// in order, so the 1.25 band only catches values from 1.5 to 1.75.
         /// </summary>
-        private System.Drawing.Bitmap DrawMapBitmap2(System.Drawing.Color[] colors, double[,] map, System.Drawing.Size size, double min, double max, double? thereshold = null, double step = 0, bool adjustColors = false) { // min - threshold - max
+        private System.Drawing.Bitmap DrawAberrationsMapBitmap(System.Drawing.Color[] colors, double[,] map, System.Drawing.Size size, double min, double max, double? thereshold = null, double step = 0, bool adjustColors = false) { // min - threshold - max
             var stepX = ((double)(map.GetLength(0) - 1) / (double)size.Width);
             var stepY = ((double)(map.GetLength(1) - 1) / (double)size.Height);
 
@@ -2974,7 +2974,7 @@ namespace CoreLib.Measurement {
                                 for (var j = 0; j < this.eyes.Length; j++) {
                                     var eye = this.eyes[j];
                                     // The marks move outward by the same CompConv offset as the
-                                    // eye strips in DrawBkImage3, so they stay on the moved
+                                    // eye strips in DrawMapsBkImage, so they stay on the moved
                                     // pupils.
                                     int shiftX = Convert.ToInt32(this.CalcPix(this.CompConv / 1.01) * this.scale) * (j == 0 ? -1 : 1);
                                     int centerX = eye.X + eye.Width / 2 + shiftX;
@@ -3304,7 +3304,7 @@ namespace CoreLib.Measurement {
                     this.lineGrips[0] = new System.Drawing.Rectangle(c.X - this.gripSize / 2, c.Y - this.gripSize / 2, this.gripSize, this.gripSize);
                     break;
                 case SelMode.Panto:
-                    var lineLength = Convert.ToInt32(this.CalcPix(this.PantoBarLenght) * this.scale);
+                    var lineLength = Convert.ToInt32(this.CalcPix(this.PantoBarLength) * this.scale);
                     var lineTopDelta = (this.pictureBox.Height - this.pictureBox.Height / 3 * 2) / 2;
                     var lineTop = lineTopDelta;
                     var halfLineLength = this.pictureBox.Height / 2;
