@@ -1314,14 +1314,14 @@ namespace CoreLib.Measurement {
                             var sizeYR = this.rightAberrationsValues.GetLength(1) - 1;
                             // The mouse position is mapped to map coordinates. A box width spans
                             // GetLength(0) - 1 cells, so the right edge falls on the last sample.
-                            var ptRx = (e.X - this.boxes[0].X) / ((double)this.boxes[0].Width / (double)sizeXR);
-                            var ptRy = (e.Y - this.boxes[0].Y) / ((double)this.boxes[0].Height / (double)sizeYR);
+                            var ptRx = (e.X - this.boxes[0].X) / ((double)this.boxes[0].Width / sizeXR);
+                            var ptRy = (e.Y - this.boxes[0].Y) / ((double)this.boxes[0].Height / sizeYR);
                             this.currentAberrationsValue = this.CalcInterpolatedValue(this.rightAberrationsValues, ptRx, ptRy);
                         } else if (this.boxes[1].Contains(this.p)) {
                             var sizeXL = this.leftAberrationsValues.GetLength(0) - 1;
                             var sizeYL = this.leftAberrationsValues.GetLength(1) - 1;
-                            var ptLx = ((double)(e.X - this.boxes[1].X) / ((double)this.boxes[1].Width / (double)sizeXL));
-                            var ptLy = ((double)(e.Y - this.boxes[1].Y) / ((double)this.boxes[1].Height / (double)sizeYL));
+                            var ptLx = (e.X - this.boxes[1].X) / ((double)this.boxes[1].Width / sizeXL);
+                            var ptLy = (e.Y - this.boxes[1].Y) / ((double)this.boxes[1].Height / sizeYL);
                             this.currentAberrationsValue = this.CalcInterpolatedValue(this.leftAberrationsValues, ptLx, ptLy);
                         } else
                             this.currentAberrationsValue = 0;
@@ -1333,14 +1333,14 @@ namespace CoreLib.Measurement {
                         if (this.boxes[0].Contains(this.p)) {
                             var sizeXR = this.RightThicknessValues.GetLength(0) - 1;
                             var sizeYR = this.RightThicknessValues.GetLength(1) - 1;
-                            var ptRx = (e.X - this.boxes[0].X) / ((double)this.boxes[0].Width / (double)sizeXR);
-                            var ptRy = (e.Y - this.boxes[0].Y) / ((double)this.boxes[0].Height / (double)sizeYR);
+                            var ptRx = (e.X - this.boxes[0].X) / ((double)this.boxes[0].Width / sizeXR);
+                            var ptRy = (e.Y - this.boxes[0].Y) / ((double)this.boxes[0].Height / sizeYR);
                             this.currentThicknessValue = this.CalcInterpolatedValue(this.RightThicknessValues, ptRx, ptRy);
                         } else if (this.boxes[1].Contains(this.p)) {
                             var sizeXL = this.LeftThicknessValues.GetLength(0) - 1;
                             var sizeYL = this.LeftThicknessValues.GetLength(1) - 1;
-                            var ptLx = ((double)(e.X - this.boxes[1].X) / ((double)this.boxes[1].Width / (double)sizeXL));
-                            var ptLy = ((double)(e.Y - this.boxes[1].Y) / ((double)this.boxes[1].Height / (double)sizeYL));
+                            var ptLx = (e.X - this.boxes[1].X) / ((double)this.boxes[1].Width / sizeXL);
+                            var ptLy = (e.Y - this.boxes[1].Y) / ((double)this.boxes[1].Height / sizeYL);
                             this.currentThicknessValue = this.CalcInterpolatedValue(this.LeftThicknessValues, ptLx, ptLy);
                         } else
                             this.currentThicknessValue = 0;
@@ -1352,8 +1352,8 @@ namespace CoreLib.Measurement {
                         if (this.boxes[0].Contains(this.p)) {
                             var sizeXR = this.rightPowerValues.GetLength(0) - 1;
                             var sizeYR = this.rightPowerValues.GetLength(1) - 1;
-                            var ptRx = (e.X - this.boxes[0].X) / ((double)this.boxes[0].Width / (double)sizeXR);
-                            var ptRy = (e.Y - this.boxes[0].Y) / ((double)this.boxes[0].Height / (double)sizeYR);
+                            var ptRx = (e.X - this.boxes[0].X) / ((double)this.boxes[0].Width / sizeXR);
+                            var ptRy = (e.Y - this.boxes[0].Y) / ((double)this.boxes[0].Height / sizeYR);
                             var add = LMS.ADD is not null && LMS.ADD.Value.Right.HasValue ? LMS.ADD.Value.Right.Value : 0;
                             // Without an addition, the design shift added in RightPowerValues is
                             // taken off again before the value under the cursor is shown.
@@ -1366,8 +1366,8 @@ namespace CoreLib.Measurement {
                         } else if (this.boxes[1].Contains(this.p)) {
                             var sizeXL = this.leftPowerValues.GetLength(0) - 1;
                             var sizeYL = this.leftPowerValues.GetLength(1) - 1;
-                            var ptLx = ((double)(e.X - this.boxes[1].X) / ((double)this.boxes[1].Width / (double)sizeXL));
-                            var ptLy = ((double)(e.Y - this.boxes[1].Y) / ((double)this.boxes[1].Height / (double)sizeYL));
+                            var ptLx = (e.X - this.boxes[1].X) / ((double)this.boxes[1].Width / sizeXL);
+                            var ptLy = (e.Y - this.boxes[1].Y) / ((double)this.boxes[1].Height / sizeYL);
                             var add = LMS.ADD is not null && LMS.ADD.Value.Left.HasValue ? LMS.ADD.Value.Left.Value : 0;
                             if (add == 0) {
                                 var elementDisLeft = LMS.LDDRSPH is not null && LMS.LDDRSPH.Value.Left.HasValue ? LMS.LDDRSPH.Value.Left.Value : 0;
@@ -1847,14 +1847,14 @@ namespace CoreLib.Measurement {
                 // and shiftY records the top margin. scale is screen pixels per source pixel. For
                 // example, with an 800x600 control and a 1600x1000 area, the ratio 1.33 is below
                 // 1.6, so scale is 0.5, the height is 500 and shiftY is 50.
-                if ((double)this.pictureBox.Width / (double)this.pictureBox.Height < (double)areaBlockOriginal.Width / (double)areaBlockOriginal.Height) {
-                    this.scale = (double)this.pictureBox.Width / (double)areaBlockOriginal.Width;
-                    var height = System.Convert.ToInt32(this.pictureBox.Width / ((double)areaBlockOriginal.Width / (double)areaBlockOriginal.Height));
+                if ((double)this.pictureBox.Width / this.pictureBox.Height < (double)areaBlockOriginal.Width / areaBlockOriginal.Height) {
+                    this.scale = (double)this.pictureBox.Width / areaBlockOriginal.Width;
+                    var height = System.Convert.ToInt32(this.pictureBox.Width / ((double)areaBlockOriginal.Width / areaBlockOriginal.Height));
                     this.shiftY = (this.pictureBox.Height - height) / 2;
                     areaBlockNew = new System.Drawing.Rectangle(0, this.shiftY, this.pictureBox.Width, height);
                 } else {
-                    this.scale = (double)this.pictureBox.Height / (double)areaBlockOriginal.Height;
-                    var width = System.Convert.ToInt32(this.pictureBox.Height / ((double)areaBlockOriginal.Height / (double)areaBlockOriginal.Width));
+                    this.scale = (double)this.pictureBox.Height / areaBlockOriginal.Height;
+                    var width = System.Convert.ToInt32(this.pictureBox.Height / ((double)areaBlockOriginal.Height / areaBlockOriginal.Width));
                     this.shiftY = 0;
                     areaBlockNew = new System.Drawing.Rectangle((this.pictureBox.Width - width) / 2, 0, width, this.pictureBox.Height);
                 }
@@ -1875,16 +1875,16 @@ namespace CoreLib.Measurement {
             try {
                 var areaBlockOriginal = new System.Drawing.Rectangle(0, 0, this.image.Width, this.image.Height);
                 System.Drawing.Rectangle areaBlockNew;
-                if ((double)this.pictureBox.Width / (double)this.pictureBox.Height < (double)areaBlockOriginal.Width / (double)areaBlockOriginal.Height) {
+                if ((double)this.pictureBox.Width / this.pictureBox.Height < (double)areaBlockOriginal.Width / areaBlockOriginal.Height) {
                     // This view shows the whole photo, not the marker area, and rounds scale to
                     // one decimal. Grip and bar lengths in the angle modes follow this rounded
                     // scale.
-                    this.scale = Math.Round((double)this.pictureBox.Width / (double)areaBlockOriginal.Width, 1);
-                    var height = System.Convert.ToInt32(this.pictureBox.Width / ((double)areaBlockOriginal.Width / (double)areaBlockOriginal.Height));
+                    this.scale = Math.Round((double)this.pictureBox.Width / areaBlockOriginal.Width, 1);
+                    var height = System.Convert.ToInt32(this.pictureBox.Width / ((double)areaBlockOriginal.Width / areaBlockOriginal.Height));
                     areaBlockNew = new System.Drawing.Rectangle(0, 0, this.pictureBox.Width, height);
                 } else {
-                    this.scale = Math.Round((double)this.pictureBox.Height / (double)areaBlockOriginal.Height, 1);
-                    var width = System.Convert.ToInt32(this.pictureBox.Height / ((double)areaBlockOriginal.Height / (double)areaBlockOriginal.Width));
+                    this.scale = Math.Round((double)this.pictureBox.Height / areaBlockOriginal.Height, 1);
+                    var width = System.Convert.ToInt32(this.pictureBox.Height / ((double)areaBlockOriginal.Height / areaBlockOriginal.Width));
                     areaBlockNew = new System.Drawing.Rectangle((this.pictureBox.Width - width) / 2, 0, width, this.pictureBox.Height);
                 }
 
@@ -1911,13 +1911,13 @@ namespace CoreLib.Measurement {
                 var areaBlockOriginal = new System.Drawing.Rectangle(xTemp, yTemp, wTemp, hTemp);
                 System.Drawing.Rectangle areaBlockNew;
 
-                if ((double)this.pictureBox.Width / (double)this.pictureBox.Height < (double)areaBlockOriginal.Width / (double)areaBlockOriginal.Height) {
-                    var height = System.Convert.ToInt32(this.pictureBox.Width / ((double)areaBlockOriginal.Width / (double)areaBlockOriginal.Height));
+                if ((double)this.pictureBox.Width / this.pictureBox.Height < (double)areaBlockOriginal.Width / areaBlockOriginal.Height) {
+                    var height = System.Convert.ToInt32(this.pictureBox.Width / ((double)areaBlockOriginal.Width / areaBlockOriginal.Height));
                     // shiftY is reused from the last DrawBkImage call, not recomputed here. That
                     // keeps the map overlays aligned with the boxes measured in Box mode.
                     areaBlockNew = new System.Drawing.Rectangle(0, this.shiftY, this.pictureBox.Width, height);
                 } else {
-                    var width = System.Convert.ToInt32(this.pictureBox.Height / ((double)areaBlockOriginal.Height / (double)areaBlockOriginal.Width));
+                    var width = System.Convert.ToInt32(this.pictureBox.Height / ((double)areaBlockOriginal.Height / areaBlockOriginal.Width));
                     areaBlockNew = new System.Drawing.Rectangle((this.pictureBox.Width - width) / 2, 0, width, this.pictureBox.Height);
                 }
 
@@ -2714,11 +2714,11 @@ namespace CoreLib.Measurement {
         private void DrawThickness(System.Drawing.Graphics g) {
             if (this.ThicknessImage != null) {
                 System.Drawing.Rectangle rect;
-                if ((double)this.pictureBox.Width / (double)this.pictureBox.Height < (double)this.ThicknessImage.Width / (double)this.ThicknessImage.Height) {
-                    var height = System.Convert.ToInt32(this.pictureBox.Width / ((double)this.ThicknessImage.Width / (double)this.ThicknessImage.Height));
+                if ((double)this.pictureBox.Width / this.pictureBox.Height < (double)this.ThicknessImage.Width / this.ThicknessImage.Height) {
+                    var height = System.Convert.ToInt32(this.pictureBox.Width / ((double)this.ThicknessImage.Width / this.ThicknessImage.Height));
                     rect = new System.Drawing.Rectangle(0, (this.pictureBox.Height - height) / 2, this.pictureBox.Width, height);
                 } else {
-                    var width = System.Convert.ToInt32(this.pictureBox.Height / ((double)this.ThicknessImage.Height / (double)this.ThicknessImage.Width));
+                    var width = System.Convert.ToInt32(this.pictureBox.Height / ((double)this.ThicknessImage.Height / this.ThicknessImage.Width));
                     rect = new System.Drawing.Rectangle((this.pictureBox.Width - width) / 2, 0, width, this.pictureBox.Height);
                 }
                 g.DrawImage(this.ThicknessImage, rect);
@@ -2731,11 +2731,11 @@ namespace CoreLib.Measurement {
         private void DrawAreaModel(System.Drawing.Graphics g) {
             if (this.AreaModelImage != null) {
                 System.Drawing.Rectangle rect;
-                if ((double)this.pictureBox.Width / (double)this.pictureBox.Height < (double)this.AreaModelImage.Width / (double)this.AreaModelImage.Height) {
-                    var height = System.Convert.ToInt32(this.pictureBox.Width / ((double)this.AreaModelImage.Width / (double)this.AreaModelImage.Height));
+                if ((double)this.pictureBox.Width / this.pictureBox.Height < (double)this.AreaModelImage.Width / this.AreaModelImage.Height) {
+                    var height = System.Convert.ToInt32(this.pictureBox.Width / ((double)this.AreaModelImage.Width / this.AreaModelImage.Height));
                     rect = new System.Drawing.Rectangle(0, (this.pictureBox.Height - height) / 2, this.pictureBox.Width, height);
                 } else {
-                    var width = System.Convert.ToInt32(this.pictureBox.Height / ((double)this.AreaModelImage.Height / (double)this.AreaModelImage.Width));
+                    var width = System.Convert.ToInt32(this.pictureBox.Height / ((double)this.AreaModelImage.Height / this.AreaModelImage.Width));
                     rect = new System.Drawing.Rectangle((this.pictureBox.Width - width) / 2, 0, width, this.pictureBox.Height);
                 }
                 g.DrawImage(this.AreaModelImage, rect);
@@ -2789,8 +2789,8 @@ namespace CoreLib.Measurement {
         /// max equals min and step is 0, every pixel gets colour 0.
         /// </summary>
         private System.Drawing.Bitmap DrawMapBitmap(System.Drawing.Color[] colors, double[,] map, System.Drawing.Size size, double min, double max, double? thereshold = null, double step = 0, bool adjustColors = false) { // min - threshold - max
-            var stepX = ((double)(map.GetLength(0) - 1) / (double)size.Width);
-            var stepY = ((double)(map.GetLength(1) - 1) / (double)size.Height);
+            var stepX = ((double)(map.GetLength(0) - 1) / size.Width);
+            var stepY = ((double)(map.GetLength(1) - 1) / size.Height);
 
             using (var image = new System.Drawing.Bitmap(size.Width, size.Height, PixelFormat.Format24bppRgb)) {
                 image.MakeTransparent();
@@ -2866,8 +2866,8 @@ namespace CoreLib.Measurement {
         /// in order, so the 1.25 band only catches values from 1.5 to 1.75.
         /// </summary>
         private System.Drawing.Bitmap DrawAberrationsMapBitmap(System.Drawing.Color[] colors, double[,] map, System.Drawing.Size size, double min, double max, double? thereshold = null, double step = 0, bool adjustColors = false) { // min - threshold - max
-            var stepX = ((double)(map.GetLength(0) - 1) / (double)size.Width);
-            var stepY = ((double)(map.GetLength(1) - 1) / (double)size.Height);
+            var stepX = ((double)(map.GetLength(0) - 1) / size.Width);
+            var stepY = ((double)(map.GetLength(1) - 1) / size.Height);
 
             using (var image = new System.Drawing.Bitmap(size.Width, size.Height, PixelFormat.Format24bppRgb)) {
                 image.MakeTransparent();
@@ -3121,7 +3121,7 @@ namespace CoreLib.Measurement {
                         var left = this.boxGrips[2].X + gripSize / 2;
                         boxes[0].X = left;
                         boxes[0].Width = right - left;
-                        boxes[1].Width = Convert.ToInt32(boxes[0].Width);
+                        boxes[1].Width = boxes[0].Width;
                         BuildGrips();
                         break;
                     case SelectedGrip.RightBottomRight:
@@ -3130,7 +3130,7 @@ namespace CoreLib.Measurement {
                         var diff2 = rightR - this.boxes[0].Right;
                         boxes[0].Width = rightR - leftR;
                         boxes[1].X += diff2;
-                        boxes[1].Width = Convert.ToInt32(boxes[0].Width);
+                        boxes[1].Width = boxes[0].Width;
                         BuildGrips();
                         break;
                 }
@@ -3413,8 +3413,8 @@ namespace CoreLib.Measurement {
 
                     PupilDetector detector = new PupilDetector(bitmap);
                     if (detector.Position.X > 0 && detector.Position.Y > 0) {
-                        this.eyes[i].X = (int)detector.Position.X + rect.X - this.eyes[i].Width / 2;
-                        this.eyes[i].Y = (int)detector.Position.Y + rect.Y - this.eyes[i].Height / 2;
+                        this.eyes[i].X = detector.Position.X + rect.X - this.eyes[i].Width / 2;
+                        this.eyes[i].Y = detector.Position.Y + rect.Y - this.eyes[i].Height / 2;
                     }
                 }
             }
@@ -3446,8 +3446,8 @@ namespace CoreLib.Measurement {
         /// pixels already divided by scale, so the input is in source-image pixels.
         /// </summary>
         private double ConvertToMM(double value) {
-            double planFactorH = this.MarkerDistHorz / Math.Sqrt(Math.Pow((double)(this.markers[0].X - this.markers[1].X), 2) + Math.Pow((double)(this.markers[0].Y - this.markers[1].Y), 2));
-            double planFactorB = this.MarkerDistHorz / Math.Sqrt(Math.Pow((double)(this.markers[2].X - this.markers[3].X), 2) + Math.Pow((double)(this.markers[2].Y - this.markers[3].Y), 2));
+            double planFactorH = this.MarkerDistHorz / Math.Sqrt(Math.Pow(this.markers[0].X - this.markers[1].X, 2) + Math.Pow(this.markers[0].Y - this.markers[1].Y, 2));
+            double planFactorB = this.MarkerDistHorz / Math.Sqrt(Math.Pow(this.markers[2].X - this.markers[3].X, 2) + Math.Pow(this.markers[2].Y - this.markers[3].Y, 2));
             return value * (planFactorB + planFactorH) / 2;
         }
         /// <summary>
