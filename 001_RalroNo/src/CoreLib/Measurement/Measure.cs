@@ -2723,7 +2723,7 @@ namespace CoreLib.Measurement {
                 }
                 g.DrawImage(this.ThicknessImage, rect);
                 using (var pen = new Pen(System.Drawing.Color.DarkGray)) {
-                    pen.Width = 2F;
+                    pen.Width = this.penWidth;
                     g.DrawLine(pen, rect.Left + rect.Width / 2, rect.Top, rect.Left + rect.Width / 2, rect.Bottom);
                 }
             }
@@ -2740,7 +2740,7 @@ namespace CoreLib.Measurement {
                 }
                 g.DrawImage(this.AreaModelImage, rect);
                 using (var pen = new Pen(System.Drawing.Color.DarkGray)) {
-                    pen.Width = 2F;
+                    pen.Width = this.penWidth;
                     g.DrawLine(pen, rect.Left + rect.Width / 2, rect.Top, rect.Left + rect.Width / 2, rect.Bottom);
                 }
             }
@@ -2905,7 +2905,7 @@ namespace CoreLib.Measurement {
                                     var alpha = 0;
                                     if (value >= 0.5 && value < 1.0)
                                         alpha = EYES_ALPHA;
-                                    else if (value >= 1.0 && value < DEFAULT_COMP_CONV)
+                                    else if (value >= 1.0 && value < 1.5)
                                         alpha = GRIPS_ALPHA;
                                     else if (value >= 1.25 && value < 1.75)
                                         alpha = 192;

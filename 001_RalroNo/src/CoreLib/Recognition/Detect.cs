@@ -90,7 +90,7 @@ namespace CoreLib.Recognition
         #region [ Properties ]
 
         public int GlyphAreaSize { get; set; } = 100;
-        public int TargetSize { get; set; } = 56;
+        public int TargetSize { get; set; } = TARGET_SIZE;
 
         public int PenWidth { get; set; } = 4;
         public int PenWidthNonDetected { get; set; } = 2;
