@@ -2132,9 +2132,9 @@ namespace CoreLib.Measurement {
             // background dimmed with black at 85% opacity. eyeBox is recomputed here on every
             // paint.
             using (var tempImg = new System.Drawing.Bitmap(box.Width, box.Height)) {
-                using (var opaxImg = this.bkImg.Clone() as System.Drawing.Bitmap) {
+                using (var shadeImg = this.bkImg.Clone() as System.Drawing.Bitmap) {
                     using (System.Drawing.Graphics tempGraphics = System.Drawing.Graphics.FromImage(tempImg)) {
-                        using (System.Drawing.Graphics opaxGraphics = System.Drawing.Graphics.FromImage(opaxImg)) {
+                        using (System.Drawing.Graphics shadeGraphics = System.Drawing.Graphics.FromImage(shadeImg)) {
                             using (var pen = new Pen(this.ChangeDrawingAlpha(this.ColorBox))) {
                                 tempGraphics.DrawImage(this.bkImg, 0, 0, box, GraphicsUnit.Pixel);  // box equals quote
 
@@ -2145,9 +2145,9 @@ namespace CoreLib.Measurement {
                                 var middle = (this.bkImg.Height - higth) / 2;
                                 var rect = new System.Drawing.Rectangle(0, 0, tempImg.Width, tempImg.Height); // image around eyeBox
 
-                                opaxGraphics.Clear(System.Drawing.Color.Black);
-                                opaxGraphics.FillRectangle(new SolidBrush(System.Drawing.Color.Black), 0, 0, this.bkImg.Width, this.bkImg.Height);
-                                g.DrawImage(ImageTransparency.ChangeOpacity(opaxImg, 0.85F), 0, 0);
+                                shadeGraphics.Clear(System.Drawing.Color.Black);
+                                shadeGraphics.FillRectangle(new SolidBrush(System.Drawing.Color.Black), 0, 0, this.bkImg.Width, this.bkImg.Height);
+                                g.DrawImage(ImageTransparency.ChangeOpacity(shadeImg, 0.85F), 0, 0);
                                 this.eyeBox = new System.Drawing.Rectangle(center, middle, width, higth);   // box equals quote
                                 g.DrawImage(tempImg, this.eyeBox, rect, GraphicsUnit.Pixel);
 

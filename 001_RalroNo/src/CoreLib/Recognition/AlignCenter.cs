@@ -146,7 +146,7 @@ namespace CoreLib.Recognition
         public bool RestrictMovement { get; set; } = true;
 
         /// <summary>
-        /// Limits guide movement, only when RestrictMovemnt is true.
+        /// Limits guide movement, only when RestrictMovement is true.
         /// </summary>
         public int LimitMovement { get; set; } = 50 * 2;
 
@@ -465,7 +465,7 @@ namespace CoreLib.Recognition
             using (Pen foregroundEffect = new Pen(ChangeDrawingAlpha(Color.LightGray)))
             using (Pen red = new Pen(ChangeDrawingAlpha(Color.Red)))
             using (AdjustableArrowCap bigArrow = new AdjustableArrowCap(penWidth * 2, penWidth * 2))
-            using (SolidBrush darkGraynessBrush = new SolidBrush(Color.FromArgb(GRIPS_ALPHA, darkestGray)))
+            using (SolidBrush darkGrayBrush = new SolidBrush(Color.FromArgb(GRIPS_ALPHA, darkestGray)))
             {
                 background.Width = penWidth;
                 
@@ -478,7 +478,7 @@ namespace CoreLib.Recognition
                 red.CustomEndCap = bigArrow;
 
                 Point center = centerGrip.GetCenterPoint();
-                g.FillRoundedRectangle(darkGraynessBrush, centerGrip, penWidth);
+                g.FillRoundedRectangle(darkGrayBrush, centerGrip, penWidth);
                 g.DrawRoundedRectangle(background, centerGrip, (int)Math.Round(penWidth));
                 g.DrawLine(foregroundEffect, new Point(centerGrip.X + 4, center.Y), new Point(centerGrip.Right - 4, center.Y));
 

@@ -380,12 +380,12 @@ namespace CoreLib.Recognition
                         (pictureBox.Width - image.Width) / 2,
                         (pictureBox.Height - image.Height) / 2);
 
-                    using (Graphics _graphics = Graphics.FromImage(bmp))
+                    using (Graphics graphics = Graphics.FromImage(bmp))
                     {
-                        _graphics.Clear(pictureBox.BackColor);
-                        _graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                        _graphics.SmoothingMode = SmoothingMode.HighQuality;
-                        _graphics.DrawImageUnscaled(image, imageCenter);
+                        graphics.Clear(pictureBox.BackColor);
+                        graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                        graphics.SmoothingMode = SmoothingMode.HighQuality;
+                        graphics.DrawImageUnscaled(image, imageCenter);
                     }
 
                     // A clone is assigned because bmp is disposed at the end of the using block.
