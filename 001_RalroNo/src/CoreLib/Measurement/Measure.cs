@@ -1507,7 +1507,7 @@ namespace CoreLib.Measurement {
                 if (this.isMoving) {
                     switch (this.selectedGrip) {
                         case SelectedGrip.RightUp:
-                            var i = this.boxGrips[0].Y;
+                            var oldRightUpY = this.boxGrips[0].Y;
                             this.boxGrips[0].Y += e.Y - this.p.Y;
                             if (this.boxGrips[0].Y < 0)
                                 this.boxGrips[0].Y = 0;
@@ -1521,10 +1521,10 @@ namespace CoreLib.Measurement {
                             // back to its old position moved one pixel inward. The next move event
                             // then starts from a box that is slightly smaller.
                             if (this.CalcBoxDiagonal(SelectedBox.RightBox) > MAX_FED)
-                                this.boxGrips[0].Y = i + 1;
+                                this.boxGrips[0].Y = oldRightUpY + 1;
                             break;
                         case SelectedGrip.RightDown:
-                            var j = this.boxGrips[1].Y;
+                            var oldRightDownY = this.boxGrips[1].Y;
                             this.boxGrips[1].Y += e.Y - this.p.Y;
                             if (this.boxGrips[1].Y < 0)
                                 this.boxGrips[1].Y = 0;
@@ -1533,11 +1533,11 @@ namespace CoreLib.Measurement {
                             if (this.boxGrips[1].Y < this.boxGrips[0].Bottom + gripSpace)
                                 this.boxGrips[1].Y = this.boxGrips[0].Bottom + gripSpace;
                             if (this.CalcBoxDiagonal(SelectedBox.RightBox) > MAX_FED)
-                                this.boxGrips[1].Y = j - 1;
+                                this.boxGrips[1].Y = oldRightDownY - 1;
                             break;
 
                         case SelectedGrip.LeftUp:
-                            var k = this.boxGrips[4].Y;
+                            var oldLeftUpY = this.boxGrips[4].Y;
                             this.boxGrips[4].Y += e.Y - this.p.Y;
                             if (this.boxGrips[4].Y < 0)
                                 this.boxGrips[4].Y = 0;
@@ -1546,10 +1546,10 @@ namespace CoreLib.Measurement {
                             if (this.boxGrips[4].Bottom > this.boxGrips[5].Y - gripSpace)
                                 this.boxGrips[4].Y = (this.boxGrips[5].Y - gripSpace) - gripSize;
                             if (this.CalcBoxDiagonal(SelectedBox.LeftBox) > MAX_FED)
-                                this.boxGrips[4].Y = k + 1;
+                                this.boxGrips[4].Y = oldLeftUpY + 1;
                             break;
                         case SelectedGrip.LeftDown:
-                            var l = this.boxGrips[5].Y;
+                            var oldLeftDownY = this.boxGrips[5].Y;
                             this.boxGrips[5].Y += e.Y - this.p.Y;
                             if (this.boxGrips[5].Y < 0)
                                 this.boxGrips[5].Y = 0;
@@ -1558,21 +1558,21 @@ namespace CoreLib.Measurement {
                             if (this.boxGrips[5].Y - gripSpace < this.boxGrips[4].Bottom)
                                 this.boxGrips[5].Y = this.boxGrips[4].Bottom + gripSpace;
                             if (this.CalcBoxDiagonal(SelectedBox.LeftBox) > MAX_FED)
-                                this.boxGrips[5].Y = l - 1;
+                                this.boxGrips[5].Y = oldLeftDownY - 1;
                             break;
 
                         case SelectedGrip.RightBottomLeft:
-                            var m = this.boxGrips[2].X;
+                            var oldRightBottomLeftX = this.boxGrips[2].X;
                             this.boxGrips[2].X += e.X - this.p.X;
                             if (this.boxGrips[2].X - gripSpace - gripSize / 2 < 0)
                                 this.boxGrips[2].X = gripSpace + gripSize / 2;
                             if (this.boxGrips[2].Right > this.boxGrips[3].X - gripSpace)
                                 this.boxGrips[2].X = (this.boxGrips[3].X - gripSpace) - gripSize;
                             if (this.CalcBoxDiagonal(SelectedBox.RightBox) > MAX_FED)
-                                this.boxGrips[2].X = m + 1;
+                                this.boxGrips[2].X = oldRightBottomLeftX + 1;
                             break;
                         case SelectedGrip.RightBottomRight:
-                            var n = this.boxGrips[3].X;
+                            var oldRightBottomRightX = this.boxGrips[3].X;
                             this.boxGrips[3].X += e.X - this.p.X;
                             if (this.boxGrips[3].X < this.boxGrips[2].Right + gripSpace)
                                 this.boxGrips[3].X = this.boxGrips[2].Right + gripSpace;
@@ -1581,28 +1581,28 @@ namespace CoreLib.Measurement {
                             if (this.boxGrips[3].Right + gripSpace > this.boxGrips[6].X)
                                 this.boxGrips[3].X = (this.boxGrips[6].X - gripSpace) - gripSize;
                             if (this.CalcBoxDiagonal(SelectedBox.RightBox) > MAX_FED)
-                                this.boxGrips[3].X = n - 1;
+                                this.boxGrips[3].X = oldRightBottomRightX - 1;
                             break;
 
                         case SelectedGrip.LeftBottomLeft:
-                            var o = this.boxGrips[6].X;
+                            var oldLeftBottomLeftX = this.boxGrips[6].X;
                             this.boxGrips[6].X += e.X - this.p.X;
                             if (this.boxGrips[6].X < this.boxGrips[3].Right + gripSpace)
                                 this.boxGrips[6].X = this.boxGrips[3].Right + gripSpace;
                             if (this.boxGrips[6].Right > this.boxGrips[7].X - gripSpace)
                                 this.boxGrips[6].X = (this.boxGrips[7].X - gripSpace) - gripSize;
                             if (this.CalcBoxDiagonal(SelectedBox.LeftBox) > MAX_FED)
-                                this.boxGrips[6].X = o + 1;
+                                this.boxGrips[6].X = oldLeftBottomLeftX + 1;
                             break;
                         case SelectedGrip.LeftBottomRight:
-                            var q = this.boxGrips[7].X;
+                            var oldLeftBottomRightX = this.boxGrips[7].X;
                             this.boxGrips[7].X += e.X - this.p.X;
                             if (this.boxGrips[7].Right + gripSpace + gripSize / 2 > this.pictureBox.Width)
                                 this.boxGrips[7].X = this.pictureBox.Width - gripSize - gripSpace - gripSize / 2;
                             if (this.boxGrips[7].X < this.boxGrips[6].Right + gripSpace)
                                 this.boxGrips[7].X = this.boxGrips[6].Right + gripSpace;
                             if (this.CalcBoxDiagonal(SelectedBox.LeftBox) > MAX_FED)
-                                this.boxGrips[7].X = q - 1;
+                                this.boxGrips[7].X = oldLeftBottomRightX - 1;
                             break;
                     }
                     // The grips move first. CalcBoxes then rebuilds the box from the grip
