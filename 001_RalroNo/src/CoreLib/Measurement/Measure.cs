@@ -514,7 +514,7 @@ namespace CoreLib.Measurement {
                         // Aberration maps are shown above a threshold, with min and max at zero
                         // and graded by AberrationMapStep. The masks are applied after drawing.
                         this.rightAberrationsMapImg = this.DrawMask(
-                            image: this.DrawMapBitmap2(
+                            image: this.DrawAberrationsMapBitmap(
                                 colors: this.AberrationsMapColors,
                                 map: this.rightAberrationsValues,
                                 size: this.boxes[0].Size,
@@ -527,7 +527,7 @@ namespace CoreLib.Measurement {
                         );
 
                         this.leftAberrationsMapImg = this.DrawMask(
-                            image: this.DrawMapBitmap2(
+                            image: this.DrawAberrationsMapBitmap(
                                 colors: this.AberrationsMapColors,
                                 map: this.leftAberrationsValues,
                                 size: this.boxes[1].Size,
@@ -545,20 +545,20 @@ namespace CoreLib.Measurement {
                         this.paintBkImg = false;
                         break;
                     case SelMode.ThicknessMap:
-                        // Despite the names, maxRt collects the minimum and maxRb the maximum over
-                        // both lenses. This gives both thickness maps the same colour scale.
-                        var maxRt = double.MaxValue;
-                        var maxRb = double.MinValue;
+                        // The minimum and maximum are taken over both lenses. This gives both
+                        // thickness maps the same colour scale.
+                        var minThickness = double.MaxValue;
+                        var maxThickness = double.MinValue;
                         double[,] arrayR = this.RightThicknessValues;
                         var maxRowR = arrayR.GetUpperBound(0);
                         var maxColR = arrayR.GetUpperBound(1);
                         for (var i = arrayR.GetLowerBound(0); i <= maxRowR; ++i) {
                             for (var j = arrayR.GetLowerBound(1); j <= maxColR; ++j) {
                                 var cell = arrayR[i, j];
-                                if (cell < maxRt)
-                                    maxRt = cell;
-                                if (cell > maxRb)
-                                    maxRb = cell;
+                                if (cell < minThickness)
+                                    minThickness = cell;
+                                if (cell > maxThickness)
+                                    maxThickness = cell;
                             }
                         }
 
@@ -568,10 +568,10 @@ namespace CoreLib.Measurement {
                         for (var i = arrayL.GetLowerBound(0); i <= maxRowL; ++i) {
                             for (var j = arrayL.GetLowerBound(1); j <= maxColL; ++j) {
                                 var cell = arrayL[i, j];
-                                if (cell < maxRt)
-                                    maxRt = cell;
-                                if (cell > maxRb)
-                                    maxRb = cell;
+                                if (cell < minThickness)
+                                    minThickness = cell;
+                                if (cell > maxThickness)
+                                    maxThickness = cell;
                             }
                         }
 
@@ -579,8 +579,8 @@ namespace CoreLib.Measurement {
                             colors: this.MapColors,
                             map: this.RightThicknessValues,
                             size: this.boxes[0].Size,
-                            min: maxRt,
-                            max: maxRb,
+                            min: minThickness,
+                            max: maxThickness,
                             thereshold: null,
                             step: 0,
                             adjustColors: false),
@@ -590,8 +590,8 @@ namespace CoreLib.Measurement {
                             colors: this.MapColors,
                             map: this.LeftThicknessValues,
                             size: this.boxes[1].Size,
-                            min: maxRt,
-                            max: maxRb,
+                            min: minThickness,
+                            max: maxThickness,
                             thereshold: null,
                             step: 0,
                             adjustColors: false),
@@ -742,7 +742,7 @@ namespace CoreLib.Measurement {
                 this.leftPowerValues = this.CompPowerMap(value, diopterChange + addition + spherical + cylindrical / 2);
             }
         }
-        public int PantoBarLenght { get; set; } = 40;      // Em milímetros
+        public int PantoBarLength { get; set; } = 40;      // Em milímetros
         public int ZTiltBarLength { get; set; } = 180;         // Em milímetros
 
         public System.Drawing.Color[] MapColors { get; set; }
@@ -882,20 +882,20 @@ namespace CoreLib.Measurement {
             }
         }
         /// <summary>
-        /// Flipping is only allowed in the angle modes, where DrawBkImage2 shows the whole photo.
+        /// Flipping is only allowed in the angle modes, where DrawWholeBkImage shows the whole photo.
         /// The stored image itself is changed.
         /// </summary>
         public void FlipImageHorizontally() {
             if (initialized && SelectionMode == SelMode.Panto) {
                 this.image.RotateFlip(RotateFlipType.RotateNoneFlipX);
-                this.DrawBkImage2();
+                this.DrawWholeBkImage();
             }
         }
         public void FlipImageVertically() {
             if (initialized && SelectionMode == SelMode.ZTilt) {
                 // Rotate180FlipX amounts to a vertical flip.
                 this.image.RotateFlip(RotateFlipType.Rotate180FlipX);
-                this.DrawBkImage2();
+                this.DrawWholeBkImage();
             }
         }
 
@@ -1067,7 +1067,7 @@ namespace CoreLib.Measurement {
 
                         var halfRight = boxes[0].Right + (boxes[1].X - boxes[0].Right) / 2;
                         var centerRight = eyes[0].X + eyes[0].Width / 2;
-                        var hBOXR = Math.Round(ConvertToMM(boxes[0].Height / this.scale) / Cos(Math.PI * this.panto / 180), DECIMALS_INTERNAL);
+                        var vBOXR = Math.Round(ConvertToMM(boxes[0].Height / this.scale) / Cos(Math.PI * this.panto / 180), DECIMALS_INTERNAL);
 
                         this.rightIPDr = ConvertToMM(Math.Abs((centerRight - halfRight) / this.scale));
                         // SymmetryFactor blends this eye's own half distance with the mean of both
@@ -1093,7 +1093,7 @@ namespace CoreLib.Measurement {
                         this.eventArgs.RightSEGHTc = COMP_SEGHT * this.eventArgs.RightSEGHT + (1.0 - COMP_SEGHT) * (this.eventArgs.RightSEGHT + this.eventArgs.LeftSEGHT) / 2 - COMP_SEGHT_VERT;
                         // The clearance is the box height corrected for pantoscopic tilt (divided
                         // by the cosine of panto) minus the compensated fitting height.
-                        this.eventArgs.RightCLEARANCE = hBOXR - this.eventArgs.RightSEGHTc;
+                        this.eventArgs.RightCLEARANCE = vBOXR - this.eventArgs.RightSEGHTc;
                         this.eventArgs.RightIPD = Math.Round(CalcDeconvergenceFactor(rightRIPD), DECIMALS_INTERNAL);
                         this.eventArgs.RightIPDCompRaw = rightCompRaw;
                         this.eventArgs.RightIPDc = rightRIPD;
@@ -1106,7 +1106,7 @@ namespace CoreLib.Measurement {
 
                         var halfLeft = boxes[0].Right + (boxes[1].X - boxes[0].Right) / 2;
                         var centerLeft = eyes[1].X + eyes[1].Width / 2;
-                        var hBOXL = Math.Round(ConvertToMM(boxes[1].Height / this.scale) / Cos(Math.PI * this.panto / 180), DECIMALS_INTERNAL);
+                        var vBOXL = Math.Round(ConvertToMM(boxes[1].Height / this.scale) / Cos(Math.PI * this.panto / 180), DECIMALS_INTERNAL);
 
                         this.leftIPDr = ConvertToMM(Math.Abs((centerLeft - halfLeft) / this.scale));
                         var leftCF = this.SymmetryFactor * this.leftIPDr + (this.rightIPDr + this.leftIPDr) / 2 * (1 - this.SymmetryFactor);
@@ -1115,7 +1115,7 @@ namespace CoreLib.Measurement {
 
                         this.eventArgs.LeftSEGHT = Math.Round(ConvertToMM((boxes[1].Bottom - eyes[1].Bottom - gripSize / 2 + gripSize) / scale), DECIMALS_INTERNAL);
                         this.eventArgs.LeftSEGHTc = COMP_SEGHT * this.eventArgs.LeftSEGHT + (1.0 - COMP_SEGHT) * (this.eventArgs.LeftSEGHT + this.eventArgs.RightSEGHT) / 2 - COMP_SEGHT_VERT;
-                        this.eventArgs.LeftCLEARANCE = hBOXL - this.eventArgs.LeftSEGHTc;
+                        this.eventArgs.LeftCLEARANCE = vBOXL - this.eventArgs.LeftSEGHTc;
                         this.eventArgs.LeftIPD = Math.Round(CalcDeconvergenceFactor(leftRIPD), DECIMALS_INTERNAL);
                         this.eventArgs.LeftIPDCompRaw = leftCompRaw;
                         this.eventArgs.LeftIPDc = leftRIPD;
@@ -1154,7 +1154,7 @@ namespace CoreLib.Measurement {
                     case SelMode.AberrationsMap:
                         if (!this.paintBkImg) {
                             this.paintBkImg = true;
-                            this.DrawBkImage3();
+                            this.DrawMapsBkImage();
                         }
                         if (!this.initialized) {
                             this.initialized = true;
@@ -1170,7 +1170,7 @@ namespace CoreLib.Measurement {
                     case SelMode.ThicknessMap:
                         if (!this.paintBkImg) {
                             this.paintBkImg = true;
-                            this.DrawBkImage3();
+                            this.DrawMapsBkImage();
                         }
                         if (!this.initialized) {
                             this.initialized = true;
@@ -1188,7 +1188,7 @@ namespace CoreLib.Measurement {
                     case SelMode.PowerMap:
                         if (!this.paintBkImg) {
                             this.paintBkImg = true;
-                            this.DrawBkImage3();
+                            this.DrawMapsBkImage();
                         }
                         if (!this.initialized) {
                             this.initialized = true;
@@ -1221,7 +1221,7 @@ namespace CoreLib.Measurement {
                     case SelMode.Panto:
                         if (!this.paintBkImg) {
                             this.paintBkImg = true;
-                            this.DrawBkImage2();
+                            this.DrawWholeBkImage();
                         }
                         if (!this.initialized) {
                             this.initialized = true;
@@ -1314,14 +1314,14 @@ namespace CoreLib.Measurement {
                             var sizeYR = this.rightAberrationsValues.GetLength(1) - 1;
                             // The mouse position is mapped to map coordinates. A box width spans
                             // GetLength(0) - 1 cells, so the right edge falls on the last sample.
-                            var ptRx = (e.X - this.boxes[0].X) / ((double)this.boxes[0].Width / (double)sizeXR);
-                            var ptRy = (e.Y - this.boxes[0].Y) / ((double)this.boxes[0].Height / (double)sizeYR);
+                            var ptRx = (e.X - this.boxes[0].X) / ((double)this.boxes[0].Width / sizeXR);
+                            var ptRy = (e.Y - this.boxes[0].Y) / ((double)this.boxes[0].Height / sizeYR);
                             this.currentAberrationsValue = this.CalcInterpolatedValue(this.rightAberrationsValues, ptRx, ptRy);
                         } else if (this.boxes[1].Contains(this.p)) {
                             var sizeXL = this.leftAberrationsValues.GetLength(0) - 1;
                             var sizeYL = this.leftAberrationsValues.GetLength(1) - 1;
-                            var ptLx = ((double)(e.X - this.boxes[1].X) / ((double)this.boxes[1].Width / (double)sizeXL));
-                            var ptLy = ((double)(e.Y - this.boxes[1].Y) / ((double)this.boxes[1].Height / (double)sizeYL));
+                            var ptLx = (e.X - this.boxes[1].X) / ((double)this.boxes[1].Width / sizeXL);
+                            var ptLy = (e.Y - this.boxes[1].Y) / ((double)this.boxes[1].Height / sizeYL);
                             this.currentAberrationsValue = this.CalcInterpolatedValue(this.leftAberrationsValues, ptLx, ptLy);
                         } else
                             this.currentAberrationsValue = 0;
@@ -1333,14 +1333,14 @@ namespace CoreLib.Measurement {
                         if (this.boxes[0].Contains(this.p)) {
                             var sizeXR = this.RightThicknessValues.GetLength(0) - 1;
                             var sizeYR = this.RightThicknessValues.GetLength(1) - 1;
-                            var ptRx = (e.X - this.boxes[0].X) / ((double)this.boxes[0].Width / (double)sizeXR);
-                            var ptRy = (e.Y - this.boxes[0].Y) / ((double)this.boxes[0].Height / (double)sizeYR);
+                            var ptRx = (e.X - this.boxes[0].X) / ((double)this.boxes[0].Width / sizeXR);
+                            var ptRy = (e.Y - this.boxes[0].Y) / ((double)this.boxes[0].Height / sizeYR);
                             this.currentThicknessValue = this.CalcInterpolatedValue(this.RightThicknessValues, ptRx, ptRy);
                         } else if (this.boxes[1].Contains(this.p)) {
                             var sizeXL = this.LeftThicknessValues.GetLength(0) - 1;
                             var sizeYL = this.LeftThicknessValues.GetLength(1) - 1;
-                            var ptLx = ((double)(e.X - this.boxes[1].X) / ((double)this.boxes[1].Width / (double)sizeXL));
-                            var ptLy = ((double)(e.Y - this.boxes[1].Y) / ((double)this.boxes[1].Height / (double)sizeYL));
+                            var ptLx = (e.X - this.boxes[1].X) / ((double)this.boxes[1].Width / sizeXL);
+                            var ptLy = (e.Y - this.boxes[1].Y) / ((double)this.boxes[1].Height / sizeYL);
                             this.currentThicknessValue = this.CalcInterpolatedValue(this.LeftThicknessValues, ptLx, ptLy);
                         } else
                             this.currentThicknessValue = 0;
@@ -1352,8 +1352,8 @@ namespace CoreLib.Measurement {
                         if (this.boxes[0].Contains(this.p)) {
                             var sizeXR = this.rightPowerValues.GetLength(0) - 1;
                             var sizeYR = this.rightPowerValues.GetLength(1) - 1;
-                            var ptRx = (e.X - this.boxes[0].X) / ((double)this.boxes[0].Width / (double)sizeXR);
-                            var ptRy = (e.Y - this.boxes[0].Y) / ((double)this.boxes[0].Height / (double)sizeYR);
+                            var ptRx = (e.X - this.boxes[0].X) / ((double)this.boxes[0].Width / sizeXR);
+                            var ptRy = (e.Y - this.boxes[0].Y) / ((double)this.boxes[0].Height / sizeYR);
                             var add = LMS.ADD is not null && LMS.ADD.Value.Right.HasValue ? LMS.ADD.Value.Right.Value : 0;
                             // Without an addition, the design shift added in RightPowerValues is
                             // taken off again before the value under the cursor is shown.
@@ -1366,8 +1366,8 @@ namespace CoreLib.Measurement {
                         } else if (this.boxes[1].Contains(this.p)) {
                             var sizeXL = this.leftPowerValues.GetLength(0) - 1;
                             var sizeYL = this.leftPowerValues.GetLength(1) - 1;
-                            var ptLx = ((double)(e.X - this.boxes[1].X) / ((double)this.boxes[1].Width / (double)sizeXL));
-                            var ptLy = ((double)(e.Y - this.boxes[1].Y) / ((double)this.boxes[1].Height / (double)sizeYL));
+                            var ptLx = (e.X - this.boxes[1].X) / ((double)this.boxes[1].Width / sizeXL);
+                            var ptLy = (e.Y - this.boxes[1].Y) / ((double)this.boxes[1].Height / sizeYL);
                             var add = LMS.ADD is not null && LMS.ADD.Value.Left.HasValue ? LMS.ADD.Value.Left.Value : 0;
                             if (add == 0) {
                                 var elementDisLeft = LMS.LDDRSPH is not null && LMS.LDDRSPH.Value.Left.HasValue ? LMS.LDDRSPH.Value.Left.Value : 0;
@@ -1507,7 +1507,7 @@ namespace CoreLib.Measurement {
                 if (this.isMoving) {
                     switch (this.selectedGrip) {
                         case SelectedGrip.RightUp:
-                            var i = this.boxGrips[0].Y;
+                            var oldRightUpY = this.boxGrips[0].Y;
                             this.boxGrips[0].Y += e.Y - this.p.Y;
                             if (this.boxGrips[0].Y < 0)
                                 this.boxGrips[0].Y = 0;
@@ -1521,10 +1521,10 @@ namespace CoreLib.Measurement {
                             // back to its old position moved one pixel inward. The next move event
                             // then starts from a box that is slightly smaller.
                             if (this.CalcBoxDiagonal(SelectedBox.RightBox) > MAX_FED)
-                                this.boxGrips[0].Y = i + 1;
+                                this.boxGrips[0].Y = oldRightUpY + 1;
                             break;
                         case SelectedGrip.RightDown:
-                            var j = this.boxGrips[1].Y;
+                            var oldRightDownY = this.boxGrips[1].Y;
                             this.boxGrips[1].Y += e.Y - this.p.Y;
                             if (this.boxGrips[1].Y < 0)
                                 this.boxGrips[1].Y = 0;
@@ -1533,11 +1533,11 @@ namespace CoreLib.Measurement {
                             if (this.boxGrips[1].Y < this.boxGrips[0].Bottom + gripSpace)
                                 this.boxGrips[1].Y = this.boxGrips[0].Bottom + gripSpace;
                             if (this.CalcBoxDiagonal(SelectedBox.RightBox) > MAX_FED)
-                                this.boxGrips[1].Y = j - 1;
+                                this.boxGrips[1].Y = oldRightDownY - 1;
                             break;
 
                         case SelectedGrip.LeftUp:
-                            var k = this.boxGrips[4].Y;
+                            var oldLeftUpY = this.boxGrips[4].Y;
                             this.boxGrips[4].Y += e.Y - this.p.Y;
                             if (this.boxGrips[4].Y < 0)
                                 this.boxGrips[4].Y = 0;
@@ -1546,10 +1546,10 @@ namespace CoreLib.Measurement {
                             if (this.boxGrips[4].Bottom > this.boxGrips[5].Y - gripSpace)
                                 this.boxGrips[4].Y = (this.boxGrips[5].Y - gripSpace) - gripSize;
                             if (this.CalcBoxDiagonal(SelectedBox.LeftBox) > MAX_FED)
-                                this.boxGrips[4].Y = k + 1;
+                                this.boxGrips[4].Y = oldLeftUpY + 1;
                             break;
                         case SelectedGrip.LeftDown:
-                            var l = this.boxGrips[5].Y;
+                            var oldLeftDownY = this.boxGrips[5].Y;
                             this.boxGrips[5].Y += e.Y - this.p.Y;
                             if (this.boxGrips[5].Y < 0)
                                 this.boxGrips[5].Y = 0;
@@ -1558,21 +1558,21 @@ namespace CoreLib.Measurement {
                             if (this.boxGrips[5].Y - gripSpace < this.boxGrips[4].Bottom)
                                 this.boxGrips[5].Y = this.boxGrips[4].Bottom + gripSpace;
                             if (this.CalcBoxDiagonal(SelectedBox.LeftBox) > MAX_FED)
-                                this.boxGrips[5].Y = l - 1;
+                                this.boxGrips[5].Y = oldLeftDownY - 1;
                             break;
 
                         case SelectedGrip.RightBottomLeft:
-                            var m = this.boxGrips[2].X;
+                            var oldRightBottomLeftX = this.boxGrips[2].X;
                             this.boxGrips[2].X += e.X - this.p.X;
                             if (this.boxGrips[2].X - gripSpace - gripSize / 2 < 0)
                                 this.boxGrips[2].X = gripSpace + gripSize / 2;
                             if (this.boxGrips[2].Right > this.boxGrips[3].X - gripSpace)
                                 this.boxGrips[2].X = (this.boxGrips[3].X - gripSpace) - gripSize;
                             if (this.CalcBoxDiagonal(SelectedBox.RightBox) > MAX_FED)
-                                this.boxGrips[2].X = m + 1;
+                                this.boxGrips[2].X = oldRightBottomLeftX + 1;
                             break;
                         case SelectedGrip.RightBottomRight:
-                            var n = this.boxGrips[3].X;
+                            var oldRightBottomRightX = this.boxGrips[3].X;
                             this.boxGrips[3].X += e.X - this.p.X;
                             if (this.boxGrips[3].X < this.boxGrips[2].Right + gripSpace)
                                 this.boxGrips[3].X = this.boxGrips[2].Right + gripSpace;
@@ -1581,28 +1581,28 @@ namespace CoreLib.Measurement {
                             if (this.boxGrips[3].Right + gripSpace > this.boxGrips[6].X)
                                 this.boxGrips[3].X = (this.boxGrips[6].X - gripSpace) - gripSize;
                             if (this.CalcBoxDiagonal(SelectedBox.RightBox) > MAX_FED)
-                                this.boxGrips[3].X = n - 1;
+                                this.boxGrips[3].X = oldRightBottomRightX - 1;
                             break;
 
                         case SelectedGrip.LeftBottomLeft:
-                            var o = this.boxGrips[6].X;
+                            var oldLeftBottomLeftX = this.boxGrips[6].X;
                             this.boxGrips[6].X += e.X - this.p.X;
                             if (this.boxGrips[6].X < this.boxGrips[3].Right + gripSpace)
                                 this.boxGrips[6].X = this.boxGrips[3].Right + gripSpace;
                             if (this.boxGrips[6].Right > this.boxGrips[7].X - gripSpace)
                                 this.boxGrips[6].X = (this.boxGrips[7].X - gripSpace) - gripSize;
                             if (this.CalcBoxDiagonal(SelectedBox.LeftBox) > MAX_FED)
-                                this.boxGrips[6].X = o + 1;
+                                this.boxGrips[6].X = oldLeftBottomLeftX + 1;
                             break;
                         case SelectedGrip.LeftBottomRight:
-                            var q = this.boxGrips[7].X;
+                            var oldLeftBottomRightX = this.boxGrips[7].X;
                             this.boxGrips[7].X += e.X - this.p.X;
                             if (this.boxGrips[7].Right + gripSpace + gripSize / 2 > this.pictureBox.Width)
                                 this.boxGrips[7].X = this.pictureBox.Width - gripSize - gripSpace - gripSize / 2;
                             if (this.boxGrips[7].X < this.boxGrips[6].Right + gripSpace)
                                 this.boxGrips[7].X = this.boxGrips[6].Right + gripSpace;
                             if (this.CalcBoxDiagonal(SelectedBox.LeftBox) > MAX_FED)
-                                this.boxGrips[7].X = q - 1;
+                                this.boxGrips[7].X = oldLeftBottomRightX - 1;
                             break;
                     }
                     // The grips move first. CalcBoxes then rebuilds the box from the grip
@@ -1847,14 +1847,14 @@ namespace CoreLib.Measurement {
                 // and shiftY records the top margin. scale is screen pixels per source pixel. For
                 // example, with an 800x600 control and a 1600x1000 area, the ratio 1.33 is below
                 // 1.6, so scale is 0.5, the height is 500 and shiftY is 50.
-                if ((double)this.pictureBox.Width / (double)this.pictureBox.Height < (double)areaBlockOriginal.Width / (double)areaBlockOriginal.Height) {
-                    this.scale = (double)this.pictureBox.Width / (double)areaBlockOriginal.Width;
-                    var height = System.Convert.ToInt32(this.pictureBox.Width / ((double)areaBlockOriginal.Width / (double)areaBlockOriginal.Height));
+                if ((double)this.pictureBox.Width / this.pictureBox.Height < (double)areaBlockOriginal.Width / areaBlockOriginal.Height) {
+                    this.scale = (double)this.pictureBox.Width / areaBlockOriginal.Width;
+                    var height = System.Convert.ToInt32(this.pictureBox.Width / ((double)areaBlockOriginal.Width / areaBlockOriginal.Height));
                     this.shiftY = (this.pictureBox.Height - height) / 2;
                     areaBlockNew = new System.Drawing.Rectangle(0, this.shiftY, this.pictureBox.Width, height);
                 } else {
-                    this.scale = (double)this.pictureBox.Height / (double)areaBlockOriginal.Height;
-                    var width = System.Convert.ToInt32(this.pictureBox.Height / ((double)areaBlockOriginal.Height / (double)areaBlockOriginal.Width));
+                    this.scale = (double)this.pictureBox.Height / areaBlockOriginal.Height;
+                    var width = System.Convert.ToInt32(this.pictureBox.Height / ((double)areaBlockOriginal.Height / areaBlockOriginal.Width));
                     this.shiftY = 0;
                     areaBlockNew = new System.Drawing.Rectangle((this.pictureBox.Width - width) / 2, 0, width, this.pictureBox.Height);
                 }
@@ -1871,20 +1871,20 @@ namespace CoreLib.Measurement {
                 }
             } catch { }
         }
-        private void DrawBkImage2() {
+        private void DrawWholeBkImage() {
             try {
                 var areaBlockOriginal = new System.Drawing.Rectangle(0, 0, this.image.Width, this.image.Height);
                 System.Drawing.Rectangle areaBlockNew;
-                if ((double)this.pictureBox.Width / (double)this.pictureBox.Height < (double)areaBlockOriginal.Width / (double)areaBlockOriginal.Height) {
+                if ((double)this.pictureBox.Width / this.pictureBox.Height < (double)areaBlockOriginal.Width / areaBlockOriginal.Height) {
                     // This view shows the whole photo, not the marker area, and rounds scale to
                     // one decimal. Grip and bar lengths in the angle modes follow this rounded
                     // scale.
-                    this.scale = Math.Round((double)this.pictureBox.Width / (double)areaBlockOriginal.Width, 1);
-                    var height = System.Convert.ToInt32(this.pictureBox.Width / ((double)areaBlockOriginal.Width / (double)areaBlockOriginal.Height));
+                    this.scale = Math.Round((double)this.pictureBox.Width / areaBlockOriginal.Width, 1);
+                    var height = System.Convert.ToInt32(this.pictureBox.Width / ((double)areaBlockOriginal.Width / areaBlockOriginal.Height));
                     areaBlockNew = new System.Drawing.Rectangle(0, 0, this.pictureBox.Width, height);
                 } else {
-                    this.scale = Math.Round((double)this.pictureBox.Height / (double)areaBlockOriginal.Height, 1);
-                    var width = System.Convert.ToInt32(this.pictureBox.Height / ((double)areaBlockOriginal.Height / (double)areaBlockOriginal.Width));
+                    this.scale = Math.Round((double)this.pictureBox.Height / areaBlockOriginal.Height, 1);
+                    var width = System.Convert.ToInt32(this.pictureBox.Height / ((double)areaBlockOriginal.Height / areaBlockOriginal.Width));
                     areaBlockNew = new System.Drawing.Rectangle((this.pictureBox.Width - width) / 2, 0, width, this.pictureBox.Height);
                 }
 
@@ -1901,7 +1901,7 @@ namespace CoreLib.Measurement {
                 }
             } catch { }
         }
-        private void DrawBkImage3() {
+        private void DrawMapsBkImage() {
             try {
                 var xTemp = (this.markers[0].X + this.markers[2].X) / 2;
                 var yTemp = (this.markers[0].Y + this.markers[1].Y) / 2;
@@ -1911,13 +1911,13 @@ namespace CoreLib.Measurement {
                 var areaBlockOriginal = new System.Drawing.Rectangle(xTemp, yTemp, wTemp, hTemp);
                 System.Drawing.Rectangle areaBlockNew;
 
-                if ((double)this.pictureBox.Width / (double)this.pictureBox.Height < (double)areaBlockOriginal.Width / (double)areaBlockOriginal.Height) {
-                    var height = System.Convert.ToInt32(this.pictureBox.Width / ((double)areaBlockOriginal.Width / (double)areaBlockOriginal.Height));
+                if ((double)this.pictureBox.Width / this.pictureBox.Height < (double)areaBlockOriginal.Width / areaBlockOriginal.Height) {
+                    var height = System.Convert.ToInt32(this.pictureBox.Width / ((double)areaBlockOriginal.Width / areaBlockOriginal.Height));
                     // shiftY is reused from the last DrawBkImage call, not recomputed here. That
                     // keeps the map overlays aligned with the boxes measured in Box mode.
                     areaBlockNew = new System.Drawing.Rectangle(0, this.shiftY, this.pictureBox.Width, height);
                 } else {
-                    var width = System.Convert.ToInt32(this.pictureBox.Height / ((double)areaBlockOriginal.Height / (double)areaBlockOriginal.Width));
+                    var width = System.Convert.ToInt32(this.pictureBox.Height / ((double)areaBlockOriginal.Height / areaBlockOriginal.Width));
                     areaBlockNew = new System.Drawing.Rectangle((this.pictureBox.Width - width) / 2, 0, width, this.pictureBox.Height);
                 }
 
@@ -2132,9 +2132,9 @@ namespace CoreLib.Measurement {
             // background dimmed with black at 85% opacity. eyeBox is recomputed here on every
             // paint.
             using (var tempImg = new System.Drawing.Bitmap(box.Width, box.Height)) {
-                using (var opaxImg = this.bkImg.Clone() as System.Drawing.Bitmap) {
+                using (var shadeImg = this.bkImg.Clone() as System.Drawing.Bitmap) {
                     using (System.Drawing.Graphics tempGraphics = System.Drawing.Graphics.FromImage(tempImg)) {
-                        using (System.Drawing.Graphics opaxGraphics = System.Drawing.Graphics.FromImage(opaxImg)) {
+                        using (System.Drawing.Graphics shadeGraphics = System.Drawing.Graphics.FromImage(shadeImg)) {
                             using (var pen = new Pen(this.ChangeDrawingAlpha(this.ColorBox))) {
                                 tempGraphics.DrawImage(this.bkImg, 0, 0, box, GraphicsUnit.Pixel);  // box equals quote
 
@@ -2145,9 +2145,9 @@ namespace CoreLib.Measurement {
                                 var middle = (this.bkImg.Height - higth) / 2;
                                 var rect = new System.Drawing.Rectangle(0, 0, tempImg.Width, tempImg.Height); // image around eyeBox
 
-                                opaxGraphics.Clear(System.Drawing.Color.Black);
-                                opaxGraphics.FillRectangle(new SolidBrush(System.Drawing.Color.Black), 0, 0, this.bkImg.Width, this.bkImg.Height);
-                                g.DrawImage(ImageTransparency.ChangeOpacity(opaxImg, 0.85F), 0, 0);
+                                shadeGraphics.Clear(System.Drawing.Color.Black);
+                                shadeGraphics.FillRectangle(new SolidBrush(System.Drawing.Color.Black), 0, 0, this.bkImg.Width, this.bkImg.Height);
+                                g.DrawImage(ImageTransparency.ChangeOpacity(shadeImg, 0.85F), 0, 0);
                                 this.eyeBox = new System.Drawing.Rectangle(center, middle, width, higth);   // box equals quote
                                 g.DrawImage(tempImg, this.eyeBox, rect, GraphicsUnit.Pixel);
 
@@ -2257,10 +2257,10 @@ namespace CoreLib.Measurement {
                                     }
 
                                     b = this.boxes[0].Y + (int)(penWidth * 2) + this.boxes[0].Height / 2;
-                                    using (System.Drawing.Pen debuggerPen = new System.Drawing.Pen(System.Drawing.Color.Black)) {
+                                    using (System.Drawing.Pen blackPen = new System.Drawing.Pen(System.Drawing.Color.Black)) {
                                         // A black line is drawn under the dashed middle line so
                                         // that the dashes stay visible on light backgrounds.
-                                        g.DrawLine(debuggerPen, new System.Drawing.Point(a, shift), new System.Drawing.Point(a, b + this.gripSize));  // midle line
+                                        g.DrawLine(blackPen, new System.Drawing.Point(a, shift), new System.Drawing.Point(a, b + this.gripSize));  // midle line
                                     }
                                     g.DrawLine(dashed, new System.Drawing.Point(a, shift), new System.Drawing.Point(a, b + this.gripSize));  // midle line
 
@@ -2714,16 +2714,16 @@ namespace CoreLib.Measurement {
         private void DrawThickness(System.Drawing.Graphics g) {
             if (this.ThicknessImage != null) {
                 System.Drawing.Rectangle rect;
-                if ((double)this.pictureBox.Width / (double)this.pictureBox.Height < (double)this.ThicknessImage.Width / (double)this.ThicknessImage.Height) {
-                    var height = System.Convert.ToInt32(this.pictureBox.Width / ((double)this.ThicknessImage.Width / (double)this.ThicknessImage.Height));
+                if ((double)this.pictureBox.Width / this.pictureBox.Height < (double)this.ThicknessImage.Width / this.ThicknessImage.Height) {
+                    var height = System.Convert.ToInt32(this.pictureBox.Width / ((double)this.ThicknessImage.Width / this.ThicknessImage.Height));
                     rect = new System.Drawing.Rectangle(0, (this.pictureBox.Height - height) / 2, this.pictureBox.Width, height);
                 } else {
-                    var width = System.Convert.ToInt32(this.pictureBox.Height / ((double)this.ThicknessImage.Height / (double)this.ThicknessImage.Width));
+                    var width = System.Convert.ToInt32(this.pictureBox.Height / ((double)this.ThicknessImage.Height / this.ThicknessImage.Width));
                     rect = new System.Drawing.Rectangle((this.pictureBox.Width - width) / 2, 0, width, this.pictureBox.Height);
                 }
                 g.DrawImage(this.ThicknessImage, rect);
                 using (var pen = new Pen(System.Drawing.Color.DarkGray)) {
-                    pen.Width = 2F;
+                    pen.Width = this.penWidth;
                     g.DrawLine(pen, rect.Left + rect.Width / 2, rect.Top, rect.Left + rect.Width / 2, rect.Bottom);
                 }
             }
@@ -2731,16 +2731,16 @@ namespace CoreLib.Measurement {
         private void DrawAreaModel(System.Drawing.Graphics g) {
             if (this.AreaModelImage != null) {
                 System.Drawing.Rectangle rect;
-                if ((double)this.pictureBox.Width / (double)this.pictureBox.Height < (double)this.AreaModelImage.Width / (double)this.AreaModelImage.Height) {
-                    var height = System.Convert.ToInt32(this.pictureBox.Width / ((double)this.AreaModelImage.Width / (double)this.AreaModelImage.Height));
+                if ((double)this.pictureBox.Width / this.pictureBox.Height < (double)this.AreaModelImage.Width / this.AreaModelImage.Height) {
+                    var height = System.Convert.ToInt32(this.pictureBox.Width / ((double)this.AreaModelImage.Width / this.AreaModelImage.Height));
                     rect = new System.Drawing.Rectangle(0, (this.pictureBox.Height - height) / 2, this.pictureBox.Width, height);
                 } else {
-                    var width = System.Convert.ToInt32(this.pictureBox.Height / ((double)this.AreaModelImage.Height / (double)this.AreaModelImage.Width));
+                    var width = System.Convert.ToInt32(this.pictureBox.Height / ((double)this.AreaModelImage.Height / this.AreaModelImage.Width));
                     rect = new System.Drawing.Rectangle((this.pictureBox.Width - width) / 2, 0, width, this.pictureBox.Height);
                 }
                 g.DrawImage(this.AreaModelImage, rect);
                 using (var pen = new Pen(System.Drawing.Color.DarkGray)) {
-                    pen.Width = 2F;
+                    pen.Width = this.penWidth;
                     g.DrawLine(pen, rect.Left + rect.Width / 2, rect.Top, rect.Left + rect.Width / 2, rect.Bottom);
                 }
             }
@@ -2789,8 +2789,8 @@ namespace CoreLib.Measurement {
         /// max equals min and step is 0, every pixel gets colour 0.
         /// </summary>
         private System.Drawing.Bitmap DrawMapBitmap(System.Drawing.Color[] colors, double[,] map, System.Drawing.Size size, double min, double max, double? thereshold = null, double step = 0, bool adjustColors = false) { // min - threshold - max
-            var stepX = ((double)(map.GetLength(0) - 1) / (double)size.Width);
-            var stepY = ((double)(map.GetLength(1) - 1) / (double)size.Height);
+            var stepX = ((double)(map.GetLength(0) - 1) / size.Width);
+            var stepY = ((double)(map.GetLength(1) - 1) / size.Height);
 
             using (var image = new System.Drawing.Bitmap(size.Width, size.Height, PixelFormat.Format24bppRgb)) {
                 image.MakeTransparent();
@@ -2865,9 +2865,9 @@ namespace CoreLib.Measurement {
         /// EYES_ALPHA, up to 1.5 get GRIPS_ALPHA, then 192, and 1.75 or more get 255. The bands run
         /// in order, so the 1.25 band only catches values from 1.5 to 1.75.
         /// </summary>
-        private System.Drawing.Bitmap DrawMapBitmap2(System.Drawing.Color[] colors, double[,] map, System.Drawing.Size size, double min, double max, double? thereshold = null, double step = 0, bool adjustColors = false) { // min - threshold - max
-            var stepX = ((double)(map.GetLength(0) - 1) / (double)size.Width);
-            var stepY = ((double)(map.GetLength(1) - 1) / (double)size.Height);
+        private System.Drawing.Bitmap DrawAberrationsMapBitmap(System.Drawing.Color[] colors, double[,] map, System.Drawing.Size size, double min, double max, double? thereshold = null, double step = 0, bool adjustColors = false) { // min - threshold - max
+            var stepX = ((double)(map.GetLength(0) - 1) / size.Width);
+            var stepY = ((double)(map.GetLength(1) - 1) / size.Height);
 
             using (var image = new System.Drawing.Bitmap(size.Width, size.Height, PixelFormat.Format24bppRgb)) {
                 image.MakeTransparent();
@@ -2905,7 +2905,7 @@ namespace CoreLib.Measurement {
                                     var alpha = 0;
                                     if (value >= 0.5 && value < 1.0)
                                         alpha = EYES_ALPHA;
-                                    else if (value >= 1.0 && value < DEFAULT_COMP_CONV)
+                                    else if (value >= 1.0 && value < 1.5)
                                         alpha = GRIPS_ALPHA;
                                     else if (value >= 1.25 && value < 1.75)
                                         alpha = 192;
@@ -2974,7 +2974,7 @@ namespace CoreLib.Measurement {
                                 for (var j = 0; j < this.eyes.Length; j++) {
                                     var eye = this.eyes[j];
                                     // The marks move outward by the same CompConv offset as the
-                                    // eye strips in DrawBkImage3, so they stay on the moved
+                                    // eye strips in DrawMapsBkImage, so they stay on the moved
                                     // pupils.
                                     int shiftX = Convert.ToInt32(this.CalcPix(this.CompConv / 1.01) * this.scale) * (j == 0 ? -1 : 1);
                                     int centerX = eye.X + eye.Width / 2 + shiftX;
@@ -3121,7 +3121,7 @@ namespace CoreLib.Measurement {
                         var left = this.boxGrips[2].X + gripSize / 2;
                         boxes[0].X = left;
                         boxes[0].Width = right - left;
-                        boxes[1].Width = Convert.ToInt32(boxes[0].Width);
+                        boxes[1].Width = boxes[0].Width;
                         BuildGrips();
                         break;
                     case SelectedGrip.RightBottomRight:
@@ -3130,7 +3130,7 @@ namespace CoreLib.Measurement {
                         var diff2 = rightR - this.boxes[0].Right;
                         boxes[0].Width = rightR - leftR;
                         boxes[1].X += diff2;
-                        boxes[1].Width = Convert.ToInt32(boxes[0].Width);
+                        boxes[1].Width = boxes[0].Width;
                         BuildGrips();
                         break;
                 }
@@ -3304,7 +3304,7 @@ namespace CoreLib.Measurement {
                     this.lineGrips[0] = new System.Drawing.Rectangle(c.X - this.gripSize / 2, c.Y - this.gripSize / 2, this.gripSize, this.gripSize);
                     break;
                 case SelMode.Panto:
-                    var lineLength = Convert.ToInt32(this.CalcPix(this.PantoBarLenght) * this.scale);
+                    var lineLength = Convert.ToInt32(this.CalcPix(this.PantoBarLength) * this.scale);
                     var lineTopDelta = (this.pictureBox.Height - this.pictureBox.Height / 3 * 2) / 2;
                     var lineTop = lineTopDelta;
                     var halfLineLength = this.pictureBox.Height / 2;
@@ -3413,8 +3413,8 @@ namespace CoreLib.Measurement {
 
                     PupilDetector detector = new PupilDetector(bitmap);
                     if (detector.Position.X > 0 && detector.Position.Y > 0) {
-                        this.eyes[i].X = (int)detector.Position.X + rect.X - this.eyes[i].Width / 2;
-                        this.eyes[i].Y = (int)detector.Position.Y + rect.Y - this.eyes[i].Height / 2;
+                        this.eyes[i].X = detector.Position.X + rect.X - this.eyes[i].Width / 2;
+                        this.eyes[i].Y = detector.Position.Y + rect.Y - this.eyes[i].Height / 2;
                     }
                 }
             }
@@ -3446,8 +3446,8 @@ namespace CoreLib.Measurement {
         /// pixels already divided by scale, so the input is in source-image pixels.
         /// </summary>
         private double ConvertToMM(double value) {
-            double planFactorH = this.MarkerDistHorz / Math.Sqrt(Math.Pow((double)(this.markers[0].X - this.markers[1].X), 2) + Math.Pow((double)(this.markers[0].Y - this.markers[1].Y), 2));
-            double planFactorB = this.MarkerDistHorz / Math.Sqrt(Math.Pow((double)(this.markers[2].X - this.markers[3].X), 2) + Math.Pow((double)(this.markers[2].Y - this.markers[3].Y), 2));
+            double planFactorH = this.MarkerDistHorz / Math.Sqrt(Math.Pow(this.markers[0].X - this.markers[1].X, 2) + Math.Pow(this.markers[0].Y - this.markers[1].Y, 2));
+            double planFactorB = this.MarkerDistHorz / Math.Sqrt(Math.Pow(this.markers[2].X - this.markers[3].X, 2) + Math.Pow(this.markers[2].Y - this.markers[3].Y, 2));
             return value * (planFactorB + planFactorH) / 2;
         }
         /// <summary>

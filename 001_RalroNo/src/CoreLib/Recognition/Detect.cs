@@ -90,7 +90,7 @@ namespace CoreLib.Recognition
         #region [ Properties ]
 
         public int GlyphAreaSize { get; set; } = 100;
-        public int TargetSize { get; set; } = 56;
+        public int TargetSize { get; set; } = TARGET_SIZE;
 
         public int PenWidth { get; set; } = 4;
         public int PenWidthNonDetected { get; set; } = 2;
@@ -380,12 +380,12 @@ namespace CoreLib.Recognition
                         (pictureBox.Width - image.Width) / 2,
                         (pictureBox.Height - image.Height) / 2);
 
-                    using (Graphics _graphics = Graphics.FromImage(bmp))
+                    using (Graphics graphics = Graphics.FromImage(bmp))
                     {
-                        _graphics.Clear(pictureBox.BackColor);
-                        _graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                        _graphics.SmoothingMode = SmoothingMode.HighQuality;
-                        _graphics.DrawImageUnscaled(image, imageCenter);
+                        graphics.Clear(pictureBox.BackColor);
+                        graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
+                        graphics.SmoothingMode = SmoothingMode.HighQuality;
+                        graphics.DrawImageUnscaled(image, imageCenter);
                     }
 
                     // A clone is assigned because bmp is disposed at the end of the using block.
@@ -596,7 +596,7 @@ namespace CoreLib.Recognition
                                 }
                                 else
                                 {
-                                    bool detected = false;
+                                    bool overlaps = false;
 
                                     var rect = new Rectangle(
                                         imageCenter.X + (grip.X + point.X) - markerGrips[i].Grip.Width / 2,
@@ -616,12 +616,12 @@ namespace CoreLib.Recognition
 
                                         if (markerGrips[k].Grip.IntersectsWith(rect))
                                         {
-                                            detected = true;
+                                            overlaps = true;
                                             break;
                                         }
                                     }
 
-                                    if (!detected)
+                                    if (!overlaps)
                                     {
                                         markerGrips[i].Point.X = (grip.X + point.X);
                                         markerGrips[i].Point.Y = (grip.Y + point.Y);
