@@ -70,7 +70,7 @@ namespace RalroNo.Tests.Measurement
         }
 
         /// <summary>
-        /// The frame button's path (MeasureForm.2.cs:550-557): a square traced by its four corners
+        /// The frame button's path (MeasureForm.FormEvents.cs:550-557): a square traced by its four corners
         /// in an .oma file with angles, fitted to a 50 x 30 mm box, becomes that rectangle. Its FED
         /// is the diagonal through the centre, at atan(15/25) = 30.96°, 29.15 mm each way.
         /// </summary>
