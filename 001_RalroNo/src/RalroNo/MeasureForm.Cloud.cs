@@ -299,10 +299,10 @@ namespace RalroNo
             }
             // Every image is re-encoded as JPEG before upload. An image that is null yields a null
             // array, and that null is passed on to AddMeasure or EditMeasure.
-            byte[] data = null, measureData = null, pantoiamgeData = null, ztiltimageData = null;
+            byte[] imageData = null, measureData = null, pantoImageData = null, ztiltImageData = null;
             if (this.image != null)
             {
-                data = Imaging.ConvertImageToByteArray(this.image, System.Drawing.Imaging.ImageFormat.Jpeg);
+                imageData = Imaging.ConvertImageToByteArray(this.image, System.Drawing.Imaging.ImageFormat.Jpeg);
             }
             if (this.measureImage != null)
             {
@@ -310,11 +310,11 @@ namespace RalroNo
             }
             if (this.pantoImage != null)
             {
-                pantoiamgeData = Imaging.ConvertImageToByteArray(this.pantoImage, System.Drawing.Imaging.ImageFormat.Jpeg);
+                pantoImageData = Imaging.ConvertImageToByteArray(this.pantoImage, System.Drawing.Imaging.ImageFormat.Jpeg);
             }
             if (this.ztiltImage != null)
             {
-                ztiltimageData = Imaging.ConvertImageToByteArray(this.ztiltImage, System.Drawing.Imaging.ImageFormat.Jpeg);
+                ztiltImageData = Imaging.ConvertImageToByteArray(this.ztiltImage, System.Drawing.Imaging.ImageFormat.Jpeg);
             }
 
             // Without an open prescription form, the prescription is taken from the fields, which
@@ -691,7 +691,7 @@ namespace RalroNo
                 var r = cds.Login();
                 if (r.IsOK)
                 {
-                    r = cds.AddMeasure(this.client, item, data, pantoiamgeData, ztiltimageData, measureData);
+                    r = cds.AddMeasure(this.client, item, imageData, pantoImageData, ztiltImageData, measureData);
                     if (r.IsOK)
                     {
                         // After a successful add, the new identifiers are stored, so a later call
@@ -726,11 +726,11 @@ namespace RalroNo
                 // jobNum is taken from a successful AddMeasure response.
                 if (update)
                 {
-                    r = this.cds.EditMeasure(item, data, pantoiamgeData, ztiltimageData, measureData);
+                    r = this.cds.EditMeasure(item, imageData, pantoImageData, ztiltImageData, measureData);
                 }
                 else
                 {
-                    r = this.cds.AddMeasure(this.client, item, data, pantoiamgeData, ztiltimageData, measureData);
+                    r = this.cds.AddMeasure(this.client, item, imageData, pantoImageData, ztiltImageData, measureData);
                     if (r.IsOK)
                     {
                         this.jobNum = r.MeasureID;
