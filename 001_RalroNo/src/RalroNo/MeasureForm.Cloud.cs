@@ -580,9 +580,9 @@ namespace RalroNo
             // A custom lens name takes priority over the design ID. In that case the category is
             // customLCAT if it appears in the category list and null otherwise (also when no list
             // is loaded), and LensCategory is never set for a custom lens.
-            bool uselens = !string.IsNullOrWhiteSpace(customLNAM);
+            bool useCategoryModel = !string.IsNullOrWhiteSpace(customLNAM);
             string category = null;
-            if(uselens)
+            if(useCategoryModel)
             {
                 if (bds.CategoriesList != null)
                 {

@@ -589,7 +589,7 @@ namespace RalroNo
 		
 		private void PantoButton_Click(object sender, EventArgs e)
 		{
-			Bitmap image = null;
+			Bitmap clonedPantoImage = null;
 			
 			if (pantoImage == null)
 			{
@@ -599,7 +599,7 @@ namespace RalroNo
 					{
 						if (mobileForm.ShowDialog(this) == DialogResult.OK)
 						{
-							image = mobileForm.SelectedImage;
+							clonedPantoImage = mobileForm.SelectedImage;
 							pantoImageTag = mobileForm.ImageTagInfo;
 						}
 					}
@@ -610,16 +610,16 @@ namespace RalroNo
 						using (CaptureForm captureForm = new CaptureForm(AngleTypeEnum.Panto, true, false))
 						{
 							if (captureForm.ShowDialog(this) == DialogResult.OK)
-								image = captureForm.Image.Clone() as Bitmap;
+								clonedPantoImage = captureForm.Image.Clone() as Bitmap;
 						}
 					}
 			}
 			else
-				image = new Bitmap(pantoImage);
+				clonedPantoImage = new Bitmap(pantoImage);
 
-			if (image != null)
+			if (clonedPantoImage != null)
 			{
-				using (AngleForm angleForm = new AngleForm(new Bitmap(image), AngleTypeEnum.Panto, measure.Panto, markers, true))
+				using (AngleForm angleForm = new AngleForm(new Bitmap(clonedPantoImage), AngleTypeEnum.Panto, measure.Panto, markers, true))
 				{
 					angleForm.RetakeEvent += OnRetake;
 					if (angleForm.ShowDialog(this) == DialogResult.OK)
@@ -628,10 +628,10 @@ namespace RalroNo
 						measure.Panto = pantoValue;
 						pantoLabel.Text = string.Format("{0}°", pantoValue);
 						pantoImage?.Dispose();
-						pantoImage = new Bitmap(image);
+						pantoImage = new Bitmap(clonedPantoImage);
 					}
 				}
-				image?.Dispose();
+				clonedPantoImage?.Dispose();
 			}
 		}
     }

@@ -43,9 +43,9 @@ namespace RalroNo
             // A non-blank custom lens name switches the form to custom mode: the lens type comes
             // from the custom category, and every computed lens value (thickness, weight, base,
             // front) is dropped, because none of them is calculated for a custom lens.
-            var customFactor = !string.IsNullOrWhiteSpace(customLNAM);
+            var useCategoryModel = !string.IsNullOrWhiteSpace(customLNAM);
 
-            if (customFactor)
+            if (useCategoryModel)
             {
                 // Looks up the display name of the custom category by ID. If no category matches,
                 // or no category list is loaded, the type label keeps its previous text.
@@ -79,7 +79,7 @@ namespace RalroNo
             rightPRVMALabel.Text = string.Format("{0} (@{1}°)", e.RightPRVM, e.RightPRVA);
             leftPRVMALabel.Text = string.Format("{0} (@{1}°)", e.LeftPRVM, e.LeftPRVA);
 
-            if (customFactor)
+            if (useCategoryModel)
             {
                 // These are cleared so that neither a saved record nor the order report carries
                 // thickness or weight values from a lens that was calculated earlier.
@@ -557,16 +557,16 @@ namespace RalroNo
             Cursor = Cursors.WaitCursor;
             //Export to OMA XML
             BuildExportXMLFile(out string xmlFile);
-            using (var measureImage = measure.FrameImage.Clone() as Bitmap)
+            using (var frameImage = measure.FrameImage.Clone() as Bitmap)
             {
                 // The picture box background becomes transparent so that only the frame drawing
                 // shows in the report.
-                measureImage.MakeTransparent(imagePictureBox.BackColor);
+                frameImage.MakeTransparent(imagePictureBox.BackColor);
                 // Null box positions and sizes are passed as 0.
                 Reports.CreateOrder(lnam, ldnam, customLNAM, customLCAT, ftyp.GetValueOrDefault(), material, sph, cyl, ax, add, prvm, prva, crib,
                     mbase, ptok, ocr, _ltlvl, _ltdia, new SideData<double?>(rightIPD, leftIPD), new SideData<double?>(rightSEGHTc, leftSEGHTc), new BoxData(rightHBOXPos.GetValueOrDefault(), rightHBOX.GetValueOrDefault(), leftHBOXPos.GetValueOrDefault(), leftHBOX.GetValueOrDefault()),
                     new BoxData(rightVBOXPos.GetValueOrDefault(), rightVBOX.GetValueOrDefault(), leftVBOXPos.GetValueOrDefault(), leftVBOX.GetValueOrDefault()), new SideData<double?>(rightFED, leftFED), dbl, panto, ztilt, bvd, rvd, _hardCoating,
-                    _antiReflex, _colors, _photoChromatic, _polarized, _others1, _others2, _description, custName, jobNum, uniqueMeasureID, new Bitmap(measureImage), out string orderReportFile);
+                    _antiReflex, _colors, _photoChromatic, _polarized, _others1, _others2, _description, custName, jobNum, uniqueMeasureID, new Bitmap(frameImage), out string orderReportFile);
                 Cursor = Cursors.Default;
                 using (var form = new OrderForm(orderReportFile, xmlFile, jobNum))
                 {
@@ -585,21 +585,21 @@ namespace RalroNo
         {
             if (!string.IsNullOrEmpty(traceData))
             {
-                using (var image = new CoreLib.FrameShape { BackColor = Color.Black })
+                using (var frameShape = new CoreLib.FrameShape { BackColor = Color.Black })
                 {
-                    var ot = new CoreLib.VCA.OMAWriter { Values = traceData };
-                    image.Radius = ot.R;
+                    var omaW = new CoreLib.VCA.OMAWriter { Values = traceData };
+                    frameShape.Radius = omaW.R;
                     // The smaller of the two scale ratios keeps the whole shape inside the box.
                     // Example: with a 200 by 100 pixel box and a 50 by 40 frame, Min(100/40,
                     // 200/50) gives 2.5.
-                    image.Scale = Math.Min(measure.RightBoxSize.Height / measure.RightVBOX, measure.RightBoxSize.Width / measure.RightHBOX);
+                    frameShape.Scale = Math.Min(measure.RightBoxSize.Height / measure.RightVBOX, measure.RightBoxSize.Width / measure.RightHBOX);
                     using (var traceImage = new Bitmap(measure.RightBoxSize.Width, measure.RightBoxSize.Height, PixelFormat.Format24bppRgb))
                     {
                         using (var graph = Graphics.FromImage(traceImage))
                         {
                             graph.InterpolationMode = InterpolationMode.HighQualityBicubic;
                             graph.SmoothingMode = SmoothingMode.HighQuality;
-                            graph.DrawImage(image.UnscaledImage, 0, 0, traceImage.Width, traceImage.Height);
+                            graph.DrawImage(frameShape.UnscaledImage, 0, 0, traceImage.Width, traceImage.Height);
                             // The black background becomes transparent so that only the trace
                             // shows over the image.
                             traceImage.MakeTransparent(Color.Black);

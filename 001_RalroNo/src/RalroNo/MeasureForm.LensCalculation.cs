@@ -224,8 +224,8 @@ namespace RalroNo
       // XSTATUS and leaves the lens data cleared.
       if (lms.STATUS == 0)
       {
-        var materialsClass = new MaterialsDataSource();
-        material = materialsClass.List.FirstOrDefault(rec => rec.Name == e.Material1);
+        var materials = new MaterialsDataSource();
+        material = materials.List.FirstOrDefault(rec => rec.Name == e.Material1);
         if (lms.LNAM != null)
           lnam = lms.LNAM.Value.Right;
         if (lms.LDNAM != null)
@@ -296,32 +296,32 @@ namespace RalroNo
           // line up. Clone keeps a copy after the canvas is disposed.
           var width = Math.Max(rLT.Width, lLT.Width);
           var height = Math.Max(rLT.Height, lLT.Height);
-          using (var image = new Bitmap(width * 2, height, PixelFormat.Format24bppRgb))
+          using (var canvas = new Bitmap(width * 2, height, PixelFormat.Format24bppRgb))
           {
-            image.MakeTransparent();
-            using (var graph = Graphics.FromImage(image))
+            canvas.MakeTransparent();
+            using (var graph = Graphics.FromImage(canvas))
             {
               graph.Clear(Color.White);
               graph.DrawImage(rLT, new Rectangle(0, 0, width, height));
               graph.DrawImage(lLT, new Rectangle(width, 0, width, height));
             }
-            measure.ThicknessImage = image.Clone() as Bitmap;
+            measure.ThicknessImage = canvas.Clone() as Bitmap;
           }
         }
         if ((rFrame != null) && (lFrame != null))
         {
           var width = Math.Max(rFrame.Width, lFrame.Width);
           var height = Math.Max(rFrame.Height, lFrame.Height);
-          using (var image = new Bitmap(width * 2, height, PixelFormat.Format24bppRgb))
+          using (var canvas = new Bitmap(width * 2, height, PixelFormat.Format24bppRgb))
           {
-            image.MakeTransparent();
-            using (var graph = Graphics.FromImage(image))
+            canvas.MakeTransparent();
+            using (var graph = Graphics.FromImage(canvas))
             {
               graph.Clear(Color.White);
               graph.DrawImage(rFrame, new Rectangle(0, 0, width, height));
               graph.DrawImage(lFrame, new Rectangle(width, 0, width, height));
             }
-            measure.AreaModelImage = image.Clone() as Bitmap;
+            measure.AreaModelImage = canvas.Clone() as Bitmap;
           }
         }
         rLT?.Dispose();

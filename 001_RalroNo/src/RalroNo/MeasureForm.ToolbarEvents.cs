@@ -429,18 +429,18 @@ namespace RalroNo
 
             DrawFrameTrace();
 
-            double ClearanceMin = Config.ClearanceMin;
+            double clearanceMin = Config.ClearanceMin;
             warningList.Clear();
 
             // The limit is inclusive: a clearance equal to ClearanceMin already triggers the
             // warning.
-            if (e.RightCLEARANCE <= ClearanceMin || e.LeftCLEARANCE <= ClearanceMin) // Solo se ejecuta si hay advertencia de CLEARANCE
+            if (e.RightCLEARANCE <= clearanceMin || e.LeftCLEARANCE <= clearanceMin) // Solo se ejecuta si hay advertencia de CLEARANCE
             {
                 string warningText = Warnings.GetTextWarning(WarningEnum.Clearance);
                 // A warning whose text is empty is skipped entirely, so it is neither listed nor
                 // counted for the button state.
                 if (!string.IsNullOrEmpty(warningText))
-                    warningList.Add(new GenericData<WarningEnum> { ID = WarningEnum.Clearance, Text = string.Format(warningText, ClearanceMin) });
+                    warningList.Add(new GenericData<WarningEnum> { ID = WarningEnum.Clearance, Text = string.Format(warningText, clearanceMin) });
             }
 
             // Compares the raw per-eye IPD values, not the displayed IPDc values. The tolerance is
