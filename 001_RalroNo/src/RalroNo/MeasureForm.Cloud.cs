@@ -52,25 +52,25 @@ namespace RalroNo
             {
                 // FirstOrDefault means that if several measurements share the same MeasureID, only
                 // the first one is used. If none match, the result is null and nothing is loaded.
-                var measure = cds.GetMeasures(custGUID).FirstOrDefault(m => m.MeasureID == jobNum);
-                if (measure != null)
+                var item = cds.GetMeasures(custGUID).FirstOrDefault(m => m.MeasureID == jobNum);
+                if (item != null)
                 {
                     // SaveMeasure reports this identifier back when a measurement is edited rather
                     // than added.
-                    uniqueMeasureID = measure.UniqueMeasureID;
+                    uniqueMeasureID = item.UniqueMeasureID;
                     // Each image is replaced only when its download returns data. A missing or
                     // failed download keeps whatever image the form already had.
-                    var data = WebHelper.DownloadImage(measure.ImagenUrl);
+                    var data = WebHelper.DownloadImage(item.ImagenUrl);
                     if (data != null)
                     {
                         this.image = Imaging.ConvertByteArrayToImage(data);
                     }
-                    data = WebHelper.DownloadImage(measure.ImagenPANTOUrl);
+                    data = WebHelper.DownloadImage(item.ImagenPANTOUrl);
                     if (data != null)
                     {
                         this.pantoImage = Imaging.ConvertByteArrayToImage(data);
                     }
-                    data = WebHelper.DownloadImage(measure.ImagenZTILTUrl);
+                    data = WebHelper.DownloadImage(item.ImagenZTILTUrl);
                     if (data != null)
                     {
                         this.ztiltImage = Imaging.ConvertByteArrayToImage(data);
@@ -79,104 +79,104 @@ namespace RalroNo
                     // The marker order is fixed: 0 is top right, 1 top left, 2 bottom right, 3
                     // bottom left. SaveMeasure writes the markers back with the same indices, so
                     // both methods must change together.
-                    markers[0] = new Point(measure.MarkerTopRightX, measure.MarkerTopRightY);
-                    markers[1] = new Point(measure.MarkerTopLeftX, measure.MarkerTopLeftY);
-                    markers[2] = new Point(measure.MarkerBottomRightX, measure.MarkerBottomRightY);
-                    markers[3] = new Point(measure.MarkerBottomLeftX, measure.MarkerBottomLeftY);
-                    this.bvd = measure.BVD;
-                    this.rvd = measure.RVD;
-                    this.panto = measure.PANTO;
-                    this.ztilt = measure.ZTILT;
-                    this.dbl = measure.DBL;
-                    this.rightIPD = measure.RightIPD;
-                    this.leftIPD = measure.LeftIPD;
-                    this.symmetryFactor = measure.SymmetryFactor;
-                    this.rightSEGHT = measure.RightSEGHT;
-                    this.leftSEGHT = measure.LeftSEGHT;
-                    this.rightSEGHTc = measure.RightSEGHTc;
-                    this.leftSEGHTc = measure.LeftSEGHTc;
-                    this.rightHBOX = measure.HBOXRightSize;
-                    this.rightHBOXPos = measure.HBOXRightLocation;
-                    this.leftHBOX = measure.HBOXLeftSize;
-                    this.leftHBOXPos = measure.HBOXLeftLocation;
-                    this.rightVBOX = measure.VBOXRightSize;
-                    this.rightVBOXPos = measure.VBOXRightLocation;
-                    this.leftVBOX = measure.VBOXLeftSize;
-                    this.leftVBOXPos = measure.VBOXLeftLocation;
-                    this.rightFED = measure.RightFED;
-                    this.leftFED = measure.LeftFED;
+                    markers[0] = new Point(item.MarkerTopRightX, item.MarkerTopRightY);
+                    markers[1] = new Point(item.MarkerTopLeftX, item.MarkerTopLeftY);
+                    markers[2] = new Point(item.MarkerBottomRightX, item.MarkerBottomRightY);
+                    markers[3] = new Point(item.MarkerBottomLeftX, item.MarkerBottomLeftY);
+                    this.bvd = item.BVD;
+                    this.rvd = item.RVD;
+                    this.panto = item.PANTO;
+                    this.ztilt = item.ZTILT;
+                    this.dbl = item.DBL;
+                    this.rightIPD = item.RightIPD;
+                    this.leftIPD = item.LeftIPD;
+                    this.symmetryFactor = item.SymmetryFactor;
+                    this.rightSEGHT = item.RightSEGHT;
+                    this.leftSEGHT = item.LeftSEGHT;
+                    this.rightSEGHTc = item.RightSEGHTc;
+                    this.leftSEGHTc = item.LeftSEGHTc;
+                    this.rightHBOX = item.HBOXRightSize;
+                    this.rightHBOXPos = item.HBOXRightLocation;
+                    this.leftHBOX = item.HBOXLeftSize;
+                    this.leftHBOXPos = item.HBOXLeftLocation;
+                    this.rightVBOX = item.VBOXRightSize;
+                    this.rightVBOXPos = item.VBOXRightLocation;
+                    this.leftVBOX = item.VBOXLeftSize;
+                    this.leftVBOXPos = item.VBOXLeftLocation;
+                    this.rightFED = item.RightFED;
+                    this.leftFED = item.LeftFED;
                     this.rightFEDPos = new FEDPosition
                     {
-                        LowestX = measure.FEDPosRightLowestX,
-                        LowestY = measure.FEDPosRightLowestY,
-                        UpperX = measure.FEDPosRightUpperX,
-                        UpperY = measure.FEDPosRightUpperY
+                        LowestX = item.FEDPosRightLowestX,
+                        LowestY = item.FEDPosRightLowestY,
+                        UpperX = item.FEDPosRightUpperX,
+                        UpperY = item.FEDPosRightUpperY
                     };
                     this.leftFEDPos = new FEDPosition
                     {
-                        LowestX = measure.FEDPosLeftLowestX,
-                        LowestY = measure.FEDPosLeftLowestY,
-                        UpperX = measure.FEDPosLeftUpperX,
-                        UpperY = measure.FEDPosLeftUpperY
+                        LowestX = item.FEDPosLeftLowestX,
+                        LowestY = item.FEDPosLeftLowestY,
+                        UpperX = item.FEDPosLeftUpperX,
+                        UpperY = item.FEDPosLeftUpperY
                     };
-                    this.lnam = measure.LNAM;
-                    this.ldnam = measure.LDNAM;
-                    this.customLCAT = measure.CustomLCAT;
-                    this.customLNAM = measure.CustomLNAM;
-                    this.ldid = measure.LDID;
+                    this.lnam = item.LNAM;
+                    this.ldnam = item.LDNAM;
+                    this.customLCAT = item.CustomLCAT;
+                    this.customLNAM = item.CustomLNAM;
+                    this.ldid = item.LDID;
                     // A measurement saved without a material index loads with index 0 instead of
                     // null.
                     this.material = new MaterialData
                     {
-                        DisplayName = measure.MaterialDisplayName,
-                        Name = measure.MaterialName,
-                        Index = measure.MaterialIndex == null ? 0 : measure.MaterialIndex.Value
+                        DisplayName = item.MaterialDisplayName,
+                        Name = item.MaterialName,
+                        Index = item.MaterialIndex == null ? 0 : item.MaterialIndex.Value
                     };
-                    this.ftyp = measure.FTYP;
-                    this.atyp = measure.Alignment;
-                    this.crib = new SideData<double?>(measure.RightCRIB, measure.LeftCRIB);
-                    this.sph = new SideData<double?>(measure.RightSPH, measure.LeftSPH);
-                    this.cyl = new SideData<double?>(measure.RightCYL, measure.LeftCYL);
-                    this.ax = new SideData<int?>(measure.RightAX, measure.LeftAX);
-                    this.add = new SideData<double?>(measure.RightADD, measure.LeftADD);
-                    this.prvm = new SideData<double?>(measure.RightPRVM, measure.LeftPRVM);
-                    this.prva = new SideData<int?>(measure.RightPRVA, measure.LeftPRVA);
-                    this.mbase = new SideData<double?>(measure.RightMBASE, measure.LeftMBASE);
-                    this.ptok = measure.PTOK;
-                    this.ocr = measure.OCR;
-                    this._ltlvl = new SideData<int?>(measure.Right_LTLVL, measure.Left_LTLVL);
-                    this._ltdia = new SideData<int?>(measure.Right_LTDIA, measure.Left_LTDIA);
-                    this._ltframe = new SideData<bool?>(measure.Right_LTFRAME, measure.Left_LTFRAME);
-                    this._ltwidth = new SideData<int?>(measure.Right_LTWIDTH, measure.Left_LTWIDTH);
-                    this.cthick = new SideData<double?>(measure.RightCTHICK, measure.LeftCTHICK);
-                    this.cthnp = new SideData<double?>(measure.RightCTHNP, measure.LeftCTHNP);
-                    this.cthna = new SideData<double?>(measure.RightCTHNA, measure.LeftCTHNA);
-                    this.weight = new SideData<double?>(measure.RightWEIGHT, measure.LeftWEIGHT);
-                    this.gbasex = new SideData<double?>(measure.RightGBASEX, measure.LeftGBASEX);
-                    this.frnt = new SideData<double?>(measure.RightFRNT, measure.LeftFRNT);
+                    this.ftyp = item.FTYP;
+                    this.atyp = item.Alignment;
+                    this.crib = new SideData<double?>(item.RightCRIB, item.LeftCRIB);
+                    this.sph = new SideData<double?>(item.RightSPH, item.LeftSPH);
+                    this.cyl = new SideData<double?>(item.RightCYL, item.LeftCYL);
+                    this.ax = new SideData<int?>(item.RightAX, item.LeftAX);
+                    this.add = new SideData<double?>(item.RightADD, item.LeftADD);
+                    this.prvm = new SideData<double?>(item.RightPRVM, item.LeftPRVM);
+                    this.prva = new SideData<int?>(item.RightPRVA, item.LeftPRVA);
+                    this.mbase = new SideData<double?>(item.RightMBASE, item.LeftMBASE);
+                    this.ptok = item.PTOK;
+                    this.ocr = item.OCR;
+                    this._ltlvl = new SideData<int?>(item.Right_LTLVL, item.Left_LTLVL);
+                    this._ltdia = new SideData<int?>(item.Right_LTDIA, item.Left_LTDIA);
+                    this._ltframe = new SideData<bool?>(item.Right_LTFRAME, item.Left_LTFRAME);
+                    this._ltwidth = new SideData<int?>(item.Right_LTWIDTH, item.Left_LTWIDTH);
+                    this.cthick = new SideData<double?>(item.RightCTHICK, item.LeftCTHICK);
+                    this.cthnp = new SideData<double?>(item.RightCTHNP, item.LeftCTHNP);
+                    this.cthna = new SideData<double?>(item.RightCTHNA, item.LeftCTHNA);
+                    this.weight = new SideData<double?>(item.RightWEIGHT, item.LeftWEIGHT);
+                    this.gbasex = new SideData<double?>(item.RightGBASEX, item.LeftGBASEX);
+                    this.frnt = new SideData<double?>(item.RightFRNT, item.LeftFRNT);
                     // Only the file name is stored in the cloud, because SaveMeasure strips the
                     // directory. The shape is resolved against the local designer/oma folder under
                     // the executable path. If that file is missing locally, the previous shape
                     // file and shape name stay in place, but traceData below is still overwritten.
-                    if (!string.IsNullOrEmpty(measure.ShapeFileName))
+                    if (!string.IsNullOrEmpty(item.ShapeFileName))
                     {
-                        var fileName = Path.Combine(Config.ExePath, "designer", "oma", measure.ShapeFileName);
+                        var fileName = Path.Combine(Config.ExePath, "designer", "oma", item.ShapeFileName);
                         if (File.Exists(fileName))
                         {
                             this.shapeFileName = fileName;
                             this.shapeName = Path.GetFileNameWithoutExtension(fileName);
                         }
                     }
-                    this.traceData = measure.TraceData;
-                    this._hardCoating = measure.HardCoating;
-                    this._antiReflex = measure.AntiReflex;
-                    this._colors = measure.Colors;
-                    this._photoChromatic = measure.PhotoChromatic;
-                    this._polarized = measure.Polarized;
-                    this._others1 = measure.Others1;
-                    this._others2 = measure.Others2;
-                    this._description = measure.Description;
-                    this._doctor = measure.Doctor;
+                    this.traceData = item.TraceData;
+                    this._hardCoating = item.HardCoating;
+                    this._antiReflex = item.AntiReflex;
+                    this._colors = item.Colors;
+                    this._photoChromatic = item.PhotoChromatic;
+                    this._polarized = item.Polarized;
+                    this._others1 = item.Others1;
+                    this._others2 = item.Others2;
+                    this._description = item.Description;
+                    this._doctor = item.Doctor;
                 }
                 // Returning here is reached both when the measurement was loaded and when it was
                 // not found.
