@@ -92,7 +92,7 @@ namespace RalroNo.Tests.Dcm
             Assert.InRange(Measure.RightAberrationsValues.Cast<double>().Min(), 0, 0.1);
             Assert.NotNull(Measure.ThicknessImage);
             Assert.NotNull(Measure.AreaModelImage);
-            Assert.Equal($"{lms.CTHICK.Value.Right.Value:0.00} mm", Label("rightCTHIKLabel"));
+            Assert.Equal($"{lms.CTHICK.Value.Right.Value:0.00} mm", Label("rightCTHICKLabel"));
             Assert.Equal("Standard Progressive", Label("lensBrandLabel"));
             Assert.Equal("Organic 1.50", Label("lensMaterialLabel"));
             Assert.True(File.Exists(Path.Combine(folder, "Data", "html", "models", "LENS-L.OBJ")));

@@ -120,7 +120,7 @@ namespace RalroNo
             this.er5Label = new System.Windows.Forms.Label();
             this.el5Label = new System.Windows.Forms.Label();
             this.cthickTitleLabel = new System.Windows.Forms.Label();
-            this.rightCTHIKLabel = new System.Windows.Forms.Label();
+            this.rightCTHICKLabel = new System.Windows.Forms.Label();
             this.leftCTHICKLabel = new System.Windows.Forms.Label();
             this.cthnpTitleLabel = new System.Windows.Forms.Label();
             this.rightCTHNPLabel = new System.Windows.Forms.Label();
@@ -131,7 +131,7 @@ namespace RalroNo
             this.frntTitleLabel = new System.Windows.Forms.Label();
             this.rightFRNTLabel = new System.Windows.Forms.Label();
             this.leftFRNTLabel = new System.Windows.Forms.Label();
-            this.gbasexLabel = new System.Windows.Forms.Label();
+            this.gbasexTitleLabel = new System.Windows.Forms.Label();
             this.rightGBASEXLabel = new System.Windows.Forms.Label();
             this.leftGBASEXLabel = new System.Windows.Forms.Label();
             this.div1PictureBox = new System.Windows.Forms.PictureBox();
@@ -605,7 +605,7 @@ namespace RalroNo
             this.rxPanel.Controls.Add(this.er5Label);
             this.rxPanel.Controls.Add(this.el5Label);
             this.rxPanel.Controls.Add(this.cthickTitleLabel);
-            this.rxPanel.Controls.Add(this.rightCTHIKLabel);
+            this.rxPanel.Controls.Add(this.rightCTHICKLabel);
             this.rxPanel.Controls.Add(this.leftCTHICKLabel);
             this.rxPanel.Controls.Add(this.cthnpTitleLabel);
             this.rxPanel.Controls.Add(this.rightCTHNPLabel);
@@ -616,7 +616,7 @@ namespace RalroNo
             this.rxPanel.Controls.Add(this.frntTitleLabel);
             this.rxPanel.Controls.Add(this.rightFRNTLabel);
             this.rxPanel.Controls.Add(this.leftFRNTLabel);
-            this.rxPanel.Controls.Add(this.gbasexLabel);
+            this.rxPanel.Controls.Add(this.gbasexTitleLabel);
             this.rxPanel.Controls.Add(this.rightGBASEXLabel);
             this.rxPanel.Controls.Add(this.leftGBASEXLabel);
             this.rxPanel.Controls.Add(this.div3PictureBox);
@@ -1508,15 +1508,15 @@ namespace RalroNo
             this.cthickTitleLabel.TabIndex = 92;
             this.cthickTitleLabel.Text = "Centre";
             // 
-            // rightCTHIKLabel
+            // rightCTHICKLabel
             // 
-            this.rightCTHIKLabel.ForeColor = System.Drawing.Color.White;
-            this.rightCTHIKLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.rightCTHIKLabel.Location = new System.Drawing.Point(1010, 32);
-            this.rightCTHIKLabel.Name = "rightCTHIKLabel";
-            this.rightCTHIKLabel.Size = new System.Drawing.Size(124, 20);
-            this.rightCTHIKLabel.TabIndex = 93;
-            this.rightCTHIKLabel.Text = "";
+            this.rightCTHICKLabel.ForeColor = System.Drawing.Color.White;
+            this.rightCTHICKLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.rightCTHICKLabel.Location = new System.Drawing.Point(1010, 32);
+            this.rightCTHICKLabel.Name = "rightCTHICKLabel";
+            this.rightCTHICKLabel.Size = new System.Drawing.Size(124, 20);
+            this.rightCTHICKLabel.TabIndex = 93;
+            this.rightCTHICKLabel.Text = "";
             // 
             // leftCTHICKLabel
             // 
@@ -1618,15 +1618,15 @@ namespace RalroNo
             this.leftFRNTLabel.TabIndex = 103;
             this.leftFRNTLabel.Text = "";
             // 
-            // gbasexLabel
+            // gbasexTitleLabel
             // 
-            this.gbasexLabel.ForeColor = System.Drawing.Color.Silver;
-            this.gbasexLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.gbasexLabel.Location = new System.Drawing.Point(940, 120);
-            this.gbasexLabel.Name = "gbasexLabel";
-            this.gbasexLabel.Size = new System.Drawing.Size(66, 20);
-            this.gbasexLabel.TabIndex = 104;
-            this.gbasexLabel.Text = "Base";
+            this.gbasexTitleLabel.ForeColor = System.Drawing.Color.Silver;
+            this.gbasexTitleLabel.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.gbasexTitleLabel.Location = new System.Drawing.Point(940, 120);
+            this.gbasexTitleLabel.Name = "gbasexTitleLabel";
+            this.gbasexTitleLabel.Size = new System.Drawing.Size(66, 20);
+            this.gbasexTitleLabel.TabIndex = 104;
+            this.gbasexTitleLabel.Text = "Base";
             // 
             // rightGBASEXLabel
             // 

@@ -234,7 +234,7 @@ namespace RalroNo
 					leftLTFRAMELabel.Text = string.Empty;
 					rightLTWIDTHLabel.Text = string.Empty;
 					leftLTWIDTHLabel.Text = string.Empty;
-					rightCTHIKLabel.Text = string.Empty;
+					rightCTHICKLabel.Text = string.Empty;
 					leftCTHICKLabel.Text = string.Empty;
 					rightCTHNPLabel.Text = string.Empty;
 					leftCTHNPLabel.Text = string.Empty;
@@ -282,7 +282,7 @@ namespace RalroNo
 					if (cthick != null)
 					{
 						if (cthick.Value.Right != null)
-							rightCTHIKLabel.Text = string.Format("{0:0.00} mm", (double) cthick.Value.Right);
+							rightCTHICKLabel.Text = string.Format("{0:0.00} mm", (double) cthick.Value.Right);
 						if (cthick.Value.Left != null)
 							leftCTHICKLabel.Text = string.Format("{0:0.00} mm", (double) cthick.Value.Left);
 					}
@@ -420,7 +420,7 @@ namespace RalroNo
 		{
 			if (sender == boxSelRadioButton)
 			{
-				rightCTHIKLabel.Text = string.Empty;
+				rightCTHICKLabel.Text = string.Empty;
 				leftCTHICKLabel.Text = string.Empty;
 				rightCTHNPLabel.Text = string.Empty;
 				leftCTHNPLabel.Text = string.Empty;

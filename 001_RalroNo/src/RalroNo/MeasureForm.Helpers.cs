@@ -97,7 +97,7 @@ namespace RalroNo
                 leftLTFRAMELabel.Text = string.Empty;
                 rightLTWIDTHLabel.Text = string.Empty;
                 leftLTWIDTHLabel.Text = string.Empty;
-                rightCTHIKLabel.Text = string.Empty;
+                rightCTHICKLabel.Text = string.Empty;
                 leftCTHICKLabel.Text = string.Empty;
                 rightCTHNPLabel.Text = string.Empty;
                 leftCTHNPLabel.Text = string.Empty;
@@ -148,11 +148,11 @@ namespace RalroNo
                 {
                     if (cthick.Value.Right != null)
                     {
-                        rightCTHIKLabel.Text = string.Format("{0:0.00} mm", cthick.Value.Right.Value);
+                        rightCTHICKLabel.Text = string.Format("{0:0.00} mm", cthick.Value.Right.Value);
                     }
                     else
                     {
-                        rightCTHIKLabel.Text = string.Empty;
+                        rightCTHICKLabel.Text = string.Empty;
                     }
                     if (cthick.Value.Left != null)
                     {
@@ -391,7 +391,7 @@ namespace RalroNo
             leftLTFRAMELabel.Text = string.Empty;
             rightLTWIDTHLabel.Text = string.Empty;
             leftLTWIDTHLabel.Text = string.Empty;
-            rightCTHIKLabel.Text = string.Empty;
+            rightCTHICKLabel.Text = string.Empty;
             leftCTHICKLabel.Text = string.Empty;
             rightCTHNPLabel.Text = string.Empty;
             leftCTHNPLabel.Text = string.Empty;

@@ -412,9 +412,9 @@ namespace RalroNo
         if (cthick != null)
         {
           if (cthick.Value.Right != null)
-            rightCTHIKLabel.Text = $"{cthick.Value.Right.Value:0.00} mm";
+            rightCTHICKLabel.Text = $"{cthick.Value.Right.Value:0.00} mm";
           else
-            rightCTHIKLabel.Text = string.Empty;
+            rightCTHICKLabel.Text = string.Empty;
           if (cthick.Value.Left != null)
             leftCTHICKLabel.Text = $"{cthick.Value.Left.Value:0.00} mm";
           else

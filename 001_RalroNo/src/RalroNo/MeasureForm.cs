@@ -258,7 +258,7 @@ namespace RalroNo
 		private ToolStripRadioButton areaModelRadioButton;
 		private Core.ColorSlider transpSlider;
 		private Label cthickTitleLabel;
-		private Label rightCTHIKLabel;
+		private Label rightCTHICKLabel;
 		private Label leftCTHICKLabel;
 		private Label el5Label;
 		private Label er5Label;
@@ -328,7 +328,7 @@ namespace RalroNo
 		private ToolStripButton orderButton;
 		private Label leftGBASEXLabel;
 		private Label rightGBASEXLabel;
-		private Label gbasexLabel;
+		private Label gbasexTitleLabel;
 		private ToolStripButton threeDButton;
 		private Label rvdTitleLabel;
 		private Label rvdLabel;
