@@ -28,7 +28,7 @@ namespace RalroNo
 			measure.TitleAreaModel = Resources.TitleMapLensAreaModel;
 			measure.MapColors = mapColors;
 			measure.AberrationsMapColors = Config.AberrationsMapGrayscale ? mapGrayscale : mapColors;
-			measure.SymmetryFactor = symmetryFactor ? Config.SymmetryFactor : 1d;
+			measure.SymmetryFactor = symmetryFactor ? Config.SymmetryFactor : NO_SYMMETRY_FACTOR;
 			measure.LockResize = true;
 			measure.MarkerDistHorz = Config.MarkerDistHorz;
 			measure.CompConv = Config.CompConv;
@@ -64,7 +64,7 @@ namespace RalroNo
 					double vbox = imageTag.Detection.BoxRightHeight / pixelMmFactor;
 					measure.DefaultRightHBOX = hbox;
 					measure.DefaultRightVBOX = vbox;
-					double distance = (double) (imageTag.Detection.BoxLeftX -
+					double distance = (imageTag.Detection.BoxLeftX -
 					                            (imageTag.Detection.BoxRightX + imageTag.Detection.BoxRightWidth)) /
 					                  pixelMmFactor;
 					double middle = iHorz / 2d + markers[0].X;
