@@ -327,7 +327,7 @@ namespace RalroNo
 				orderButton.Enabled = true;
 			}
 			else
-				ClearTextBoxes();
+				ClearLabels();
 
 			if (Config.VersionLimited)
 			{

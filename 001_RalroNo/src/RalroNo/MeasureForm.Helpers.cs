@@ -369,7 +369,7 @@ namespace RalroNo
         /// <summary>
         /// Empties every summary label except the base labels, which this method does not touch.
         /// </summary>
-        private void ClearTextBoxes()
+        private void ClearLabels()
         {
             lensTypeLabel.Text = string.Empty;
             lensBrandLabel.Text = string.Empty;

@@ -510,7 +510,7 @@ namespace RalroNo
         weight = null;
         gbasex = null;
         frnt = null;
-        ClearTextBoxes();
+        ClearLabels();
         MessageDlg.Show(Errors.GetTextError(lms.XSTATUS), Resources.MsgError, Text, lms.XSTATUS);
         boxSelRadioButton.Checked = true;
         measure.SelectionMode = Measure.SelMode.Box;
@@ -518,7 +518,7 @@ namespace RalroNo
     }
     else
     {
-      ClearTextBoxes();
+      ClearLabels();
       MessageDlg.Show(Resources.MsgErrorInstall, Resources.MsgError, Text);
       boxSelRadioButton.Checked = true;
       measure.SelectionMode = Measure.SelMode.Box;
