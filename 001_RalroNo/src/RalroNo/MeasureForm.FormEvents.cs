@@ -28,7 +28,7 @@ namespace RalroNo
 			measure.TitleAreaModel = Resources.TitleMapLensAreaModel;
 			measure.MapColors = mapColors;
 			measure.AberrationsMapColors = Config.AberrationsMapGrayscale ? mapGrayscale : mapColors;
-			measure.SymmetryFactor = symmetryFactor ? Config.SymmetryFactor : 1d;
+			measure.SymmetryFactor = symmetryFactor ? Config.SymmetryFactor : NO_SYMMETRY_FACTOR;
 			measure.LockResize = true;
 			measure.MarkerDistHorz = Config.MarkerDistHorz;
 			measure.CompConv = Config.CompConv;
@@ -64,7 +64,7 @@ namespace RalroNo
 					double vbox = imageTag.Detection.BoxRightHeight / pixelMmFactor;
 					measure.DefaultRightHBOX = hbox;
 					measure.DefaultRightVBOX = vbox;
-					double distance = (double) (imageTag.Detection.BoxLeftX -
+					double distance = (imageTag.Detection.BoxLeftX -
 					                            (imageTag.Detection.BoxRightX + imageTag.Detection.BoxRightWidth)) /
 					                  pixelMmFactor;
 					double middle = iHorz / 2d + markers[0].X;
@@ -234,7 +234,7 @@ namespace RalroNo
 					leftLTFRAMELabel.Text = string.Empty;
 					rightLTWIDTHLabel.Text = string.Empty;
 					leftLTWIDTHLabel.Text = string.Empty;
-					rightCTHIKLabel.Text = string.Empty;
+					rightCTHICKLabel.Text = string.Empty;
 					leftCTHICKLabel.Text = string.Empty;
 					rightCTHNPLabel.Text = string.Empty;
 					leftCTHNPLabel.Text = string.Empty;
@@ -282,7 +282,7 @@ namespace RalroNo
 					if (cthick != null)
 					{
 						if (cthick.Value.Right != null)
-							rightCTHIKLabel.Text = string.Format("{0:0.00} mm", (double) cthick.Value.Right);
+							rightCTHICKLabel.Text = string.Format("{0:0.00} mm", (double) cthick.Value.Right);
 						if (cthick.Value.Left != null)
 							leftCTHICKLabel.Text = string.Format("{0:0.00} mm", (double) cthick.Value.Left);
 					}
@@ -327,7 +327,7 @@ namespace RalroNo
 				orderButton.Enabled = true;
 			}
 			else
-				ClearTextBoxes();
+				ClearLabels();
 
 			if (Config.VersionLimited)
 			{
@@ -420,7 +420,7 @@ namespace RalroNo
 		{
 			if (sender == boxSelRadioButton)
 			{
-				rightCTHIKLabel.Text = string.Empty;
+				rightCTHICKLabel.Text = string.Empty;
 				leftCTHICKLabel.Text = string.Empty;
 				rightCTHNPLabel.Text = string.Empty;
 				leftCTHNPLabel.Text = string.Empty;
@@ -589,7 +589,7 @@ namespace RalroNo
 		
 		private void PantoButton_Click(object sender, EventArgs e)
 		{
-			Bitmap image = null;
+			Bitmap clonedPantoImage = null;
 			
 			if (pantoImage == null)
 			{
@@ -599,7 +599,7 @@ namespace RalroNo
 					{
 						if (mobileForm.ShowDialog(this) == DialogResult.OK)
 						{
-							image = mobileForm.SelectedImage;
+							clonedPantoImage = mobileForm.SelectedImage;
 							pantoImageTag = mobileForm.ImageTagInfo;
 						}
 					}
@@ -610,16 +610,16 @@ namespace RalroNo
 						using (CaptureForm captureForm = new CaptureForm(AngleTypeEnum.Panto, true, false))
 						{
 							if (captureForm.ShowDialog(this) == DialogResult.OK)
-								image = captureForm.Image.Clone() as Bitmap;
+								clonedPantoImage = captureForm.Image.Clone() as Bitmap;
 						}
 					}
 			}
 			else
-				image = new Bitmap(pantoImage);
+				clonedPantoImage = new Bitmap(pantoImage);
 
-			if (image != null)
+			if (clonedPantoImage != null)
 			{
-				using (AngleForm angleForm = new AngleForm(new Bitmap(image), AngleTypeEnum.Panto, measure.Panto, markers, true))
+				using (AngleForm angleForm = new AngleForm(new Bitmap(clonedPantoImage), AngleTypeEnum.Panto, measure.Panto, markers, true))
 				{
 					angleForm.RetakeEvent += OnRetake;
 					if (angleForm.ShowDialog(this) == DialogResult.OK)
@@ -628,10 +628,10 @@ namespace RalroNo
 						measure.Panto = pantoValue;
 						pantoLabel.Text = string.Format("{0}°", pantoValue);
 						pantoImage?.Dispose();
-						pantoImage = new Bitmap(image);
+						pantoImage = new Bitmap(clonedPantoImage);
 					}
 				}
-				image?.Dispose();
+				clonedPantoImage?.Dispose();
 			}
 		}
     }
