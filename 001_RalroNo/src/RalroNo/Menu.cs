@@ -120,11 +120,11 @@ namespace RalroNo
                 {
                     if (DsDevices.NumberOfVideoCaptureDevices > 0)
                     {
-                        using (var panoCaptureForm = new CaptureForm(AngleTypeEnum.Panto, true, false))
+                        using (var pantoCaptureForm = new CaptureForm(AngleTypeEnum.Panto, true, false))
                         {
-                            if (panoCaptureForm.ShowDialog() == DialogResult.OK)
+                            if (pantoCaptureForm.ShowDialog() == DialogResult.OK)
                             {
-                                orImage = new Bitmap(panoCaptureForm.Image);
+                                orImage = new Bitmap(pantoCaptureForm.Image);
                                 // Camera captures start the angle dialog at the configured value.
                                 // Mobile captures leave it at zero.
                                 angle = Config.Panto;
@@ -205,12 +205,12 @@ namespace RalroNo
         {
             if (DsDevices.NumberOfVideoCaptureDevices > 0)
             {
-                using (var panoCaptureForm = new CaptureForm(AngleTypeEnum.Panto, false, true))
+                using (var pantoCaptureForm = new CaptureForm(AngleTypeEnum.Panto, false, true))
                 {
-                    switch (panoCaptureForm.ShowDialog())
+                    switch (pantoCaptureForm.ShowDialog())
                     {
                         case DialogResult.OK:
-                            PantoImage = new Bitmap(panoCaptureForm.Image);
+                            PantoImage = new Bitmap(pantoCaptureForm.Image);
                             return true;
 
                         // Ignore skips this angle: the image is cleared but measuring still
@@ -278,11 +278,11 @@ namespace RalroNo
                 CapturedImage = new Bitmap(clone);
             }
 
-            using (var alignCenterFrom = new AlignCenterForm(CapturedImage, DetectedMarkers))
+            using (var alignCenterForm = new AlignCenterForm(CapturedImage, DetectedMarkers))
             {
-                if (alignCenterFrom.ShowDialog() == DialogResult.OK)
+                if (alignCenterForm.ShowDialog() == DialogResult.OK)
                 {
-                    Misalignment = alignCenterFrom.CenterPosition;
+                    Misalignment = alignCenterForm.CenterPosition;
                     return true;
                 }
 
