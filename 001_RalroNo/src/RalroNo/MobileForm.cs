@@ -252,8 +252,7 @@ namespace RalroNo
         private void CloudBackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             BackgroundWorker worker = sender as BackgroundWorker;
-            var temp = CloudStorage.Images.ToList();
-            int temp2 = temp.Count;
+            int blobCount = CloudStorage.Images.Count();
             double progress = 0;
 
             // Must be the same folder that LoadImagesBackgroundWorker_DoWork reads.
@@ -268,7 +267,7 @@ namespace RalroNo
                 {
                     // The step is added before the work, so with 4 blobs the reports are 25, 50,
                     // 75, 100. With no blobs the loop never runs and nothing is reported.
-                    progress += (100.0 / temp2);
+                    progress += (100.0 / blobCount);
                     worker.ReportProgress((int)progress);
 
                     // nombre del archivo
@@ -375,11 +374,11 @@ namespace RalroNo
                                 {
                                     Bitmap image = Imaging.LoadFromFile(file);
                                     // Fits the photo inside the thumbnail box keeping its aspect
-                                    // ratio. For 1920x1080 into 120x120: ratioV 0.0625 < ratioH
+                                    // ratio. For 1920x1080 into 120x120: widthRatio 0.0625 < heightRatio
                                     // 0.111, so the size is 120x68 (67.5 rounded to even) and Y =
                                     // (120 - 68) / 2 = 26.
-                                    double ratioV = (double)imageSize.Width / image.Width;
-                                    double ratioH = (double)imageSize.Height / image.Height;
+                                    double widthRatio = (double)imageSize.Width / image.Width;
+                                    double heightRatio = (double)imageSize.Height / image.Height;
 
                                     using (Bitmap thumb = new Bitmap(imageSize.Width, imageSize.Height, PixelFormat.Format24bppRgb))
                                     {
@@ -391,18 +390,18 @@ namespace RalroNo
                                             Rectangle sourceRect = new Rectangle(0, 0, image.Width, image.Height);
                                             Rectangle destRect = new Rectangle();
 
-                                            if (ratioV < ratioH)
+                                            if (widthRatio < heightRatio)
                                             {
                                                 destRect.X = 0;
                                                 destRect.Width = imageSize.Width;
-                                                destRect.Height = Convert.ToInt32(image.Height * ratioV);
+                                                destRect.Height = Convert.ToInt32(image.Height * widthRatio);
                                                 destRect.Y = (imageSize.Height - destRect.Height) / 2;
                                             }
                                             else
                                             {
                                                 destRect.Y = 0;
                                                 destRect.Height = imageSize.Height;
-                                                destRect.Width = Convert.ToInt32(image.Width * ratioH);
+                                                destRect.Width = Convert.ToInt32(image.Width * heightRatio);
                                                 destRect.X = (imageSize.Width - destRect.Width) / 2;
                                             }
                                             g.DrawImage(image, destRect, sourceRect, GraphicsUnit.Pixel);
@@ -633,12 +632,12 @@ namespace RalroNo
                     Bitmap image = Imaging.LoadFromFile(tag.ImageFileName);
 
                     // Photos larger than 1920x1080 are shrunk to fit inside it with white borders.
-                    // Smaller ones are never enlarged. For 4000x3000: ratioV 2.083 < ratioH 2.778,
+                    // Smaller ones are never enlarged. For 4000x3000: widthRatio 2.083 < heightRatio 2.778,
                     // so the height is 1080, the width is 4000 / 2.778 = 1440, and X = (1920 -
                     // 1440) / 2 = 240.
-                    double ratioV = (double)image.Width / defaultPhotoSize.Width;
-                    double ratioH = (double)image.Height / defaultPhotoSize.Height;
-                    if ((ratioV > 1.0) || (ratioH > 1.0))
+                    double widthRatio = (double)image.Width / defaultPhotoSize.Width;
+                    double heightRatio = (double)image.Height / defaultPhotoSize.Height;
+                    if ((widthRatio > 1.0) || (heightRatio > 1.0))
                     {
                         // transformar en una imagen de 1920x1080
                         using (Bitmap thumb = new Bitmap(defaultPhotoSize.Width, defaultPhotoSize.Height, PixelFormat.Format24bppRgb))
@@ -651,18 +650,18 @@ namespace RalroNo
                                 Rectangle sourceRect = new Rectangle(0, 0, image.Width, image.Height);
                                 Rectangle destRect = new Rectangle();
 
-                                if (ratioV > ratioH)
+                                if (widthRatio > heightRatio)
                                 {
                                     destRect.X = 0;
                                     destRect.Width = defaultPhotoSize.Width;
-                                    destRect.Height = Convert.ToInt32(image.Height / ratioV);
+                                    destRect.Height = Convert.ToInt32(image.Height / widthRatio);
                                     destRect.Y = (defaultPhotoSize.Height - destRect.Height) / 2;
                                 }
                                 else
                                 {
                                     destRect.Y = 0;
                                     destRect.Height = defaultPhotoSize.Height;
-                                    destRect.Width = Convert.ToInt32(image.Width / ratioH);
+                                    destRect.Width = Convert.ToInt32(image.Width / heightRatio);
                                     destRect.X = (defaultPhotoSize.Width - destRect.Width) / 2;
                                 }
                                 g.DrawImage(image, destRect, sourceRect, GraphicsUnit.Pixel);
@@ -702,9 +701,9 @@ namespace RalroNo
                     // clone.
                     using (Bitmap image = Imaging.LoadFromFile(tag.ImageFileName))
                     {
-                        double ratioV = (double)image.Width / defaultPhotoSize.Width;
-                        double ratioH = (double)image.Height / defaultPhotoSize.Height;
-                        if ((ratioV > 1.0) || (ratioH > 1.0))
+                        double widthRatio = (double)image.Width / defaultPhotoSize.Width;
+                        double heightRatio = (double)image.Height / defaultPhotoSize.Height;
+                        if ((widthRatio > 1.0) || (heightRatio > 1.0))
                         {
                             // transformar en una imagen de 1920x1080
                             using (Bitmap thumb = new Bitmap(defaultPhotoSize.Width, defaultPhotoSize.Height, PixelFormat.Format24bppRgb))
@@ -717,18 +716,18 @@ namespace RalroNo
                                     Rectangle sourceRect = new Rectangle(0, 0, image.Width, image.Height);
                                     Rectangle destRect = new Rectangle();
 
-                                    if (ratioV > ratioH)
+                                    if (widthRatio > heightRatio)
                                     {
                                         destRect.X = 0;
                                         destRect.Width = defaultPhotoSize.Width;
-                                        destRect.Height = Convert.ToInt32(image.Height / ratioV);
+                                        destRect.Height = Convert.ToInt32(image.Height / widthRatio);
                                         destRect.Y = (defaultPhotoSize.Height - destRect.Height) / 2;
                                     }
                                     else
                                     {
                                         destRect.Y = 0;
                                         destRect.Height = defaultPhotoSize.Height;
-                                        destRect.Width = Convert.ToInt32(image.Width / ratioH);
+                                        destRect.Width = Convert.ToInt32(image.Width / heightRatio);
                                         destRect.X = (defaultPhotoSize.Width - destRect.Width) / 2;
                                     }
                                     g.DrawImage(image, destRect, sourceRect, GraphicsUnit.Pixel);
