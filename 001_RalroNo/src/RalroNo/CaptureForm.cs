@@ -235,7 +235,7 @@ namespace RalroNo
 			{
 				case AngleTypeEnum.ZTilt:
 					//Mostramos el titulo sobrepuesto a la imagen de vista previa
-					Color titleBgColor = Color.FromArgb(255, 8, 8, 8);
+					Color titleShadowColor = Color.FromArgb(255, 8, 8, 8);
 					Font titleFont = new Font(FontFamily.GenericSansSerif, FONT_SIZE);
 					string title = Properties.Resources.TitleZTilt;
 					Size titleSize = e.Graphics.MeasureString(title, titleFont).ToSize();
@@ -247,7 +247,7 @@ namespace RalroNo
 					e.Graphics.FillRectangle(Brushes.Gray, titleRect);
 					e.Graphics.DrawRectangle(Pens.Black, titleRect);
 					//sombra
-					using (Brush shadowBrush = new SolidBrush(titleBgColor))
+					using (Brush shadowBrush = new SolidBrush(titleShadowColor))
 						e.Graphics.DrawString(title, titleFont, shadowBrush, titlePos.X + 2, titlePos.Y + 2);
 					//texto
 					using (Brush textBrush = new SolidBrush(Color.White))
@@ -260,18 +260,18 @@ namespace RalroNo
 						string messageZ = Properties.Resources.MsgAlignZTilt;
 						Size sizeZ = e.Graphics.MeasureString(messageZ, titleFont).ToSize();
 						// Placed one text height below the top, just under the title.
-						Point titlePosZ = new Point((e.Size.Width - sizeZ.Width) / 2, sizeZ.Height);
+						Point messagePosZ = new Point((e.Size.Width - sizeZ.Width) / 2, sizeZ.Height);
 
 						//sombra
-						using (Brush shadowBrush = new SolidBrush(titleBgColor))
-							e.Graphics.DrawString(messageZ, titleFont, shadowBrush, titlePosZ.X + 2, titlePosZ.Y + 2);
+						using (Brush shadowBrush = new SolidBrush(titleShadowColor))
+							e.Graphics.DrawString(messageZ, titleFont, shadowBrush, messagePosZ.X + 2, messagePosZ.Y + 2);
 						//texto
 						using (Brush textBrush = new SolidBrush(Color.LightSlateGray))
-							e.Graphics.DrawString(messageZ, titleFont, textBrush, titlePosZ);
+							e.Graphics.DrawString(messageZ, titleFont, textBrush, messagePosZ);
 					}
 
 					// Se sitúa el cuadrado que indica por donde hay que poner la foto.
-					int leftZ = (e.Size.Height - SQUARE_SIZE) / 2;
+					int topZ = (e.Size.Height - SQUARE_SIZE) / 2;
 
 					//En lugar de pintarlo con Paints lo pintamos con una imagen importada, asi podemos cambiar las medidas de la imagen a placer
 					//Cargamos la imagen y comprobamos si hay que darle la vuelta o no.
@@ -292,16 +292,15 @@ namespace RalroNo
 					{
 						marker.DashStyle = DashStyle.Solid;
 						marker.Width = PEN_SIZE;
-						// leftZ is the vertical position; on a 1280x720 preview the 30 pixel
-						// square starts at x (1280-30-2)/2 = 624 and y (720-30)/2 = 345.
-						e.Graphics.DrawRectangle(marker, (e.Size.Width - SQUARE_SIZE - PEN_SIZE) / 2, leftZ, SQUARE_SIZE, SQUARE_SIZE);
+						// On a 1280x720 preview the 30 pixel square starts at x (1280-30-2)/2 = 624 and y (720-30)/2 = 345.
+						e.Graphics.DrawRectangle(marker, (e.Size.Width - SQUARE_SIZE - PEN_SIZE) / 2, topZ, SQUARE_SIZE, SQUARE_SIZE);
 					}
 					titleFont.Dispose();
 					break;
 
 				case AngleTypeEnum.Panto:
 					// Se muestra el título
-					Color titlePantoBgColor = Color.FromArgb(255, 8, 8, 8);
+					Color titlePantoShadowColor = Color.FromArgb(255, 8, 8, 8);
 					Font titlePantoFont = new Font(FontFamily.GenericSansSerif, FONT_SIZE);
 					string titlePanto = Properties.Resources.TitlePanto;					
 					Size titlePantoSize = e.Graphics.MeasureString(titlePanto, titlePantoFont).ToSize();
@@ -311,7 +310,7 @@ namespace RalroNo
 					e.Graphics.FillRectangle(Brushes.Gray, titlePantoRect);
 					e.Graphics.DrawRectangle(Pens.Black, titlePantoRect);
 					//sombra
-					using (Brush shadowBrush = new SolidBrush(titlePantoBgColor))
+					using (Brush shadowBrush = new SolidBrush(titlePantoShadowColor))
 						e.Graphics.DrawString(titlePanto, titlePantoFont, shadowBrush, titlePantoPos.X + 2, titlePantoPos.Y + 2);
 					//texto
 					using (Brush textBrush = new SolidBrush(Color.White))
