@@ -27,12 +27,12 @@ namespace RalroNo
         public MeasurementDataList()
         {
             var cds = new CloudDBStorage { IsOwner = true };
-            var a = new Account();
-            if (a.AccountData != null && a.AccountData.Customer != null)
+            var account = new Account();
+            if (account.AccountData != null && account.AccountData.Customer != null)
             {
-                cds.LoginName = a.AccountData.Customer.Email;
-                cds.Password = a.AccountData.Customer.Password;
-                cds.Token = a.AccountData.Customer.Token;
+                cds.LoginName = account.AccountData.Customer.Email;
+                cds.Password = account.AccountData.Customer.Password;
+                cds.Token = account.AccountData.Customer.Token;
             }
             MeasurementHeaderList = cds.Login().IsOK
                 ? cds.GetAllMeasures(null, null).Select(m => new MeasurementHeader { Job = m.MeasureID }).ToList()

@@ -37,12 +37,12 @@ namespace RalroNo
         private void Form_Load(object sender, EventArgs e)
         {
             Cursor = Cursors.WaitCursor;
-            var a = new Account();
-            if (a.AccountData != null && a.AccountData.Customer != null)
+            var account = new Account();
+            if (account.AccountData != null && account.AccountData.Customer != null)
             {
-                cds.LoginName = a.AccountData.Customer.Email;
-                cds.Password = a.AccountData.Customer.Password;
-                cds.Token = a.AccountData.Customer.Token;
+                cds.LoginName = account.AccountData.Customer.Email;
+                cds.Password = account.AccountData.Customer.Password;
+                cds.Token = account.AccountData.Customer.Token;
             }
             cds.IsOwner = Config.MyStore;
             var r = cds.Login();
