@@ -29,8 +29,6 @@ namespace RalroNo
         public ImageTag ImageTag { get; set; }
         public Bitmap PantoImage { get; set; }
         public Bitmap ZTiltImage { get; set; }
-        #endregion  
-        #region  Public Properties
         public double Panto { get; set; }
         public double ZTilt { get; set; }
         #endregion
