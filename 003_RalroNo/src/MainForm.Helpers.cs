@@ -501,11 +501,11 @@ namespace RalroNo
                 // Space left for the picture column: the tab width minus the fixed column 1 and
                 // 100 pixels of margin on each side. Clamped at 0 so a tab smaller than its fixed
                 // parts never gives a negative size.
-                float sizeX = Math.Max(0f, size.Width - colx[1].Width - 100f - 100f);
+                float sizeX = Math.Max(0f, size.Width - colx[1].Width - MARGIN_LEFT - MARGIN_RIGHT);
                 // The height also leaves out row 1, the top panel and 20 pixels above and below.
                 // Example: tab 1600x900, column 1 = 200, row 1 = 100, top panel = 80 gives sizeX =
                 // 1600 - 200 - 200 = 1200 and sizeY = 900 - 100 - 80 - 40 = 680.
-                float sizeY = Math.Max(0f, size.Height - rowx[1].Height - topPanel.Height - 20f - 20f);
+                float sizeY = Math.Max(0f, size.Height - rowx[1].Height - topPanel.Height - MARGIN_TOP - MARGIN_BOTTOM);
 
                 // The side that runs out of room sets the size, and the other side follows from
                 // ASPECT_RATIO. With a ratio of 1.5 in the example above, 1200 / 680 ≈ 1.76 is
