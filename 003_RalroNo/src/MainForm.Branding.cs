@@ -68,7 +68,7 @@ namespace RalroNo
                 }
                 else
                 {
-                    logoPictureBox.Image = (Image)Imaging.CopyImage(logoPictureBox.Size, Imaging.ConvertByteArrayToImage(ds.Customizations.Logo));
+                    logoPictureBox.Image = Imaging.CopyImage(logoPictureBox.Size, Imaging.ConvertByteArrayToImage(ds.Customizations.Logo));
                 }
                 // Without a MAINSCREEN entry the form, its pages and the photo-set buttons keep
                 // their colours.
@@ -539,8 +539,7 @@ namespace RalroNo
                 Directory.CreateDirectory(folder);
             }
             // Get assembly version
-            var asmName = Assembly.GetExecutingAssembly().GetName();
-            var asmVersion = asmName.Version;
+            var asmVersion = Assembly.GetExecutingAssembly().GetName().Version;
             if (Config.Version > new Version("1.0.0.0") && Config.Version < new Version("1.0.0.4"))
             {
                 Utils.DeleteIfExists(brandingFilename);
@@ -588,7 +587,7 @@ namespace RalroNo
                 Config.SaveChanges();
                 // Removes leftover setup executables named DCSetup*.exe from the temp folder after
                 // an upgrade.
-                Utils.DeleteAllFiles(Path.GetTempPath(), string.Format(@"DCSetup{0}.exe", "*"));
+                Utils.DeleteAllFiles(Path.GetTempPath(), "DCSetup*.exe");
             }
             // Check Warnings
             Warnings.CheckFiles();

@@ -22,7 +22,7 @@ namespace RalroNo
 
             // The address stays null when the sender matches none of the six buttons, and the null
             // check below then skips opening anything.
-            var address = null as string;
+            string address = null;
 
             if (sender == webButton)
                 address = GetSocialNetworkAddress(SocialNetworkEnum.Web);
