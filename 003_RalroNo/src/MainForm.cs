@@ -448,7 +448,7 @@ namespace RalroNo
             }
         }
 
-        private void MenuToolStripMenuItem_Click(object sender, EventArgs e)
+        private void OptionsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
             using (OptionsForm form = new OptionsForm())
