@@ -370,17 +370,17 @@ namespace RalroNo
         {
             // Item IDs are upper-cased before they are compared, but id is not, so callers must
             // pass id already in upper case or nothing will match.
-            var typeMsg = type?.Items.FirstOrDefault(s => s.ID.ToUpper() == id);
+            var item = type?.Items.FirstOrDefault(s => s.ID.ToUpper() == id);
             var rowStyle = panel.RowStyles[panel.GetRow(ctl)];
             rowStyle.SizeType = SizeType.Absolute;
             // When no item matches, or the branding has no such category, the row is still
             // switched to Absolute but keeps its current height, and the control keeps its text
             // and visibility.
-            if (typeMsg != null)
+            if (item != null)
             {
-                if (typeMsg.Active)
+                if (item.Active)
                 {
-                    ctl.Text = typeMsg.Name;
+                    ctl.Text = item.Name;
                     ctl.Visible = true;
                     rowStyle.Height = TABLE_ROW_SIZE;
                 }
@@ -394,31 +394,31 @@ namespace RalroNo
             }
         }
 
-        private void GetCustomizedTitle(MKTType type, string id, out string s1, out string s2)
+        private void GetCustomizedTitle(MKTType type, string id, out string firstTitle, out string secondTitle)
         {
-            var typeMsg = type?.Items.FirstOrDefault(s => s.ID.ToUpper() == id);
-            if (typeMsg != null)
+            var item = type?.Items.FirstOrDefault(s => s.ID.ToUpper() == id);
+            if (item != null)
             {
-                // The search ignores case, so the separator matches in any casing. s1 keeps
+                // The search ignores case, so the separator matches in any casing. firstTitle keeps
                 // everything before it, including any trailing space.
-                var i = typeMsg.Name.IndexOf(VERSUS, StringComparison.InvariantCultureIgnoreCase);
+                var i = item.Name.IndexOf(VERSUS, StringComparison.InvariantCultureIgnoreCase);
                 if (i > -1)
                 {
-                    s1 = typeMsg.Name.Substring(0, i);
+                    firstTitle = item.Name.Substring(0, i);
                     // The end index skips VERSUS plus one extra character, so a separator after
                     // VERSUS is dropped. For example, with a Name of "Glass vs Plastic" and a
-                    // VERSUS of "vs", i is 6, s1 is "Glass " and s2 starts at index 9, giving
+                    // VERSUS of "vs", i is 6, firstTitle is "Glass " and secondTitle starts at index 9, giving
                     // "Plastic". A VERSUS at the very end of Name throws, because the start index
                     // would pass the string length.
-                    s2 = typeMsg.Name.Substring(i + VERSUS.Length + 1);
+                    secondTitle = item.Name.Substring(i + VERSUS.Length + 1);
                     return;
                 }
-                s1 = typeMsg.Name;
-                s2 = string.Empty;
+                firstTitle = item.Name;
+                secondTitle = string.Empty;
                 return;
             }
-            s1 = string.Empty;
-            s2 = string.Empty;
+            firstTitle = string.Empty;
+            secondTitle = string.Empty;
         }
 
         private void CustomizeControl(BrandingDataSource ds, Control ctl, string category)

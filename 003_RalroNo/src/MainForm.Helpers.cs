@@ -493,19 +493,19 @@ namespace RalroNo
         /// </summary>
         private void ResizePage(TabPage tab, TableLayoutPanel table)
         {
-            TableLayoutColumnStyleCollection colx = table.ColumnStyles;
-            TableLayoutRowStyleCollection rowx = table.RowStyles;
+            TableLayoutColumnStyleCollection columnStyles = table.ColumnStyles;
+            TableLayoutRowStyleCollection rowStyles = table.RowStyles;
             Size size = tab.Size;
             try
             {
                 // Space left for the picture column: the tab width minus the fixed column 1 and
                 // 100 pixels of margin on each side. Clamped at 0 so a tab smaller than its fixed
                 // parts never gives a negative size.
-                float sizeX = Math.Max(0f, size.Width - colx[1].Width - MARGIN_LEFT - MARGIN_RIGHT);
+                float sizeX = Math.Max(0f, size.Width - columnStyles[1].Width - MARGIN_LEFT - MARGIN_RIGHT);
                 // The height also leaves out row 1, the top panel and 20 pixels above and below.
                 // Example: tab 1600x900, column 1 = 200, row 1 = 100, top panel = 80 gives sizeX =
                 // 1600 - 200 - 200 = 1200 and sizeY = 900 - 100 - 80 - 40 = 680.
-                float sizeY = Math.Max(0f, size.Height - rowx[1].Height - topPanel.Height - MARGIN_TOP - MARGIN_BOTTOM);
+                float sizeY = Math.Max(0f, size.Height - rowStyles[1].Height - topPanel.Height - MARGIN_TOP - MARGIN_BOTTOM);
 
                 // The side that runs out of room sets the size, and the other side follows from
                 // ASPECT_RATIO. With a ratio of 1.5 in the example above, 1200 / 680 ≈ 1.76 is
@@ -518,13 +518,13 @@ namespace RalroNo
                 {
                     // Rounded to whole pixels through Convert.ToInt32, which rounds halves to the
                     // nearest even integer.
-                    colx[2].Width = Convert.ToInt32(sizeY * ASPECT_RATIO);
-                    rowx[2].Height = sizeY;
+                    columnStyles[2].Width = Convert.ToInt32(sizeY * ASPECT_RATIO);
+                    rowStyles[2].Height = sizeY;
                 }
                 else
                 {
-                    colx[2].Width = sizeX;
-                    rowx[2].Height = Convert.ToInt32(sizeX / ASPECT_RATIO);
+                    columnStyles[2].Width = sizeX;
+                    rowStyles[2].Height = Convert.ToInt32(sizeX / ASPECT_RATIO);
                 }
             }
             catch
@@ -547,60 +547,60 @@ namespace RalroNo
                 // Only the CATSV lookup passes true, so only that ID is matched without regard to
                 // case; the other category lookups match case exactly. FirstOrDefault yields null
                 // when no entry matches, and that null is passed on to UpdateMenuButton as it is.
-                var type = brandingData.MarketingTypesList.FirstOrDefault(r => String.Compare(r.ID, "CATSV", true) == 0);
+                var svType = brandingData.MarketingTypesList.FirstOrDefault(r => String.Compare(r.ID, "CATSV", true) == 0);
 
-                UpdateMenuButton(type, "GEOVSSV", this.svLeftBarTableLayoutPanel, this.svSVvsGeoButton);
-                UpdateMenuButton(type, "SV", this.svLeftBarTableLayoutPanel, this.svSingleVisionButton);
-                UpdateMenuButton(type, "GEO", this.svLeftBarTableLayoutPanel, this.svGeoButton);
+                UpdateMenuButton(svType, "GEOVSSV", this.svLeftBarTableLayoutPanel, this.svSVvsGeoButton);
+                UpdateMenuButton(svType, "SV", this.svLeftBarTableLayoutPanel, this.svSingleVisionButton);
+                UpdateMenuButton(svType, "GEO", this.svLeftBarTableLayoutPanel, this.svGeoButton);
 
-                var type1 = brandingData.MarketingTypesList.FirstOrDefault(r => String.Compare(r.ID, "CATPAL") == 0);
+                var palType = brandingData.MarketingTypesList.FirstOrDefault(r => String.Compare(r.ID, "CATPAL") == 0);
 
-                UpdateMenuButton(type1, "NOVARVSOTHERS", this.palLeftBarTableLayoutPanel, this.palBramelinVsOthersButton);
-                UpdateMenuButton(type1, "AI", this.palLeftBarTableLayoutPanel, this.palAILensButton);
-                UpdateMenuButton(type1, "ELF", this.palLeftBarTableLayoutPanel, this.paleLifeButton);
-                UpdateMenuButton(type1, "EVO", this.palLeftBarTableLayoutPanel, this.palEvolutionButton);
-                UpdateMenuButton(type1, "PRE", this.palLeftBarTableLayoutPanel, this.palPrecisaButton);
-                UpdateMenuButton(type1, "ECO", this.palLeftBarTableLayoutPanel, this.palEcoButton);
-                UpdateMenuButton(type1, "FIR", this.palLeftBarTableLayoutPanel, this.palFirButton);
+                UpdateMenuButton(palType, "NOVARVSOTHERS", this.palLeftBarTableLayoutPanel, this.palBramelinVsOthersButton);
+                UpdateMenuButton(palType, "AI", this.palLeftBarTableLayoutPanel, this.palAILensButton);
+                UpdateMenuButton(palType, "ELF", this.palLeftBarTableLayoutPanel, this.paleLifeButton);
+                UpdateMenuButton(palType, "EVO", this.palLeftBarTableLayoutPanel, this.palEvolutionButton);
+                UpdateMenuButton(palType, "PRE", this.palLeftBarTableLayoutPanel, this.palPrecisaButton);
+                UpdateMenuButton(palType, "ECO", this.palLeftBarTableLayoutPanel, this.palEcoButton);
+                UpdateMenuButton(palType, "FIR", this.palLeftBarTableLayoutPanel, this.palFirButton);
 
-                var type2 = brandingData.MarketingTypesList.FirstOrDefault(r => String.Compare(r.ID, "CATBF") == 0);
+                var bfType = brandingData.MarketingTypesList.FirstOrDefault(r => String.Compare(r.ID, "CATBF") == 0);
 
-                UpdateMenuButton(type2, "BFVSPAL", this.bfLeftBarTableLayoutPanel, this.bfvsPALButton);
-                UpdateMenuButton(type2, "FLATTOP", this.bfLeftBarTableLayoutPanel, this.bfFlatTopButton);
-                UpdateMenuButton(type2, "KRI", this.bfLeftBarTableLayoutPanel, this.bfKriptokButton);
-                UpdateMenuButton(type2, "ULT", this.bfLeftBarTableLayoutPanel, this.bfUltexButton);
+                UpdateMenuButton(bfType, "BFVSPAL", this.bfLeftBarTableLayoutPanel, this.bfvsPALButton);
+                UpdateMenuButton(bfType, "FLATTOP", this.bfLeftBarTableLayoutPanel, this.bfFlatTopButton);
+                UpdateMenuButton(bfType, "KRI", this.bfLeftBarTableLayoutPanel, this.bfKriptokButton);
+                UpdateMenuButton(bfType, "ULT", this.bfLeftBarTableLayoutPanel, this.bfUltexButton);
 
-                var type3 = brandingData.MarketingTypesList.FirstOrDefault(r => String.Compare(r.ID, "CATOC") == 0);
+                var ocType = brandingData.MarketingTypesList.FirstOrDefault(r => String.Compare(r.ID, "CATOC") == 0);
 
-                UpdateMenuButton(type3, "OCVSSV", this.ocLeftBarTableLayoutPanel, this.ocSvVsOcButton);
-                UpdateMenuButton(type3, "OFC", this.ocLeftBarTableLayoutPanel, this.ocOfficeComputerButton);
-                UpdateMenuButton(type3, "OFD", this.ocLeftBarTableLayoutPanel, this.ocOfficeDesktopButton);
-                UpdateMenuButton(type3, "OFM", this.ocLeftBarTableLayoutPanel, this.ocOfficeMeetingButton);
-                UpdateMenuButton(type3, "OFR", this.ocLeftBarTableLayoutPanel, this.ocOfficeRoomButton);
+                UpdateMenuButton(ocType, "OCVSSV", this.ocLeftBarTableLayoutPanel, this.ocSvVsOcButton);
+                UpdateMenuButton(ocType, "OFC", this.ocLeftBarTableLayoutPanel, this.ocOfficeComputerButton);
+                UpdateMenuButton(ocType, "OFD", this.ocLeftBarTableLayoutPanel, this.ocOfficeDesktopButton);
+                UpdateMenuButton(ocType, "OFM", this.ocLeftBarTableLayoutPanel, this.ocOfficeMeetingButton);
+                UpdateMenuButton(ocType, "OFR", this.ocLeftBarTableLayoutPanel, this.ocOfficeRoomButton);
 
-                var type4 = brandingData.MarketingTypesList.FirstOrDefault(r => String.Compare(r.ID, "CATTRM") == 0);
+                var treatmentsType = brandingData.MarketingTypesList.FirstOrDefault(r => String.Compare(r.ID, "CATTRM") == 0);
 
-                UpdateMenuButton(type4, "AR", this.treatmentsLeftBarTableLayoutPanel, this.treatmentARButton);
-                UpdateMenuButton(type4, "AS", this.treatmentsLeftBarTableLayoutPanel, this.treatmentASButton);
-                UpdateMenuButton(type4, "HYDRO", this.treatmentsLeftBarTableLayoutPanel, this.treatmentHydrophobicButton);
-                UpdateMenuButton(type4, "ASTAT", this.treatmentsLeftBarTableLayoutPanel, this.treatmentAntiStaticButton);
-                UpdateMenuButton(type4, "UVPROT", this.treatmentsLeftBarTableLayoutPanel, this.treatmentUVProtectButton);
-                UpdateMenuButton(type4, "BLUEPROT", this.treatmentsLeftBarTableLayoutPanel, this.treatmentBlueProtectionButton);
-                UpdateMenuButton(type4, "PHOTO", this.treatmentsLeftBarTableLayoutPanel, this.treatmentPhotoSensitiveButton);
-                UpdateMenuButton(type4, "POLA", this.treatmentsLeftBarTableLayoutPanel, this.treatmentPolarizedButton);
-                UpdateMenuButton(type4, "TINT", this.treatmentsLeftBarTableLayoutPanel, this.treatmentTintColorsButton);
+                UpdateMenuButton(treatmentsType, "AR", this.treatmentsLeftBarTableLayoutPanel, this.treatmentARButton);
+                UpdateMenuButton(treatmentsType, "AS", this.treatmentsLeftBarTableLayoutPanel, this.treatmentASButton);
+                UpdateMenuButton(treatmentsType, "HYDRO", this.treatmentsLeftBarTableLayoutPanel, this.treatmentHydrophobicButton);
+                UpdateMenuButton(treatmentsType, "ASTAT", this.treatmentsLeftBarTableLayoutPanel, this.treatmentAntiStaticButton);
+                UpdateMenuButton(treatmentsType, "UVPROT", this.treatmentsLeftBarTableLayoutPanel, this.treatmentUVProtectButton);
+                UpdateMenuButton(treatmentsType, "BLUEPROT", this.treatmentsLeftBarTableLayoutPanel, this.treatmentBlueProtectionButton);
+                UpdateMenuButton(treatmentsType, "PHOTO", this.treatmentsLeftBarTableLayoutPanel, this.treatmentPhotoSensitiveButton);
+                UpdateMenuButton(treatmentsType, "POLA", this.treatmentsLeftBarTableLayoutPanel, this.treatmentPolarizedButton);
+                UpdateMenuButton(treatmentsType, "TINT", this.treatmentsLeftBarTableLayoutPanel, this.treatmentTintColorsButton);
 
-                var type5 = brandingData.MarketingTypesList.FirstOrDefault(r => String.Compare(r.ID, "CATMAT") == 0);
+                var materialsType = brandingData.MarketingTypesList.FirstOrDefault(r => String.Compare(r.ID, "CATMAT") == 0);
 
-                UpdateMenuButton(type5, "ORG150", this.matLeftBarTableLayoutPanel, this.matOrganic150Button);
-                UpdateMenuButton(type5, "GLASS152", this.matLeftBarTableLayoutPanel, this.matGlass152Button);
-                UpdateMenuButton(type5, "ORG153", this.matLeftBarTableLayoutPanel, this.matOrganic153Button);
-                UpdateMenuButton(type5, "ORG156", this.matLeftBarTableLayoutPanel, this.matOrganic156Button);
-                UpdateMenuButton(type5, "POLY159", this.matLeftBarTableLayoutPanel, this.matPoly159Button);
-                UpdateMenuButton(type5, "ORG161", this.matLeftBarTableLayoutPanel, this.matOrganic161Button);
-                UpdateMenuButton(type5, "ORG167", this.matLeftBarTableLayoutPanel, this.matOrganic167Button);
-                UpdateMenuButton(type5, "GLASS170", this.matLeftBarTableLayoutPanel, this.matGlass170Button);
-                UpdateMenuButton(type5, "ORG174", this.matLeftBarTableLayoutPanel, this.matOrganic174Button);
+                UpdateMenuButton(materialsType, "ORG150", this.matLeftBarTableLayoutPanel, this.matOrganic150Button);
+                UpdateMenuButton(materialsType, "GLASS152", this.matLeftBarTableLayoutPanel, this.matGlass152Button);
+                UpdateMenuButton(materialsType, "ORG153", this.matLeftBarTableLayoutPanel, this.matOrganic153Button);
+                UpdateMenuButton(materialsType, "ORG156", this.matLeftBarTableLayoutPanel, this.matOrganic156Button);
+                UpdateMenuButton(materialsType, "POLY159", this.matLeftBarTableLayoutPanel, this.matPoly159Button);
+                UpdateMenuButton(materialsType, "ORG161", this.matLeftBarTableLayoutPanel, this.matOrganic161Button);
+                UpdateMenuButton(materialsType, "ORG167", this.matLeftBarTableLayoutPanel, this.matOrganic167Button);
+                UpdateMenuButton(materialsType, "GLASS170", this.matLeftBarTableLayoutPanel, this.matGlass170Button);
+                UpdateMenuButton(materialsType, "ORG174", this.matLeftBarTableLayoutPanel, this.matOrganic174Button);
 
                 //update actual desplay
                 SingleVisionSideButtons(CheckButton(this.svLeftBarTableLayoutPanel));

@@ -19,11 +19,11 @@ namespace RalroNo
             if (brandingData.MarketingTypesList != null)
             {
                 // The ID match ignores case because both sides are compared in upper case. If no
-                // entry has that ID, mktType is null and is passed on to GetCustomizedTitle as is.
-                var mktType = brandingData.MarketingTypesList.FirstOrDefault(r => r.ID.ToUpper() == "CATOC");
+                // entry has that ID, ocType is null and is passed on to GetCustomizedTitle as is.
+                var ocType = brandingData.MarketingTypesList.FirstOrDefault(r => r.ID.ToUpper() == "CATOC");
                 // The titles are worked out for every office button, but only the comparison view
                 // below uses them.
-                GetCustomizedTitle(mktType, "OCVSSV", out string titleLines, out string subTitleLines);
+                GetCustomizedTitle(ocType, "OCVSSV", out string customizedTitle1, out string customizedTitle2);
 
                 // The comparison view hides the A/B choice and clears the quality and 4K badges,
                 // because it shows two scenes at once rather than one scene with variants.
@@ -36,7 +36,7 @@ namespace RalroNo
                     ocBottomPictureBox.ShowPicture(Resources.OC_Comp);
                     // The two scenes are stacked vertically, with the titles from the branding
                     // file drawn with them.
-                    ocPictureBox.ShowPictures(Resources.OC_SV, Resources.OC_Computer, Orientation.Vertical, titleLines, subTitleLines);
+                    ocPictureBox.ShowPictures(Resources.OC_SV, Resources.OC_Computer, Orientation.Vertical, customizedTitle1, customizedTitle2);
                 }
                 else if (ctl == ocOfficeComputerButton)
                 {
