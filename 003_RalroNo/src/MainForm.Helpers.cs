@@ -602,7 +602,7 @@ namespace RalroNo
                 UpdateMenuButton(materialsType, "GLASS170", this.matLeftBarTableLayoutPanel, this.matGlass170Button);
                 UpdateMenuButton(materialsType, "ORG174", this.matLeftBarTableLayoutPanel, this.matOrganic174Button);
 
-                //update actual desplay
+                // Redraw each page with the new titles
                 SingleVisionSideButtons(CheckButton(this.svLeftBarTableLayoutPanel));
                 PALSideButtons(CheckButton(this.palLeftBarTableLayoutPanel));
                 BFSideButtons(CheckButton(this.bfLeftBarTableLayoutPanel));

@@ -443,7 +443,7 @@ namespace RalroNo
         {
             using (SuppliersForm form = new SuppliersForm(false))
             {
-                // The false argument is passed to SuppliersForm's constructor.
+                // Not read-only: suppliers can be added, deleted and saved here.
                 form.ShowDialog(this);
             }
         }
