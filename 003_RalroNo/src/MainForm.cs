@@ -443,12 +443,12 @@ namespace RalroNo
         {
             using (SuppliersForm form = new SuppliersForm(false))
             {
-                // The false argument is passed to SuppliersForm's constructor.
+                // Not read-only: suppliers can be added, deleted and saved here.
                 form.ShowDialog(this);
             }
         }
 
-        private void MenuToolStripMenuItem_Click(object sender, EventArgs e)
+        private void OptionsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
             using (OptionsForm form = new OptionsForm())
