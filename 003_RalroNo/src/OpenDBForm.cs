@@ -139,7 +139,7 @@ namespace RalroNo
 			if (account.AccountData?.Customer != null)
 			{
 				cds.LoginName = account.AccountData.Customer.Email;
-				cds.Password = (string)account.AccountData.Customer.Password;
+				cds.Password = account.AccountData.Customer.Password;
 				cds.Token = account.AccountData.Customer.Token;
 			}
 			Response response = cds.Login();

@@ -43,7 +43,7 @@ namespace RalroNo
       if (a.AccountData != null && a.AccountData.Customer != null)
       {
         cds.LoginName = a.AccountData.Customer.Email;
-        cds.Password = (string)a.AccountData.Customer.Password;
+        cds.Password = a.AccountData.Customer.Password;
         cds.Token = a.AccountData.Customer.Token;
       }
 			var result = cds.Login();

@@ -153,7 +153,7 @@ namespace RalroNo
             {
                 // The shared CloudDBStorage gets the account credentials again before every call.
                 cds.LoginName = account.AccountData.Customer.Email;
-                cds.Password = (string)account.AccountData.Customer.Password;
+                cds.Password = account.AccountData.Customer.Password;
                 if (cds.RecoverUser().IsOK)
                 {
                     // ValueMember is set before DataSource so the items are shown by their Name.
@@ -429,7 +429,7 @@ namespace RalroNo
             if (!string.IsNullOrEmpty(email) && account.AccountData != null)
             {
                 cds.LoginName = account.AccountData.Customer.Email;
-                cds.Password = (string)account.AccountData.Customer.Password;
+                cds.Password = account.AccountData.Customer.Password;
                 Cursor = Cursors.WaitCursor;
                 var response = cds.Share(email);
                 Cursor = Cursors.Default;
@@ -455,7 +455,7 @@ namespace RalroNo
                 if (email != null && MessageDlg.Show(string.Format(Properties.Resources.MsgUnshare, email), Properties.Resources.MsgQuestion, MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     cds.LoginName = account.AccountData.Customer.Email;
-                    cds.Password = (string)account.AccountData.Customer.Password;
+                    cds.Password = account.AccountData.Customer.Password;
                     Cursor = Cursors.WaitCursor;
                     var response = cds.Unshare(email);
                     Cursor = Cursors.Default;
