@@ -99,7 +99,7 @@ namespace RalroNo
         }
         private void Control_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return)
             {
                 // Return acts like Tab and advances to the next tab stop.
                 this.SelectNextControl((Control)sender,       // The starting point of the search. 

@@ -61,7 +61,6 @@ namespace RalroNo
         private void ShowLicense()
         {
             var account = new Account();
-            var data = account.AccountData;
             // With no serial, or no stored account, the picture and text are left unchanged, so
             // they stay blank when the form first opens.
             if (!String.IsNullOrEmpty(account.AccountData?.License.Serial))

@@ -268,11 +268,11 @@ namespace RalroNo
         /// </summary>
         public bool ShouldSerializeAMin()
         {
-            return (_amin != null) ? true : false;
+            return _amin != null;
         }
         public bool ShouldSerializeAStep()
         {
-            return (_astep != null) ? true : false;
+            return _astep != null;
         }
 
         /// <summary>

@@ -1,5 +1,3 @@
-#region
-
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -11,8 +9,6 @@ using System.Windows.Forms;
 using CoreLib.Controls;
 using CoreLib.Dialogs;
 using RalroNo.Properties;
-
-#endregion
 
 namespace RalroNo
 {
@@ -115,13 +111,13 @@ namespace RalroNo
 			// Patterns with single-letter day and month, such as "M/d/yyyy", are widened to two
 			// digits so that dates like 12/25 fit the mask.
 			case "0/0/0000":
-				startDateMaskedTextBox.Mask = (endDateMaskedTextBox.Mask = "00/00/0000");
+				startDateMaskedTextBox.Mask = endDateMaskedTextBox.Mask = "00/00/0000";
 				break;
 			case "0000/0/0":
-				startDateMaskedTextBox.Mask = (endDateMaskedTextBox.Mask = "0000/00/00");
+				startDateMaskedTextBox.Mask = endDateMaskedTextBox.Mask = "0000/00/00";
 				break;
 			default:
-				startDateMaskedTextBox.Mask = (endDateMaskedTextBox.Mask = text);
+				startDateMaskedTextBox.Mask = endDateMaskedTextBox.Mask = text;
 				break;
 			}
 		}

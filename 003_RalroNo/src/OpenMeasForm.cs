@@ -76,7 +76,7 @@ namespace RalroNo
 
     private void Control_KeyUp(object sender, KeyEventArgs e)
     {
-      if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return)
+      if (e.KeyCode == Keys.Return)
       {
         SelectNextControl((Control)sender, true, true, true, true);
       }
