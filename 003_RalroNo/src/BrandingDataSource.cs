@@ -265,19 +265,19 @@ namespace RalroNo
                     // removals happen in the second pass.
                     foreach (DesignModel model in category.Models)
                     {
-                        Categories findCategory1 = null;
+                        Categories fileCategory = null;
                         foreach (Categories s in ds.Models.Categories)
                         {
                             if (string.Compare(category.ID, s.ID, true) == 0)
                             {
-                                findCategory1 = s;
+                                fileCategory = s;
                                 break;
                             }
                         }
-                        if (findCategory1 != null)
+                        if (fileCategory != null)
                         {
                             DesignModel find = null;
-                            foreach (DesignModel m in findCategory1.Models)
+                            foreach (DesignModel m in fileCategory.Models)
                             {
                                 if (string.Compare(model.ID, m.ID, true) == 0)
                                 {
@@ -287,7 +287,7 @@ namespace RalroNo
                             }
                             if (find == null)
                             {
-                                findCategory1.Models.Add(model);
+                                fileCategory.Models.Add(model);
                                 save = true;
                             }
                             else
@@ -339,19 +339,19 @@ namespace RalroNo
                     List<DesignModel> del = new List<DesignModel>();
                     foreach (DesignModel model in category.Models)
                     {
-                        Categories findCategory1 = null;
+                        Categories defaultCategory = null;
                         foreach (Categories s in brand.Models.Categories)
                         {
                             if (string.Compare(category.ID, s.ID, true) == 0)
                             {
-                                findCategory1 = s;
+                                defaultCategory = s;
                                 break;
                             }
                         }
-                        if (findCategory1 != null)
+                        if (defaultCategory != null)
                         {
                             DesignModel find = null;
-                            foreach (DesignModel m in findCategory1.Models)
+                            foreach (DesignModel m in defaultCategory.Models)
                             {
                                 if (string.Compare(model.ID, m.ID, true) == 0)
                                 {

@@ -77,11 +77,11 @@ namespace RalroNo
             leftPYComboBox.DataSource = PrismDataSource.YDataSource;
             leftPYComboBox.DisplayMember = "Text";
 
-            string format = string.Format("{0:0.00}", 0);
-            this.rightPXTextBox.Text = format;
-            this.leftPXTextBox.Text = format;
-            this.rightPYTextBox.Text = format;
-            this.leftPYTextBox.Text = format;
+            string zeroText = string.Format("{0:0.00}", 0);
+            this.rightPXTextBox.Text = zeroText;
+            this.leftPXTextBox.Text = zeroText;
+            this.rightPYTextBox.Text = zeroText;
+            this.leftPYTextBox.Text = zeroText;
 
             ocPictureBox.Image = DCR.Properties.Resources.OFL_Dist;
         }
@@ -436,10 +436,10 @@ namespace RalroNo
             // d = rv - bv in metres. For example, rv 14 and bv 12 give d = 0.002, and +10.00
             // becomes 10 / 0.98 = +10.20.
             double sph2 = sphb / (1 - (rv - bv) * sphb);
-            double cyl23 = cylb / (1 - (rv - bv) * cylb);
+            double cyl2 = cylb / (1 - (rv - bv) * cylb);
 
             sph2Label.Text = Utils.FormatWithSign(sph2);
-            cyl2Label.Text = Utils.FormatWithSign(cyl23 - sph2);
+            cyl2Label.Text = Utils.FormatWithSign(cyl2 - sph2);
         }
         private void CalcOccupationalLensDegression()
         {
@@ -508,7 +508,7 @@ namespace RalroNo
 
             double prv_magnitude_right;
             double prv_magnitude_left;
-            double product;
+            double angle;
 
             double value;
 
@@ -589,13 +589,13 @@ namespace RalroNo
             }
             else
             {
-                product = Math.Atan2(rightpy, rightpx) * 180 / Math.PI;
+                angle = Math.Atan2(rightpy, rightpx) * 180 / Math.PI;
                 // Maps atan2's -180..180 into 0..360.
-                if (product < 0)
+                if (angle < 0)
                 {
-                    product += 360;
+                    angle += 360;
                 }
-                rightPRVATextBox.Text = string.Format("{0:0}", product);
+                rightPRVATextBox.Text = string.Format("{0:0}", angle);
             }
             if (Math.Abs(prv_magnitude_left) == 0)
             {
@@ -603,12 +603,12 @@ namespace RalroNo
             }
             else
             {
-                product = Math.Atan2(leftpy, leftpx) * 180 / Math.PI;
-                if (product < 0)
+                angle = Math.Atan2(leftpy, leftpx) * 180 / Math.PI;
+                if (angle < 0)
                 {
-                    product += 360;
+                    angle += 360;
                 }
-                leftPRVATextBox.Text = string.Format("{0:0}", product);
+                leftPRVATextBox.Text = string.Format("{0:0}", angle);
             }
         }
         #endregion

@@ -105,8 +105,8 @@ namespace RalroNo
 			// The culture's short date pattern becomes a mask by turning "\", "-" and "." into "/"
 			// and every letter into "0"; "dd.MM.yyyy" gives "00/00/0000". In a mask "/" stands for
 			// the culture's own date separator.
-			string text = Regex.Replace(Regex.Replace(CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern, "(\\\\|-|\\.)", "/"), "[a-zA-Z]", "0");
-			switch (text)
+			string mask = Regex.Replace(Regex.Replace(CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern, "(\\\\|-|\\.)", "/"), "[a-zA-Z]", "0");
+			switch (mask)
 			{
 			// Patterns with single-letter day and month, such as "M/d/yyyy", are widened to two
 			// digits so that dates like 12/25 fit the mask.
@@ -117,7 +117,7 @@ namespace RalroNo
 				startDateMaskedTextBox.Mask = endDateMaskedTextBox.Mask = "0000/00/00";
 				break;
 			default:
-				startDateMaskedTextBox.Mask = endDateMaskedTextBox.Mask = text;
+				startDateMaskedTextBox.Mask = endDateMaskedTextBox.Mask = mask;
 				break;
 			}
 		}
@@ -289,16 +289,16 @@ namespace RalroNo
 		private void Search()
 		{
 			base.Cursor = Cursors.WaitCursor;
-			DateTime? value = null;
-			DateTime? value2 = null;
+			DateTime? fromDate = null;
+			DateTime? toDate = null;
 			// A date that cannot be parsed is passed to GetAllMeasures as null.
 			if (DateTime.TryParse(startDateMaskedTextBox.Text, out var result))
 			{
-				value = result;
+				fromDate = result;
 			}
 			if (DateTime.TryParse(endDateMaskedTextBox.Text, out result))
 			{
-				value2 = result;
+				toDate = result;
 			}
 			dataGridView.AutoGenerateColumns = false;
 			// Unbinding first drops the old rows. With AutoGenerateColumns off, only the designed
@@ -306,7 +306,7 @@ namespace RalroNo
 			dataGridView.DataSource = null;
 			// This flag must be set before GetAllMeasures, which reads it for the store filter.
 			cds.IsOwner = myStoreCheckBox.Checked;
-			BindingList<MeasureItem> allMeasures = cds.GetAllMeasures(value, value2);
+			BindingList<MeasureItem> allMeasures = cds.GetAllMeasures(fromDate, toDate);
 			dataGridView.DataSource = allMeasures;
 			exportButton.Enabled = allMeasures.Count > 0;
 			base.Cursor = Cursors.Default;

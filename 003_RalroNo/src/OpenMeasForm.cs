@@ -39,12 +39,12 @@ namespace RalroNo
 			myStoreCheckBox.Checked = Config.MyStore;
       // Credentials are copied only when account data is present; otherwise Login runs with
       // whatever cds already holds.
-      var a = new Account();
-      if (a.AccountData != null && a.AccountData.Customer != null)
+      var account = new Account();
+      if (account.AccountData != null && account.AccountData.Customer != null)
       {
-        cds.LoginName = a.AccountData.Customer.Email;
-        cds.Password = a.AccountData.Customer.Password;
-        cds.Token = a.AccountData.Customer.Token;
+        cds.LoginName = account.AccountData.Customer.Email;
+        cds.Password = account.AccountData.Customer.Password;
+        cds.Token = account.AccountData.Customer.Token;
       }
 			var result = cds.Login();
 			if (result.IsOK)
@@ -364,8 +364,8 @@ namespace RalroNo
 			foreach (Client c in clients)
 			{
 				int id = 0;
-				if (int.TryParse(c.CustNumber, out int _id))
-					id = _id;
+				if (int.TryParse(c.CustNumber, out int number))
+					id = number;
 				if (id > myNewId)
 					myNewId = id;
 			}
