@@ -635,14 +635,14 @@ namespace RalroNo
 			resources.ApplyResources(this.ofrRadioButton, "ofrRadioButton");
 			this.ofrRadioButton.Name = "ofrRadioButton";
 			this.ofrRadioButton.UseVisualStyleBackColor = true;
-			this.ofrRadioButton.CheckedChanged += new System.EventHandler(this.OficeRadioButton_CheckedChanged);
+			this.ofrRadioButton.CheckedChanged += new System.EventHandler(this.OfficeRadioButton_CheckedChanged);
 			// 
 			// ofmRadioButton
 			// 
 			resources.ApplyResources(this.ofmRadioButton, "ofmRadioButton");
 			this.ofmRadioButton.Name = "ofmRadioButton";
 			this.ofmRadioButton.UseVisualStyleBackColor = true;
-			this.ofmRadioButton.CheckedChanged += new System.EventHandler(this.OficeRadioButton_CheckedChanged);
+			this.ofmRadioButton.CheckedChanged += new System.EventHandler(this.OfficeRadioButton_CheckedChanged);
 			// 
 			// oflRadioButton
 			// 
@@ -651,21 +651,21 @@ namespace RalroNo
 			this.oflRadioButton.Name = "oflRadioButton";
 			this.oflRadioButton.TabStop = true;
 			this.oflRadioButton.UseVisualStyleBackColor = true;
-			this.oflRadioButton.CheckedChanged += new System.EventHandler(this.OficeRadioButton_CheckedChanged);
+			this.oflRadioButton.CheckedChanged += new System.EventHandler(this.OfficeRadioButton_CheckedChanged);
 			// 
 			// ofdRadioButton
 			// 
 			resources.ApplyResources(this.ofdRadioButton, "ofdRadioButton");
 			this.ofdRadioButton.Name = "ofdRadioButton";
 			this.ofdRadioButton.UseVisualStyleBackColor = true;
-			this.ofdRadioButton.CheckedChanged += new System.EventHandler(this.OficeRadioButton_CheckedChanged);
+			this.ofdRadioButton.CheckedChanged += new System.EventHandler(this.OfficeRadioButton_CheckedChanged);
 			// 
 			// ofcRadioButton
 			// 
 			resources.ApplyResources(this.ofcRadioButton, "ofcRadioButton");
 			this.ofcRadioButton.Name = "ofcRadioButton";
 			this.ofcRadioButton.UseVisualStyleBackColor = true;
-			this.ofcRadioButton.CheckedChanged += new System.EventHandler(this.OficeRadioButton_CheckedChanged);
+			this.ofcRadioButton.CheckedChanged += new System.EventHandler(this.OfficeRadioButton_CheckedChanged);
 			// 
 			// ocPictureBox
 			// 

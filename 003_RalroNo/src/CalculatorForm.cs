@@ -85,7 +85,7 @@ namespace RalroNo
 
             ocPictureBox.Image = DCR.Properties.Resources.OFL_Dist;
         }
-        #endregion Initialzze
+        #endregion Initialize
         #region Event
 
         private void Control_KeyDown(object sender, KeyEventArgs e)
@@ -295,7 +295,7 @@ namespace RalroNo
         /// This fires for both the button being cleared and the one being set. The recalculation
         /// gives the same result either time.
         /// </summary>
-        private void OficeRadioButton_CheckedChanged(object sender, EventArgs e)
+        private void OfficeRadioButton_CheckedChanged(object sender, EventArgs e)
         {
             CalcOccupationalLensDegression();
         }

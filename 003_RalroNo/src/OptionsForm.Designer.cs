@@ -48,7 +48,7 @@ namespace RalroNo
         Label epLabel;
         Label ipdLabel;
         Label rearCameraLabel;
-        Label fontCameraLabel;
+        Label frontCameraLabel;
         ComboBox frontCameraComboBox;
         Label drawingTransparencyLabel;
         Core.Spinner drawingTransparencySpinner;
@@ -73,7 +73,7 @@ namespace RalroNo
         GroupBox binMarginGroupBox;
         Core.ColorSlider binMarginSlider;
         Label maxBinMarginLabel;
-        Label midBinMarginLevel;
+        Label midBinMarginLabel;
         Label minBinMarginLabel;
         Core.Spinner pupilStepSpinner;
         Label pupilStepLabel;
@@ -178,7 +178,7 @@ namespace RalroNo
             radioButton.Name = name;
             radioButton.TabStop = true;
             radioButton.UseVisualStyleBackColor = true;
-            radioButton.CheckedChanged += WorkingModeCheckBox_CheckedChanged;
+            radioButton.CheckedChanged += WorkingModeRadioButton_CheckedChanged;
         }
 
         void InitializeComponent()
@@ -211,13 +211,13 @@ namespace RalroNo
             desktopModeRadioButton = new RadioButton();
             tabletModeRadioButton = new RadioButton();
             camerasGroupBox = new GroupBox();
-            fontCameraLabel = new Label();
+            frontCameraLabel = new Label();
             frontCameraComboBox = new ComboBox();
             rearCameraLabel = new Label();
             rearCameraComboBox = new ComboBox();
             binMarginGroupBox = new GroupBox();
             maxBinMarginLabel = new Label();
-            midBinMarginLevel = new Label();
+            midBinMarginLabel = new Label();
             minBinMarginLabel = new Label();
             binMarginSlider = new Core.ColorSlider();
             centerTabPage = new TabPage();
@@ -392,8 +392,8 @@ namespace RalroNo
 
             // camerasGroupBox
             SetupGroupBox(resources, camerasGroupBox, "camerasGroupBox",
-                fontCameraLabel, frontCameraComboBox, rearCameraLabel, rearCameraComboBox);
-            SetupLabel(resources, fontCameraLabel, "fontCameraLabel");
+                frontCameraLabel, frontCameraComboBox, rearCameraLabel, rearCameraComboBox);
+            SetupLabel(resources, frontCameraLabel, "frontCameraLabel");
             ApplyControlResources(resources, frontCameraComboBox, "frontCameraComboBox");
             frontCameraComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
             frontCameraComboBox.FormattingEnabled = true;
@@ -406,9 +406,9 @@ namespace RalroNo
 
             // binMarginGroupBox
             SetupGroupBox(resources, binMarginGroupBox, "binMarginGroupBox",
-                maxBinMarginLabel, midBinMarginLevel, minBinMarginLabel, binMarginSlider);
+                maxBinMarginLabel, midBinMarginLabel, minBinMarginLabel, binMarginSlider);
             SetupLabel(resources, maxBinMarginLabel, "maxBinMarginLabel");
-            SetupLabel(resources, midBinMarginLevel, "midBinMarginLevel");
+            SetupLabel(resources, midBinMarginLabel, "midBinMarginLabel");
             SetupLabel(resources, minBinMarginLabel, "minBinMarginLabel");
             ApplyControlResources(resources, binMarginSlider, "binMarginSlider");
             binMarginSlider.BackColor = Color.Transparent;

@@ -103,7 +103,7 @@ namespace RalroNo
                     mobileModeRadioButton.Checked = true;
                     break;
             }
-            // Accuracy applies only in Tablet mode. WorkingModeCheckBox_CheckedChanged keeps this
+            // Accuracy applies only in Tablet mode. WorkingModeRadioButton_CheckedChanged keeps this
             // rule in sync while the dialog is open.
             accuracyGroupBox.Enabled = Config.WorkingMode == WorkingModeEnum.Tablet;
             // The slider range is 0 to 2.
@@ -273,7 +273,7 @@ namespace RalroNo
             Dispose();
         }
 
-        void WorkingModeCheckBox_CheckedChanged(object sender, EventArgs e)
+        void WorkingModeRadioButton_CheckedChanged(object sender, EventArgs e)
         {
             accuracyGroupBox.Enabled = tabletModeRadioButton.Checked;
         }
