@@ -212,9 +212,7 @@ namespace RalroNo
 
 		private void CustDataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
 		{
-			// Index 3 is genderColumn by its position in Columns.AddRange; reordering the columns
-			// breaks this mapping.
-			if (e.ColumnIndex == 3) // gender
+			if (e.ColumnIndex == genderColumn.Index)
 			{
 				try
 				{
