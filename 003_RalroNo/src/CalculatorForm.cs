@@ -211,10 +211,10 @@ namespace RalroNo
                 // A zero cylinder clears its own axis box (ax4TextBox is never read).
                 if (result == 0)
                 {
-                    string str = string.Format("{0}", 0);
-                    if (sender == cyl0TextBox) ax0TextBox.Text = str;
-                    if (sender == cyl1TextBox) ax1TextBox.Text = str;
-                    if (sender == cyl2TextBox) ax2TextBox.Text = str;
+                    string zeroAxis = string.Format("{0}", 0);
+                    if (sender == cyl0TextBox) ax0TextBox.Text = zeroAxis;
+                    if (sender == cyl1TextBox) ax1TextBox.Text = zeroAxis;
+                    if (sender == cyl2TextBox) ax2TextBox.Text = zeroAxis;
                 }
                 CalcOccupationalLensDegression();
             }

@@ -137,8 +137,8 @@ namespace RalroNo
         {
             if (!string.IsNullOrEmpty(text))
             {
-                var array = text.Split(';');
-                if (array.Length > 1 && int.TryParse(array[1], out int id))
+                var fields = text.Split(';');
+                if (fields.Length > 1 && int.TryParse(fields[1], out int id))
                 {
                     var msg = GetTextError(id);
                     if (!string.IsNullOrEmpty(msg))
