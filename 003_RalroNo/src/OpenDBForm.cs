@@ -1,5 +1,3 @@
-#region
-
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -11,8 +9,6 @@ using System.Windows.Forms;
 using CoreLib.Controls;
 using CoreLib.Dialogs;
 using RalroNo.Properties;
-
-#endregion
 
 namespace RalroNo
 {
@@ -109,19 +105,19 @@ namespace RalroNo
 			// The culture's short date pattern becomes a mask by turning "\", "-" and "." into "/"
 			// and every letter into "0"; "dd.MM.yyyy" gives "00/00/0000". In a mask "/" stands for
 			// the culture's own date separator.
-			string text = Regex.Replace(Regex.Replace(CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern, "(\\\\|-|\\.)", "/"), "[a-zA-Z]", "0");
-			switch (text)
+			string mask = Regex.Replace(Regex.Replace(CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern, "(\\\\|-|\\.)", "/"), "[a-zA-Z]", "0");
+			switch (mask)
 			{
 			// Patterns with single-letter day and month, such as "M/d/yyyy", are widened to two
 			// digits so that dates like 12/25 fit the mask.
 			case "0/0/0000":
-				startDateMaskedTextBox.Mask = (endDateMaskedTextBox.Mask = "00/00/0000");
+				startDateMaskedTextBox.Mask = endDateMaskedTextBox.Mask = "00/00/0000";
 				break;
 			case "0000/0/0":
-				startDateMaskedTextBox.Mask = (endDateMaskedTextBox.Mask = "0000/00/00");
+				startDateMaskedTextBox.Mask = endDateMaskedTextBox.Mask = "0000/00/00";
 				break;
 			default:
-				startDateMaskedTextBox.Mask = (endDateMaskedTextBox.Mask = text);
+				startDateMaskedTextBox.Mask = endDateMaskedTextBox.Mask = mask;
 				break;
 			}
 		}
@@ -139,7 +135,7 @@ namespace RalroNo
 			if (account.AccountData?.Customer != null)
 			{
 				cds.LoginName = account.AccountData.Customer.Email;
-				cds.Password = (string)account.AccountData.Customer.Password;
+				cds.Password = account.AccountData.Customer.Password;
 				cds.Token = account.AccountData.Customer.Token;
 			}
 			Response response = cds.Login();
@@ -293,16 +289,16 @@ namespace RalroNo
 		private void Search()
 		{
 			base.Cursor = Cursors.WaitCursor;
-			DateTime? value = null;
-			DateTime? value2 = null;
+			DateTime? fromDate = null;
+			DateTime? toDate = null;
 			// A date that cannot be parsed is passed to GetAllMeasures as null.
 			if (DateTime.TryParse(startDateMaskedTextBox.Text, out var result))
 			{
-				value = result;
+				fromDate = result;
 			}
 			if (DateTime.TryParse(endDateMaskedTextBox.Text, out result))
 			{
-				value2 = result;
+				toDate = result;
 			}
 			dataGridView.AutoGenerateColumns = false;
 			// Unbinding first drops the old rows. With AutoGenerateColumns off, only the designed
@@ -310,7 +306,7 @@ namespace RalroNo
 			dataGridView.DataSource = null;
 			// This flag must be set before GetAllMeasures, which reads it for the store filter.
 			cds.IsOwner = myStoreCheckBox.Checked;
-			BindingList<MeasureItem> allMeasures = cds.GetAllMeasures(value, value2);
+			BindingList<MeasureItem> allMeasures = cds.GetAllMeasures(fromDate, toDate);
 			dataGridView.DataSource = allMeasures;
 			exportButton.Enabled = allMeasures.Count > 0;
 			base.Cursor = Cursors.Default;
